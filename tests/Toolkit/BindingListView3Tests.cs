@@ -1,0 +1,33 @@
+using System.Collections.Generic;
+using System.ComponentModel;
+using System.Linq;
+using Drarorix.Toolkit;
+using Xunit;
+
+namespace Drarorix.Tests.Toolkit
+{
+    public class BindingListView3Tests
+    {
+        public class Item
+        {
+            public string Name { get; set; }
+            public int Size { get; set; }
+        }
+
+        [Fact]
+        public void SortsAndFiltersLikeTheViews()
+        {
+            var source = new List<Item> { new Item { Name = "c", Size = 3 }, new Item { Name = "a", Size = 1 }, new Item { Name = "b", Size = 2 } };
+            var view = new BindingListView3<Item>(source);
+            view.ApplySort("Name", ListSortDirection.Ascending);
+            Assert.Equal(new[] { "a", "b", "c" }, view.Select(i => i.Name));
+            Assert.Equal("Name", view.SortPropertyName);
+            Assert.Equal(ListSortDirection.Ascending, view.SortDirection);
+            view.ApplyAdvancedFilter(i => i.Size >= 2);
+            Assert.Equal(2, view.Count);
+            Assert.Equal(3, view.DataSource.Count);
+            view.RemoveAdvancedFilter();
+            Assert.Equal(3, view.Count);
+        }
+    }
+}
