@@ -28,6 +28,14 @@ namespace Drarorix.Tests.Toolkit
             Assert.Equal(3, view.DataSource.Count);
             view.RemoveAdvancedFilter();
             Assert.Equal(3, view.Count);
+            Assert.Same(source, view.DataSource);
+
+            var added = new Item { Name = "d", Size = 4 };
+            view.Add(added);
+            Assert.Contains(added, source);
+            view.Remove(added);
+            Assert.DoesNotContain(added, source);
+            Assert.Equal(3, view.Count);
         }
     }
 }
