@@ -1,0 +1,62 @@
+using System.Collections;
+using System.Collections.Generic;
+
+// Stands in for System.Management.ManagementObjectSearcher and ManagementObjectCollection:
+// a WQL query over this machine's WMI classes and the instances it returns.
+namespace System.Management
+{
+    /// <summary>
+    /// Runs a WQL query of the form "SELECT * FROM Class [WHERE Prop = 'v' [AND ...]]" in the
+    /// local root\cimv2 namespace.
+    /// </summary>
+    public class ManagementObjectSearcher : IDisposable
+    {
+        private readonly string queryString;
+
+        public ManagementObjectSearcher(string queryString)
+        {
+            this.queryString = queryString;
+        }
+
+        /// <summary>
+        /// The instances the query selects.
+        /// </summary>
+        public ManagementObjectCollection Get()
+        {
+            var query = WmiPath.ParseQuery(queryString);
+            var provider = WmiProvider.Find(".", @"root\cimv2", query.ClassName);
+            var found = new List<ManagementObject>();
+            foreach (var row in provider.Select(query.Conditions))
+            {
+                found.Add(new ManagementObject(provider, row));
+            }
+            return new ManagementObjectCollection(found);
+        }
+
+        public void Dispose()
+        {
+        }
+    }
+
+    /// <summary>
+    /// The instances a query returned; each enumerates as a ManagementObject.
+    /// </summary>
+    public class ManagementObjectCollection : IEnumerable, IDisposable
+    {
+        private readonly List<ManagementObject> items;
+
+        internal ManagementObjectCollection(List<ManagementObject> items)
+        {
+            this.items = items;
+        }
+
+        public IEnumerator GetEnumerator()
+        {
+            return items.GetEnumerator();
+        }
+
+        public void Dispose()
+        {
+        }
+    }
+}

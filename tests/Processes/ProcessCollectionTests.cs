@@ -1,0 +1,75 @@
+using System;
+using System.Diagnostics;
+using System.IO;
+using System.Linq;
+using System.Management;
+using Drarorix.Configuration.Machine;
+using Xunit;
+
+namespace Drarorix.Tests.Processes
+{
+    public class ProcessCollectionTests
+    {
+        private static Process StartSleep()
+        {
+            return Process.Start(new ProcessStartInfo("sleep", "30") { UseShellExecute = false });
+        }
+
+        [Fact]
+        public void ChildProcessJoinsWithItsWmiValuesAndLeavesAfterItEnds()
+        {
+            // The WMI classes come from the program's own System.Management, not Mono's in the GAC.
+            Assert.False(typeof(ManagementObject).Assembly.GlobalAssemblyCache);
+
+            var processes = new ProcessCollection();
+            var child = StartSleep();
+            try
+            {
+                processes.UpdateProcesses();
+                var item = processes.Single(p => p.Id == child.Id);
+                Assert.Equal("sleep", item.ProcessName);
+                Assert.EndsWith("sleep 30", item.CommandLine);
+                Assert.Equal("sleep", Path.GetFileName(item.ExecutablePath));
+                Assert.True(File.Exists(item.ExecutablePath));
+                Assert.Equal(string.Format("{0}\\{1}", Environment.UserDomainName, Environment.UserName), item.Owner);
+                Assert.Contains(processes, p => p.Id == Process.GetCurrentProcess().Id);
+            }
+            finally
+            {
+                child.Kill();
+                child.WaitForExit();
+            }
+            processes.UpdateProcesses();
+            Assert.DoesNotContain(processes, p => p.Id == child.Id);
+            Assert.Contains(processes, p => p.Id == Process.GetCurrentProcess().Id);
+        }
+
+        [Fact]
+        public void PrioritySetOnAListedProcessReachesTheSystem()
+        {
+            var child = StartSleep();
+            try
+            {
+                var processes = new ProcessCollection();
+                processes.Single(p => p.Id == child.Id).PriorityClass = ProcessPriorityClass.BelowNormal;
+                var fromSystem = ProcessEx.GetProcessById(child.Id);
+                Assert.Equal(ProcessPriorityClass.BelowNormal, fromSystem.PriorityClass);
+                Assert.EndsWith("sleep 30", fromSystem.CommandLine);
+            }
+            finally
+            {
+                child.Kill();
+                child.WaitForExit();
+            }
+        }
+
+        [Fact]
+        public void GetProcessByIdOfAnEndedProcessGivesNull()
+        {
+            var child = StartSleep();
+            child.Kill();
+            child.WaitForExit();
+            Assert.Null(ProcessEx.GetProcessById(child.Id));
+        }
+    }
+}
