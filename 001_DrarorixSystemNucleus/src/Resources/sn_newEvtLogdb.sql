@@ -1,0 +1,1 @@
+-- The event log database holds no tables.

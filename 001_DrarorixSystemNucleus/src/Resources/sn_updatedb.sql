@@ -1,0 +1,1 @@
+-- No changes to the System Nucleus database schema.
