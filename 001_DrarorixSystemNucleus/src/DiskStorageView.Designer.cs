@@ -12,7 +12,6 @@ using Drarorix.Configuration;
 using Drarorix.Configuration.Hardware;
 using Drarorix.Configuration.Machine;
 using Drarorix.Toolkit;
-using Drarorix.WindowsApplications;
 using Drarorix.SystemNucleus.Controls;
 using Drarorix.SystemNucleus.Properties;
 using ComponentFactory.Krypton.Toolkit;

@@ -16,7 +16,6 @@ using Drarorix.Configuration;
 using Drarorix.Configuration.Hardware;
 using Drarorix.Configuration.Machine;
 using Drarorix.Toolkit;
-using Drarorix.WindowsApplications;
 
 using WeifenLuo.WinFormsUI.Docking;
 using Drarorix.SystemNucleus.Controls;

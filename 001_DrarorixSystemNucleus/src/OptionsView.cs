@@ -18,7 +18,6 @@ using Drarorix.Configuration.Software;
 using Drarorix.Data;
 using Drarorix.SystemNucleus.Controls;
 using Drarorix.SystemNucleus.Properties;
-using Drarorix.WindowsApplications;
 
 namespace Drarorix.SystemNucleus
     {

@@ -13,7 +13,6 @@ using Drarorix.Configuration.Machine;
 using Drarorix.SystemNucleus.Controls;
 using Drarorix.SystemNucleus.Dialogs;
 using Drarorix.SystemNucleus.Classes;
-using Drarorix.WindowsApplications;
 using Drarorix.Toolkit;
 
 namespace Drarorix.SystemNucleus

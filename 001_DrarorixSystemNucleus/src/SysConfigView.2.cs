@@ -4,7 +4,6 @@ using System.IO;
 using System.Security.Principal;
 using System.Windows.Forms;
 using System.Runtime.InteropServices;
-using Drarorix.WindowsApplications;
 
 using Drarorix.Configuration;
 using Drarorix.SystemNucleus.Controls;

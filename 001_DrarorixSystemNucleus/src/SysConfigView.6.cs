@@ -22,7 +22,6 @@ using Drarorix.SystemNucleus.Controls;
 using Drarorix.SystemNucleus.SystemAudit;
 using Drarorix.Configuration;
 using Drarorix.Configuration.Hardware;
-using Drarorix.WindowsApplications;
 using Drarorix.SystemNucleus.TaskService;
 using Drarorix.SystemNucleus.SystemEvents;
 using Drarorix.SystemNucleus.KeyboardShortcuts;

@@ -18,7 +18,6 @@ using System.Data.SQLite;
 using ComponentFactory.Krypton.Toolkit;
 using Drarorix;
 using Drarorix.Win32;
-using Drarorix.WindowsApplications;
 using Drarorix.Collections.Generic;
 using Drarorix.Configuration;
 using Drarorix.Configuration.Hardware;

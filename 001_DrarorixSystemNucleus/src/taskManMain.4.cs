@@ -22,7 +22,6 @@ namespace Drarorix.SystemNucleus
     using Drarorix.Win64;
     using Drarorix.Diagnostics;
     using Drarorix.ServiceProcess;
-    using Drarorix.WindowsApplications;
     using Drarorix.Security.Principal;
     using Drarorix.Forms.FileDialogBox;
     using Drarorix.SystemNucleus.ServiceProcess;
@@ -39,7 +38,6 @@ namespace Drarorix.SystemNucleus
     using Drarorix.SystemNucleus.Controls.ViewClasses.EventLog;
     using Drarorix.Forms;
     using Drarorix.Toolkit.Linq;
-    using ViewContextMenu = Drarorix.WindowsApplications.WindowsControls.DataViewContextMenu;
     using NucleusXP = Drarorix.SystemNucleus.Resource.SystemNucleusResource;
     using ProcessEx = Drarorix.Configuration.Machine.ProcessEx;
     using DllInstall = Drarorix.Configuration.Software.RegisteredDynamicLinkLibrary;

@@ -14,7 +14,6 @@ using Drarorix.Configuration;
 using System.Runtime.InteropServices;
 using ComponentFactory.Krypton.Toolkit;
 using System.Data.SQLite;
-using Drarorix.WindowsApplications;
 using Drarorix.SystemNucleus.SystemAudit;
 using Drarorix.SystemNucleus.Controls;
 using Drarorix.SystemNucleus.Classes;

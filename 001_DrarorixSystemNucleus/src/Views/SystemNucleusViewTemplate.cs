@@ -9,7 +9,6 @@ using System.Windows.Forms;
 using ComponentFactory.Krypton.Toolkit;
 using Drarorix;
 using Drarorix.Toolkit;
-using Drarorix.WindowsApplications;
 using Drarorix.SystemNucleus.Controls;
 using Drarorix.SystemNucleus.Properties;
 
