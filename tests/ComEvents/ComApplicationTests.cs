@@ -1,0 +1,81 @@
+using System;
+using System.Diagnostics;
+using System.IO;
+using System.Linq;
+using COMAdmin;
+using Drarorix.Configuration.Software;
+using Xunit;
+
+namespace Drarorix.Tests.ComEvents
+{
+    public class ComApplicationTests
+    {
+        public ComApplicationTests()
+        {
+            TestEnvironment.Init();
+            string catalog = Path.Combine(TestEnvironment.NewFolder("comadmin"), "catalog.xml");
+            Environment.SetEnvironmentVariable("COMADMIN_CATALOG", catalog);
+            File.WriteAllText(catalog,
+                "<catalog><collection name=\"Applications\">" +
+                App("{11111111-0000-0000-0000-000000000001}", "Order Service", "True", "True") +
+                "<collection name=\"Components\"><object>" +
+                "<value name=\"ProgID\">Orders.Queue</value><value name=\"CLSID\">{22222222-0000-0000-0000-000000000001}</value>" +
+                "<value name=\"Description\">Queues orders</value><value name=\"ApplicationID\">{11111111-0000-0000-0000-000000000001}</value>" +
+                "<value name=\"DLL\">orders.dll</value></object></collection></object>" +
+                App("{11111111-0000-0000-0000-000000000002}", "System Application", "False", "False") + "</object>" +
+                "</collection></catalog>");
+        }
+
+        static string App(string id, string name, string deleteable, string changeable)
+        {
+            return "<object><value name=\"ID\">" + id + "</value><value name=\"Name\">" + name + "</value>" +
+                "<value name=\"Identity\">Interactive User</value><value name=\"Activation\">1</value>" +
+                "<value name=\"Deleteable\">" + deleteable + "</value><value name=\"Changeable\">" + changeable + "</value>";
+        }
+
+        static ComApplication Find(string name)
+        {
+            return ComApplication.GetComApplications(Environment.MachineName).Single(a => a.Name == name);
+        }
+
+        [Fact]
+        public void ApplicationsAreListedWithComponentsAndStartAndStopChangeTheirStatus()
+        {
+            ComApplication app = Find("Order Service");
+            COMAdminCatalogObject component = app.Components.Single();
+            Assert.Equal("Orders.Queue", component.Name);
+            Assert.Equal("orders.dll", component.get_Value("DLL"));
+            Assert.Equal("Server", app.Activation);
+            Assert.Equal(ComAppStatus.Unavailable, app.Status);
+
+            app.Start();
+            ComApplication running = Find("Order Service");
+            Assert.Equal(ComAppStatus.Available, running.Status);
+            Process process = Process.GetProcessById(int.Parse(running.ProcessId));
+
+            running.Stop();
+            Assert.True(process.WaitForExit(5000));
+            ComApplication stopped = Find("Order Service");
+            Assert.Equal(ComAppStatus.Unavailable, stopped.Status);
+            Assert.True(string.IsNullOrEmpty(stopped.ProcessId));
+        }
+
+        [Fact]
+        public void DeleteRefusesAnApplicationThatIsNotDeleteable()
+        {
+            Assert.Throws<InvalidOperationException>(() => Find("System Application").Delete());
+            Find("Order Service").Delete();
+
+            Assert.Equal(new[] { "System Application" }, ComApplication.GetComApplications(".").Select(a => a.Name));
+        }
+
+        [Fact]
+        public void ChangeIdentityIsKeptInTheCatalog()
+        {
+            Find("Order Service").ChangeIdentity("NT AUTHORITY\\LocalService", "");
+
+            Assert.Equal("NT AUTHORITY\\LocalService", Find("Order Service").Identity);
+            Assert.Equal("Interactive User", Find("System Application").Identity);
+        }
+    }
+}
