@@ -106,9 +106,13 @@ namespace WeifenLuo.WinFormsUI.Docking
     class PlainCaption : DockPaneCaptionBase
     {
         readonly GlyphButton close = new GlyphButton(true), pin = new GlyphButton(false);
+        bool showClose, showPin; // Visible reads false while the pane is hidden
 
-        public PlainCaption(DockPane pane) : base(pane)
+        readonly DockPaneStripSkin skin;
+
+        public PlainCaption(DockPane pane, DockPanelSkin skin) : base(pane)
         {
+            this.skin = skin.DockPaneStripSkin;
             SetStyle(PlainPaint.Styles, true);
             close.Click += delegate { DockPane.CloseActiveContent(); };
             pin.Click += delegate { DockPane.DockState = DockHelper.ToggleAutoHideState(DockPane.DockState); };
@@ -120,12 +124,12 @@ namespace WeifenLuo.WinFormsUI.Docking
         {
             get
             {
-                var g = DockPane.DockPanel.Skin.DockPaneStripSkin.ToolWindowGradient;
+                var g = skin.ToolWindowGradient;
                 return DockPane.IsActivated ? g.ActiveCaptionGradient : g.InactiveCaptionGradient;
             }
         }
 
-        Font TextFont { get { return DockPane.DockPanel.Skin.DockPaneStripSkin.TextFont ?? Font; } }
+        Font TextFont { get { return skin.TextFont ?? Font; } }
 
         protected override int MeasureHeight() { return Math.Max(TextFont.Height, 14) + 8; }
 
@@ -133,33 +137,29 @@ namespace WeifenLuo.WinFormsUI.Docking
         {
             IDockContent content = DockPane.ActiveContent;
             DockState state = DockPane.DockState, toggled = DockHelper.ToggleAutoHideState(state);
-            close.Visible = content != null && content.DockHandler.CloseButtonVisible;
+            close.Visible = showClose = content != null && content.DockHandler.CloseButtonVisible;
             close.Enabled = content != null && content.DockHandler.CloseButton;
-            pin.Visible = state != DockState.Float && toggled != state && DockPane.IsDockStateValid(toggled);
+            pin.Visible = showPin = state != DockState.Float && toggled != state && DockPane.IsDockStateValid(toggled);
             pin.Lying = DockHelper.IsDockStateAutoHide(state);
             close.ForeColor = pin.ForeColor = PlainPaint.Text(Colors);
             PerformLayout();
             Invalidate(true);
         }
 
-        protected override void OnLayout(LayoutEventArgs e)
+        protected override void OnLayout(LayoutEventArgs e) { PlaceButtons(); base.OnLayout(e); }
+        protected override void OnSizeChanged(EventArgs e) { PlaceButtons(); base.OnSizeChanged(e); }
+
+        void PlaceButtons()
         {
             int size = Height - 4, x = Width - 2;
-            foreach (var b in new[] { close, pin })
-            {
-                if (!b.Visible) continue;
-                x -= size;
-                b.Bounds = new Rectangle(x, 2, size, size);
-                x -= 2;
-            }
-            base.OnLayout(e);
+            if (showClose) close.Bounds = new Rectangle(x -= size, 2, size, size);
+            if (showPin) pin.Bounds = new Rectangle(x -= size + 2, 2, size, size);
         }
 
         protected override void OnPaint(PaintEventArgs e)
         {
             PlainPaint.Fill(e.Graphics, Colors, ClientRectangle);
-            int right = Width - 2;
-            foreach (var b in new[] { close, pin }) if (b.Visible) right = Math.Min(right, b.Left);
+            int right = Width - 2 - (showClose ? Height - 4 : 0) - (showPin ? Height - 2 : 0);
             TextRenderer.DrawText(e.Graphics, DockPane.CaptionText, TextFont, new Rectangle(4, 0, right - 6, Height),
                 PlainPaint.Text(Colors), TextFormatFlags.Left | TextFormatFlags.VerticalCenter
                 | TextFormatFlags.SingleLine | TextFormatFlags.EndEllipsis);
@@ -170,22 +170,23 @@ namespace WeifenLuo.WinFormsUI.Docking
     // tool windows at the bottom (only when the pane holds more than one).
     class PlainPaneStrip : DockPaneStripBase
     {
+        readonly DockPaneStripSkin skin;
         Rectangle closeBox;
 
-        public PlainPaneStrip(DockPane pane) : base(pane) { SetStyle(PlainPaint.Styles, true); }
+        public PlainPaneStrip(DockPane pane, DockPanelSkin skin) : base(pane)
+        {
+            this.skin = skin.DockPaneStripSkin;
+            SetStyle(PlainPaint.Styles, true);
+        }
 
         bool IsDocument { get { return Appearance == DockPane.AppearanceStyle.Document; } }
 
         DockPaneStripGradient Colors
         {
-            get
-            {
-                var skin = DockPane.DockPanel.Skin.DockPaneStripSkin;
-                return IsDocument ? skin.DocumentGradient : skin.ToolWindowGradient;
-            }
+            get { return IsDocument ? skin.DocumentGradient : skin.ToolWindowGradient; }
         }
 
-        Font TextFont { get { return DockPane.DockPanel.Skin.DockPaneStripSkin.TextFont ?? Font; } }
+        Font TextFont { get { return skin.TextFont ?? Font; } }
 
         protected override int MeasureHeight()
         {
@@ -256,6 +257,9 @@ namespace WeifenLuo.WinFormsUI.Docking
                 IDockContent content = Tabs[i].Content;
                 TabGradient tab = content == DockPane.ActiveContent ? colors.ActiveTabGradient : colors.InactiveTabGradient;
                 PlainPaint.Fill(g, tab, rects[i]);
+                if (content == DockPane.ActiveContent)
+                    g.FillRectangle(DockPane.IsActivated ? SystemBrushes.Highlight : SystemBrushes.ControlDark,
+                        rects[i].X, IsDocument ? rects[i].Y : rects[i].Bottom - 3, rects[i].Width, 3);
                 g.DrawRectangle(SystemPens.ControlDark, rects[i].X, rects[i].Y, rects[i].Width - 1, rects[i].Height - 1);
                 PlainPaint.Text(g, content.DockHandler.TabText ?? "", TextFont, rects[i], PlainPaint.Text(tab), false);
             }
@@ -275,9 +279,13 @@ namespace WeifenLuo.WinFormsUI.Docking
         static readonly DockState[] States = { DockState.DockTopAutoHide, DockState.DockBottomAutoHide,
             DockState.DockLeftAutoHide, DockState.DockRightAutoHide };
 
-        public PlainAutoHideStrip(DockPanel panel) : base(panel) { SetStyle(PlainPaint.Styles, true); }
+        readonly AutoHideStripSkin Skin;
 
-        AutoHideStripSkin Skin { get { return DockPanel.Skin.AutoHideStripSkin; } }
+        public PlainAutoHideStrip(DockPanel panel, DockPanelSkin skin) : base(panel)
+        {
+            Skin = skin.AutoHideStripSkin;
+            SetStyle(PlainPaint.Styles, true);
+        }
         Font TextFont { get { return Skin.TextFont ?? Font; } }
 
         protected override int MeasureHeight() { return Math.Max(TextFont.Height, 14) + 8; }
@@ -321,9 +329,18 @@ namespace WeifenLuo.WinFormsUI.Docking
 
         protected override void OnRefreshChanges() { Invalidate(); }
 
+        // The strip spans the whole panel and relies on its region to let the docked windows
+        // show through; where regions do not clip child windows (Mono) it must lie behind them.
+        protected override void OnLayout(LayoutEventArgs e)
+        {
+            base.OnLayout(e);
+            if (Parent != null && Parent.Controls.GetChildIndex(this) != Parent.Controls.Count - 1) SendToBack();
+        }
+
         protected override void OnPaint(PaintEventArgs e)
         {
             Graphics g = e.Graphics;
+            g.Clear(DockPanel.DockBackColor);
             foreach (DockState state in States) PlainPaint.Fill(g, Skin.DockStripGradient, GetTabStripRectangle(state));
             foreach (var tab in TabRectangles())
             {

@@ -16,7 +16,7 @@ namespace WeifenLuo.WinFormsUI.Docking
             Skin = skin ?? new DockPanelSkin();
             ImageService = new BlankImageService();
             PaintingService = new PlainPaintingService();
-            var f = new PlainFactories();
+            var f = new PlainFactories(Skin);
             Extender.AutoHideStripFactory = f;
             Extender.AutoHideWindowFactory = f;
             Extender.DockIndicatorFactory = f;
@@ -38,13 +38,15 @@ namespace WeifenLuo.WinFormsUI.Docking
         DockPanelExtender.IPaneIndicatorFactory, DockPanelExtender.IPanelIndicatorFactory,
         DockPanelExtender.IWindowSplitterControlFactory
     {
-        public AutoHideStripBase CreateAutoHideStrip(DockPanel panel) { return new PlainAutoHideStrip(panel); }
-        public DockPanel.AutoHideWindowControl CreateAutoHideWindow(DockPanel panel) { return new DockPanel.AutoHideWindowControl(panel); }
+        readonly DockPanelSkin skin;
+        public PlainFactories(DockPanelSkin skin) { this.skin = skin; }
+        public AutoHideStripBase CreateAutoHideStrip(DockPanel panel) { return new PlainAutoHideStrip(panel, skin); }
+        public DockPanel.AutoHideWindowControl CreateAutoHideWindow(DockPanel panel) { return new PlainAutoHideWindow(panel); }
         public DockPanel.DockDragHandler.DockIndicator CreateDockIndicator(DockPanel.DockDragHandler handler) { return new DockPanel.DockDragHandler.DockIndicator(handler); }
         public DockOutlineBase CreateDockOutline() { return new PlainOutline(); }
-        public DockPaneCaptionBase CreateDockPaneCaption(DockPane pane) { return new PlainCaption(pane); }
+        public DockPaneCaptionBase CreateDockPaneCaption(DockPane pane) { return new PlainCaption(pane, skin); }
         public DockPane.SplitterControlBase CreateSplitterControl(DockPane pane) { return new DockPane.SplitterControlBase(pane); }
-        public DockPaneStripBase CreateDockPaneStrip(DockPane pane) { return new PlainPaneStrip(pane); }
+        public DockPaneStripBase CreateDockPaneStrip(DockPane pane) { return new PlainPaneStrip(pane, skin); }
         public DockWindow CreateDockWindow(DockPanel panel, DockState state) { return new PlainDockWindow(panel, state); }
         public DockPanel.IPaneIndicator CreatePaneIndicator(ThemeBase theme) { return new PlainPaneIndicator(); }
         public DockPanel.IPanelIndicator CreatePanelIndicator(DockStyle style, ThemeBase theme) { return new PlainPanelIndicator(style); }
@@ -54,6 +56,26 @@ namespace WeifenLuo.WinFormsUI.Docking
     class PlainDockWindow : DockWindow
     {
         public PlainDockWindow(DockPanel panel, DockState state) : base(panel, state) { }
+    }
+
+    // The window an auto-hidden pane slides out in: the pane, and a splitter on the side facing the documents.
+    class PlainAutoHideWindow : DockPanel.AutoHideWindowControl
+    {
+        public PlainAutoHideWindow(DockPanel panel) : base(panel) { }
+
+        protected override void OnLayout(LayoutEventArgs e)
+        {
+            int size = DockPanel.Theme.Measures.AutoHideSplitterSize;
+            switch (DockState)
+            {
+                case DockState.DockLeftAutoHide: m_splitter.Dock = DockStyle.Right; m_splitter.Width = size; break;
+                case DockState.DockRightAutoHide: m_splitter.Dock = DockStyle.Left; m_splitter.Width = size; break;
+                case DockState.DockTopAutoHide: m_splitter.Dock = DockStyle.Bottom; m_splitter.Height = size; break;
+                default: m_splitter.Dock = DockStyle.Top; m_splitter.Height = size; break;
+            }
+            if (ActivePane != null) ActivePane.Bounds = DisplayingRectangle;
+            base.OnLayout(e);
+        }
     }
 
     class PlainPaintingService : IPaintingService
