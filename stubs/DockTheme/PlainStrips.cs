@@ -34,13 +34,17 @@ namespace WeifenLuo.WinFormsUI.Docking
                     | TextFormatFlags.VerticalCenter | TextFormatFlags.SingleLine | TextFormatFlags.EndEllipsis);
                 return;
             }
-            using (var f = new StringFormat(StringFormatFlags.DirectionVertical | StringFormatFlags.NoWrap))
+            GraphicsState saved = g.Save();
+            g.TranslateTransform(r.Right, r.Top);
+            g.RotateTransform(90);
+            using (var f = new StringFormat(StringFormatFlags.NoWrap))
             using (var b = new SolidBrush(color))
             {
                 f.Alignment = f.LineAlignment = StringAlignment.Center;
                 f.Trimming = StringTrimming.EllipsisCharacter;
-                g.DrawString(text, font, b, r, f);
+                g.DrawString(text, font, b, new RectangleF(0, 0, r.Height, r.Width), f);
             }
+            g.Restore(saved);
         }
 
         public static void Cross(Graphics g, Rectangle r, Color color)
