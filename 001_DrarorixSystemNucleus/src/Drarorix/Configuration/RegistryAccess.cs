@@ -1,0 +1,86 @@
+using System;
+using System.IO;
+using System.Linq;
+using System.Text;
+using Microsoft.Win32;
+
+namespace Drarorix.Configuration
+{
+    /// <summary>
+    /// Reading and saving the registry.
+    /// </summary>
+    public static class RegistryAccess
+    {
+        /// <summary>
+        /// A REG_MULTI_SZ value, or defaultValue when the key or the value is missing.
+        /// </summary>
+        public static string[] GetRegMultiStringValue(RegistryKey hive, string subKey, string valueName, string[] defaultValue)
+        {
+            using (var key = hive.OpenSubKey(subKey))
+            {
+                return (key == null ? null : key.GetValue(valueName) as string[]) ?? defaultValue;
+            }
+        }
+
+        /// <summary>
+        /// Saves the whole registry to a .reg file, as the registry editor exports it (version
+        /// 5.00, UTF-16).
+        /// </summary>
+        public static void BackupRegistry(string regFilePath)
+        {
+            Func<byte[], string> hex = bytes => string.Join(",", bytes.Select(b => b.ToString("x2")));
+            Func<string, string> quote = text => "\"" + text.Replace(@"\", @"\\").Replace("\"", "\\\"") + "\"";
+            Action<RegistryKey, TextWriter> export = null;
+            export = (key, writer) =>
+            {
+                writer.WriteLine();
+                writer.WriteLine("[{0}]", key.Name);
+                foreach (string name in key.GetValueNames())
+                {
+                    object value = key.GetValue(name, null, RegistryValueOptions.DoNotExpandEnvironmentNames);
+                    string data;
+                    switch (key.GetValueKind(name))
+                    {
+                        case RegistryValueKind.String:
+                            data = quote((string)value);
+                            break;
+                        case RegistryValueKind.DWord:
+                            data = "dword:" + ((int)value).ToString("x8");
+                            break;
+                        case RegistryValueKind.QWord:
+                            data = "hex(b):" + hex(BitConverter.GetBytes((long)value));
+                            break;
+                        case RegistryValueKind.ExpandString:
+                            data = "hex(2):" + hex(Encoding.Unicode.GetBytes((string)value + "\0"));
+                            break;
+                        case RegistryValueKind.MultiString:
+                            data = "hex(7):" + hex(Encoding.Unicode.GetBytes(string.Concat(((string[])value).Select(s => s + "\0")) + "\0"));
+                            break;
+                        default:
+                            data = "hex:" + hex((byte[])value);
+                            break;
+                    }
+                    writer.WriteLine("{0}={1}", name.Length == 0 ? "@" : quote(name), data);
+                }
+                foreach (string subKeyName in key.GetSubKeyNames())
+                {
+                    using (var subKey = key.OpenSubKey(subKeyName))
+                    {
+                        if (subKey != null)
+                        {
+                            export(subKey, writer);
+                        }
+                    }
+                }
+            };
+            using (var writer = new StreamWriter(regFilePath, false, Encoding.Unicode))
+            {
+                writer.WriteLine("Windows Registry Editor Version 5.00");
+                foreach (var hive in new[] { Registry.ClassesRoot, Registry.CurrentUser, Registry.LocalMachine, Registry.Users, Registry.CurrentConfig })
+                {
+                    export(hive, writer);
+                }
+            }
+        }
+    }
+}
