@@ -7,7 +7,6 @@ using System.Windows.Forms;
 using Drarorix.Configuration;
 using Drarorix.Configuration.Machine;
 using Drarorix.Configuration.Maintenance;
-using Drarorix.Configuration.Security;
 using WeifenLuo.WinFormsUI.Docking;
 using Drarorix.SystemNucleus.Controls;
 namespace Drarorix.SystemNucleus

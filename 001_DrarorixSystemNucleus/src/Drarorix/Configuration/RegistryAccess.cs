@@ -38,6 +38,10 @@ namespace Drarorix.Configuration
                 foreach (string name in key.GetValueNames())
                 {
                     object value = key.GetValue(name, null, RegistryValueOptions.DoNotExpandEnvironmentNames);
+                    if (value == null)
+                    {
+                        continue; // removed while the key was read
+                    }
                     string data;
                     switch (key.GetValueKind(name))
                     {
