@@ -460,7 +460,7 @@ namespace Drarorix.SystemNucleus
                                     newLoc = Environment.GetFolderPath(Environment.SpecialFolder.Startup);
                                 }
                                 else {
-                                    newLoc = StartupItem.GetAllUserStartupFolder(Environment.Version.Major);
+                                    newLoc = StartupItem.GetAllUserStartupFolder(Environment.OSVersion.Version.Major);
                                 }
                                 oldLocation.MoveTo(string.Format("{0}\\{1}", newLoc, oldLocation.Name));
                             }
