@@ -12,7 +12,13 @@ namespace Drarorix.Tests.Processes
     {
         private static Process StartSleep()
         {
-            return Process.Start(new ProcessStartInfo("sleep", "30") { UseShellExecute = false });
+            var child = Process.Start(new ProcessStartInfo("sleep", "30") { UseShellExecute = false });
+            // The child's command line reads empty until its exec has finished.
+            for (int i = 0; i < 100 && File.ReadAllText("/proc/" + child.Id + "/cmdline").Length == 0; i++)
+            {
+                System.Threading.Thread.Sleep(20);
+            }
+            return child;
         }
 
         [Fact]
