@@ -117,6 +117,7 @@ namespace ComponentFactory.Krypton.Toolkit
             CellBorderStyle = across && down ? DataGridViewCellBorderStyle.Single
                 : across ? DataGridViewCellBorderStyle.SingleHorizontal
                 : down ? DataGridViewCellBorderStyle.SingleVertical : DataGridViewCellBorderStyle.None;
+            Invalidate();
         }
     }
 
