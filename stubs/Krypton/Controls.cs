@@ -1,14 +1,12 @@
 // Stands in for the input and label controls of the Krypton Toolkit (ComponentFactory.Krypton.Toolkit):
 // each is its Windows Forms counterpart plus the Values and State members the designers set.
 using System;
-using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
 
 namespace ComponentFactory.Krypton.Toolkit
 {
     /// <summary>Text and image a button, check box or label shows.</summary>
-    [TypeConverter(typeof(ExpandableObjectConverter))]
     public class ContentValues
     {
         private readonly Control _owner;

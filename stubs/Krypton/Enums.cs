@@ -3,13 +3,13 @@ using System;
 
 namespace ComponentFactory.Krypton.Toolkit
 {
-    public enum ButtonStyle { Standalone, Alternate }
+    public enum ButtonStyle { Alternate }
 
     public enum HeaderStyle { Primary, Secondary, HeaderSecondary }
 
     public enum InheritBool { True, False }
 
-    public enum LabelStyle { NormalControl, NormalPanel, TitleControl, ItalicPanel }
+    public enum LabelStyle { NormalPanel, TitleControl, ItalicPanel }
 
     public enum PaletteBackStyle { ControlClient, ControlAlternate, ControlRibbon, GridBackgroundList }
 

@@ -10,7 +10,6 @@ using System.Windows.Forms;
 namespace ComponentFactory.Krypton.Toolkit
 {
     /// <summary>A node of a palette chain: keeps the values it is given and reports changes to its root.</summary>
-    [TypeConverter(typeof(ExpandableObjectConverter))]
     public class PaletteNode
     {
         private readonly Dictionary<string, object> _values = new Dictionary<string, object>();
