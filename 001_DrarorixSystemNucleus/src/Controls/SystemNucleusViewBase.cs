@@ -1,5 +1,6 @@
 using System;
 using System.Collections;
+using System.Collections.Generic;
 using System.Collections.Specialized;
 using System.ComponentModel;
 using System.Windows.Forms;
@@ -216,6 +217,8 @@ namespace Drarorix.SystemNucleus.Controls
 
             ArrayList entries = new ArrayList(columnSettings);
             entries.Sort(StringComparer.Ordinal);
+            List<DataGridViewColumn> ordered = new List<DataGridViewColumn>();
+            bool misplaced = false;
 
             foreach (string entry in entries)
             {
@@ -228,6 +231,23 @@ namespace Drarorix.SystemNucleus.Controls
                     column.Width = int.Parse(values[1]);
                     column.Visible = bool.Parse(values[2]);
                     column.DisplayIndex = int.Parse(values[0]);
+                    ordered.Add(column);
+                }
+            }
+
+            // Mono's grid sorts the columns again after each change, breaking ties by column
+            // position, so a column set to a place another holds may land beside it. It takes an
+            // index one past the last as "move to the end": moving each column there in display
+            // order puts them all in their places.
+            foreach (DataGridViewColumn column in ordered)
+            {
+                misplaced = misplaced || column.DisplayIndex != ordered.IndexOf(column);
+            }
+            if (misplaced)
+            {
+                foreach (DataGridViewColumn column in ordered)
+                {
+                    column.DisplayIndex = grid.Columns.Count;
                 }
             }
         }
