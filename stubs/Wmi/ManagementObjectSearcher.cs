@@ -12,10 +12,20 @@ namespace System.Management
     public class ManagementObjectSearcher : IDisposable
     {
         private readonly string queryString;
+        private readonly ManagementScope scope;
 
         public ManagementObjectSearcher(string queryString)
         {
             this.queryString = queryString;
+        }
+
+        /// <summary>
+        /// A query sent to the machine and namespace of the scope.
+        /// </summary>
+        public ManagementObjectSearcher(ManagementScope scope, ObjectQuery query)
+        {
+            this.scope = scope;
+            this.queryString = query.QueryString;
         }
 
         /// <summary>
@@ -24,7 +34,8 @@ namespace System.Management
         public ManagementObjectCollection Get()
         {
             var query = WmiPath.ParseQuery(queryString);
-            var provider = WmiProvider.Find(".", @"root\cimv2", query.ClassName);
+            var provider = scope == null ? WmiProvider.Find(".", @"root\cimv2", query.ClassName)
+                : WmiProvider.Find(scope.Server, scope.Namespace, query.ClassName);
             var found = new List<ManagementObject>();
             foreach (var row in provider.Select(query.Conditions))
             {
