@@ -24,6 +24,7 @@ namespace System.Management
                 yield break;
             }
             var bios = NewInstance();
+            bios["Status"] = null; // a property of the class that this machine has no value for
             string version = ReadDmi("bios_version");
             DateTime released;
             bios["Manufacturer"] = ReadDmi("bios_vendor");

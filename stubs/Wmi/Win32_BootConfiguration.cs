@@ -17,6 +17,7 @@ namespace System.Management
         public override IEnumerable<IDictionary<string, object>> GetInstances()
         {
             var boot = NewInstance();
+            boot["LastDrive"] = null; // a property of the class that this machine has no value for
             string temp = Path.GetTempPath().TrimEnd('/');
             boot["Name"] = "BootConfiguration";
             boot["BootDirectory"] = Directory.Exists("/boot") ? "/boot" : null;

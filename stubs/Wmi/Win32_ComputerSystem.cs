@@ -18,6 +18,11 @@ namespace System.Management
         public override IEnumerable<IDictionary<string, object>> GetInstances()
         {
             var system = NewInstance();
+            // Properties of the class that this machine has no value for.
+            foreach (string name in new[] { "DomainRole", "PowerSupplyState", "ThermalState", "AdminPasswordStatus", "PowerOnPasswordStatus" })
+            {
+                system[name] = null;
+            }
             string domain = Win32_OperatingSystem.ReadText("/proc/sys/kernel/domainname");
             system["Name"] = Environment.MachineName;
             system["Domain"] = domain == "(none)" ? null : domain;

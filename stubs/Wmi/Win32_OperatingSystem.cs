@@ -24,6 +24,11 @@ namespace System.Management
             var memory = ReadMemInfo();
             string version = Regex.Match(ReadText("/proc/sys/kernel/osrelease") ?? "", @"^\d+(\.\d+)*").Value;
             var os = NewInstance();
+            // Properties of the class that this machine has no value for.
+            foreach (string name in new[] { "CSDVersion", "ServicePackMajorVersion", "ServicePackMinorVersion", "OSProductSuite", "SuiteMask", "SerialNumber", "BuildType", "CountryCode", "InstallDate", "RegisteredUser", "Organization", "SystemDirectory", "WindowsDirectory", "ForegroundApplicationBoost", "MaxProcessMemorySize", "NumberOfUsers", "EncryptionLevel" })
+            {
+                os[name] = null;
+            }
             os["CSName"] = Environment.MachineName;
             os["Caption"] = OsRelease("PRETTY_NAME");
             os["Version"] = version.Length == 0 ? null : version;

@@ -1,0 +1,184 @@
+using System;
+using System.IO;
+using System.Linq;
+using System.Runtime.InteropServices;
+using System.Text.RegularExpressions;
+using Drarorix.Configuration;
+using Drarorix.Configuration.Maintenance;
+using Microsoft.Win32;
+using Xunit;
+
+namespace Drarorix.Tests.Configuration
+{
+    public class SystemConfigurationTests
+    {
+        private const string PoliciesSystem = @"Software\Microsoft\Windows\CurrentVersion\Policies\System";
+
+        public SystemConfigurationTests()
+        {
+            TestEnvironment.Init();
+        }
+
+        private static ulong MemInfo(string name)
+        {
+            string line = File.ReadAllLines("/proc/meminfo").Single(l => l.StartsWith(name + ":"));
+            return ulong.Parse(Regex.Match(line, @"\d+").Value);
+        }
+
+        [Fact]
+        public void OperatingSystemAndMemoryAreThoseOfThisMachine()
+        {
+            var config = new SystemConfiguration(false);
+
+            string prettyName = Regex.Match(File.ReadAllText("/etc/os-release"), "^PRETTY_NAME=\"?(.*?)\"?$", RegexOptions.Multiline).Groups[1].Value;
+            Assert.Equal(prettyName, config.OS.WindowsProductName);
+            Assert.Equal(Environment.OSVersion.Version.Major, config.OS.WindowsMajorVersion);
+            Assert.Equal(MemInfo("MemTotal"), config.OS.VisibleMemorySizeTotal);
+            Assert.Equal(MemInfo("MemTotal") * 1024, config.SystemInformation.PhysicalMemoryTotal);
+            Assert.InRange(config.OS.FreePhysicalMemory.Value, 1UL, config.OS.VisibleMemorySizeTotal.Value);
+            Assert.Equal(MemInfo("MemTotal") + MemInfo("SwapTotal"), config.OS.VirtualMemorySizeTotal);
+
+            long bootTime = long.Parse(File.ReadAllLines("/proc/stat").Single(l => l.StartsWith("btime ")).Substring(6));
+            Assert.Equal(DateTimeOffset.FromUnixTimeSeconds(bootTime).LocalDateTime, config.OS.LastBootUpTime);
+            Assert.InRange(config.Region.CurrentDateTime, DateTime.Now.AddMinutes(-1), DateTime.Now.AddMinutes(1));
+
+            // What this machine does not have stays empty.
+            Assert.Null(config.OS.WindowsServicePack);
+            Assert.Equal("", config.SystemInformation.DomainRole.ToString());
+            if (!Directory.Exists("/sys/class/dmi/id"))
+            {
+                Assert.Null(config.SystemInformation.BiosName);
+                Assert.Empty(config.SystemInformation.BiosVersions);
+            }
+        }
+
+        [Fact]
+        public void PolicyValuesAreReadAsWindowsKeepsThem()
+        {
+            using (var policies = Registry.LocalMachine.CreateSubKey(PoliciesSystem))
+            using (var control = Registry.LocalMachine.CreateSubKey(@"SYSTEM\CurrentControlSet\Control"))
+            using (var signing = Registry.LocalMachine.CreateSubKey(@"Software\Microsoft\Driver Signing"))
+            {
+                policies.SetValue("DisableTaskMgr", 1, RegistryValueKind.DWord);
+                control.SetValue("WaitToKillServiceTimeout", "20000", RegistryValueKind.String);
+                signing.SetValue("Policy", new byte[] { 2 }, RegistryValueKind.Binary);
+                try
+                {
+                    var config = new SystemConfiguration(false);
+                    Assert.True(config.DisableTaskManagerMachine);
+                    Assert.False(config.DisableRegistryEditorMachine);
+                    Assert.Equal(20000, config.ServiceShutdownTimeout);
+                    Assert.Equal(Behavior.Block, config.SecurityPolicies.UnsignedDriverInstallBehaviorMachine);
+                }
+                finally
+                {
+                    policies.DeleteValue("DisableTaskMgr");
+                    control.DeleteValue("WaitToKillServiceTimeout");
+                    signing.DeleteValue("Policy");
+                }
+            }
+        }
+
+        /// <summary>
+        /// Read through a key of its own: under Mono a key handle goes stale once another handle
+        /// to the same key is closed.
+        /// </summary>
+        private static object ScreenSaveActive()
+        {
+            using (var desktop = Registry.CurrentUser.OpenSubKey(@"Control Panel\Desktop"))
+            {
+                return desktop == null ? null : desktop.GetValue("ScreenSaveActive");
+            }
+        }
+
+        private static void SetScreenSaveActive(object value)
+        {
+            using (var desktop = Registry.CurrentUser.CreateSubKey(@"Control Panel\Desktop"))
+            {
+                if (value == null)
+                {
+                    desktop.DeleteValue("ScreenSaveActive");
+                }
+                else
+                {
+                    desktop.SetValue("ScreenSaveActive", value);
+                }
+            }
+        }
+
+        [Fact]
+        public void ScreensaverChangeWaitsUntilSavedUnlessLiveUpdate()
+        {
+            bool hadControlPanel;
+            using (var controlPanel = Registry.CurrentUser.OpenSubKey("Control Panel"))
+            {
+                hadControlPanel = controlPanel != null;
+            }
+            object original = ScreenSaveActive();
+            SetScreenSaveActive("0");
+            try
+            {
+                var config = new SystemConfiguration(false);
+                config.DesktopSettings.ScreensaverEnabled = true;
+                Assert.Equal("0", ScreenSaveActive());
+                var change = Assert.Single(config.PendingChanges);
+                Assert.Equal(@"HKEY_CURRENT_USER\Control Panel\Desktop", change.Location);
+                Assert.Equal(PendingChangeType.Modify, change.ChangeType);
+
+                config.DesktopSettings.SavePendingChanges();
+                Assert.Equal("1", ScreenSaveActive());
+                Assert.Empty(config.PendingChanges);
+
+                config.DesktopSettings.ScreensaverEnabled = false;
+                config.ClearPendingChanges();
+                Assert.Empty(config.PendingChanges);
+                Assert.True(config.DesktopSettings.ScreensaverEnabled);
+
+                config.LiveUpdate = true;
+                config.DesktopSettings.ScreensaverEnabled = false;
+                Assert.Equal("0", ScreenSaveActive());
+                Assert.Empty(config.PendingChanges);
+            }
+            finally
+            {
+                SetScreenSaveActive(original);
+                if (!hadControlPanel)
+                {
+                    Registry.CurrentUser.DeleteSubKeyTree("Control Panel");
+                }
+            }
+        }
+
+        [Fact]
+        public void SystemRestoreTurnedOffIsWrittenAtOnceWithLiveUpdate()
+        {
+            var recovery = new Recovery(true, Environment.MachineName);
+            try
+            {
+                recovery.SystemRestoreEnabled = false;
+                Assert.False(recovery.SystemRestoreEnabled);
+                using (var key = Registry.LocalMachine.OpenSubKey(@"SOFTWARE\Microsoft\Windows NT\CurrentVersion\SystemRestore"))
+                {
+                    Assert.Equal(1, key.GetValue("DisableSR"));
+                }
+            }
+            finally
+            {
+                recovery.SystemRestoreEnabled = true;
+            }
+        }
+
+        [Fact]
+        public void OnlyOtherMachinesAreRemoteAndTheyAreNotReached()
+        {
+            foreach (string local in new[] { ".", "localhost", "LOCALHOST", "127.0.0.1", Environment.MachineName, Environment.MachineName.ToUpperInvariant() })
+            {
+                Assert.False(SystemConfiguration.IsRemoteMachine(local), local);
+            }
+            Assert.True(SystemConfiguration.IsRemoteMachine("fileserver01"));
+            Assert.True(SystemConfiguration.IsRemoteMachine("10.1.2.3"));
+
+            Assert.Throws<COMException>(() => new SystemConfiguration("fileserver01", false).OS);
+        }
+    }
+}
