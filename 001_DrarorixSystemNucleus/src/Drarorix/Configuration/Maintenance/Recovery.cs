@@ -4,41 +4,74 @@ using Microsoft.Win32;
 namespace Drarorix.Configuration.Maintenance
 {
     /// <summary>
-    /// The recovery settings of a machine: whether System Restore is on.
+    /// What the machine does on a crash (CrashControl, Dr. Watson), its Recovery Console and
+    /// System Restore settings, read from the registry values Windows keeps them in.
     /// </summary>
-    public class Recovery
+    public class Recovery : RegistrySettings
     {
-        private const string SystemRestoreKey = @"SOFTWARE\Microsoft\Windows NT\CurrentVersion\SystemRestore";
+        private const string CrashControl = @"SYSTEM\CurrentControlSet\Control\CrashControl";
+        private const string DrWatson = @"SOFTWARE\Microsoft\DrWatson";
+        private const string RecoveryConsole = @"SOFTWARE\Microsoft\Windows NT\CurrentVersion\Setup\RecoveryConsole";
+        private const string SystemRestore = @"SOFTWARE\Microsoft\Windows NT\CurrentVersion\SystemRestore";
 
-        private readonly string machineName;
-        private bool? systemRestoreEnabled;
-
-        /// <summary>
-        /// The settings of the machine, read now with loadSettings, otherwise on first use.
-        /// </summary>
-        public Recovery(bool loadSettings, string machineName)
+        public Recovery(bool liveUpdate, string machineName) : base(machineName, liveUpdate)
         {
-            this.machineName = machineName;
-            if (loadSettings)
-            {
-                Load();
-            }
         }
 
+        public string DebugFilePath { get { return GetString(RegistryHive.LocalMachine, CrashControl, "DumpFile"); } }
+
+        public string MiniDumpDirectory { get { return GetString(RegistryHive.LocalMachine, CrashControl, "MinidumpDir"); } }
+
         /// <summary>
-        /// Whether System Restore is on (the registry's DisableSR is not 1); setting it turns
-        /// System Restore on or off for every drive through WMI.
+        /// CrashDumpEnabled 2: a kernel memory dump.
+        /// </summary>
+        public bool KernelDumpOnly { get { return GetInt(RegistryHive.LocalMachine, CrashControl, "CrashDumpEnabled") == 2; } }
+
+        public bool SendAdminAlert { get { return GetFlag(RegistryHive.LocalMachine, CrashControl, "SendAlert"); } }
+
+        public bool WriteDebugInfo { get { return GetFlag(RegistryHive.LocalMachine, CrashControl, "CrashDumpEnabled"); } }
+
+        public bool WriteToSystemLog { get { return GetFlag(RegistryHive.LocalMachine, CrashControl, "LogEvent"); } }
+
+        public bool OverwriteDebugFile { get { return GetFlag(RegistryHive.LocalMachine, CrashControl, "Overwrite"); } }
+
+        public bool AutoRebootOnCrash { get { return GetFlag(RegistryHive.LocalMachine, CrashControl, "AutoReboot"); } }
+
+        public string DrWatsonCrashDumpFile { get { return GetString(RegistryHive.LocalMachine, DrWatson, "CrashDumpFile"); } }
+
+        public int DrWatsonDumpType { get { return GetInt(RegistryHive.LocalMachine, DrWatson, "DumpType"); } }
+
+        public string DrWatsonLogPath { get { return GetString(RegistryHive.LocalMachine, DrWatson, "LogFilePath"); } }
+
+        public int DrWatsonInstructionCount { get { return GetInt(RegistryHive.LocalMachine, DrWatson, "Instructions"); } }
+
+        public int DrWatsonMaxErrorsLogged { get { return GetInt(RegistryHive.LocalMachine, DrWatson, "MaximumCrashes"); } }
+
+        public string DrWatsonSoundNotificationFile { get { return GetString(RegistryHive.LocalMachine, DrWatson, "WaveFile"); } }
+
+        public bool DrWatsonAppendLog { get { return GetFlag(RegistryHive.LocalMachine, DrWatson, "AppendToLogFile"); } }
+
+        public bool DrWatsonCreateCrashDump { get { return GetFlag(RegistryHive.LocalMachine, DrWatson, "CreateCrashDump"); } }
+
+        public bool DrWatsonDumpAllThreads { get { return GetFlag(RegistryHive.LocalMachine, DrWatson, "DumpAllThreads"); } }
+
+        public bool DrWatsonDumpSymbols { get { return GetFlag(RegistryHive.LocalMachine, DrWatson, "DumpSymbols"); } }
+
+        public bool DrWatsonSoundNotification { get { return GetFlag(RegistryHive.LocalMachine, DrWatson, "SoundNotification"); } }
+
+        public bool DrWatsonVisualNotification { get { return GetFlag(RegistryHive.LocalMachine, DrWatson, "VisualNotification"); } }
+
+        public bool RecoveryConsoleAutoAdminLogOn { get { return GetFlag(RegistryHive.LocalMachine, RecoveryConsole, "SecurityLevel"); } }
+
+        public bool RecoveryConsoleFloppyAccess { get { return GetFlag(RegistryHive.LocalMachine, RecoveryConsole, "SetCommand"); } }
+
+        /// <summary>
+        /// System Restore is on unless DisableSR is set; setting it turns System Restore on or off
+        /// for every drive through WMI.
         /// </summary>
         public bool SystemRestoreEnabled
         {
-            get
-            {
-                if (systemRestoreEnabled == null)
-                {
-                    Load();
-                }
-                return systemRestoreEnabled.Value;
-            }
+            get { return !GetFlag(RegistryHive.LocalMachine, SystemRestore, "DisableSR"); }
             set
             {
                 string method = value ? "Enable" : "Disable";
@@ -46,16 +79,39 @@ namespace Drarorix.Configuration.Maintenance
                 var parameters = systemRestore.GetMethodParameters(method);
                 parameters["Drive"] = "";
                 systemRestore.InvokeMethod(method, parameters, null);
-                Load();
             }
         }
 
-        private void Load()
-        {
-            using (var key = Registry.LocalMachine.OpenSubKey(SystemRestoreKey))
-            {
-                systemRestoreEnabled = key == null || System.Convert.ToInt32(key.GetValue("DisableSR", 0)) != 1;
-            }
-        }
+        /// <summary>
+        /// Seconds after which a System Restore stopped for lack of disk space starts again (ThawInterval).
+        /// </summary>
+        public int SystemRestoreReactivationDelay { get { return GetInt(RegistryHive.LocalMachine, SystemRestore, "ThawInterval"); } }
+
+        /// <summary>
+        /// Seconds a restore point is kept (RPLifeInterval).
+        /// </summary>
+        public int SystemRestoreRetentionPeriod { get { return GetInt(RegistryHive.LocalMachine, SystemRestore, "RPLifeInterval"); } }
+
+        /// <summary>
+        /// Seconds between scheduled restore points (RPGlobalInterval).
+        /// </summary>
+        public int SystemRestoreAutoInterval { get { return GetInt(RegistryHive.LocalMachine, SystemRestore, "RPGlobalInterval"); } }
+
+        /// <summary>
+        /// Seconds after start-up when a restore point is made; 0 for none (RPSessionInterval).
+        /// </summary>
+        public int SystemRestoreSessionInterval { get { return GetInt(RegistryHive.LocalMachine, SystemRestore, "RPSessionInterval"); } }
+
+        public int SystemRestoreDiskPercent { get { return GetInt(RegistryHive.LocalMachine, SystemRestore, "DiskPercent"); } }
+
+        /// <summary>
+        /// Most disk space System Restore uses, in MB (DSMax).
+        /// </summary>
+        public int SystemRestoreSizeMax { get { return GetInt(RegistryHive.LocalMachine, SystemRestore, "DSMax"); } }
+
+        /// <summary>
+        /// Least disk space System Restore needs, in MB (DSMin).
+        /// </summary>
+        public int SystemRestoreSizeMin { get { return GetInt(RegistryHive.LocalMachine, SystemRestore, "DSMin"); } }
     }
 }
