@@ -12,10 +12,6 @@ namespace Drarorix.SystemNucleus {
 	using System.ServiceProcess;
 	using Microsoft.Win32;
 	using Drarorix.Configuration.Machine;
-	using Drarorix.Diagnostics;
-	using Drarorix.SysAdmin;
-	using Drarorix.Win32;
-	using Drarorix.Win32.Native.ServiceDefinitions;
 	using Drarorix.SystemNucleus.Classes;
 	using Drarorix.SystemNucleus.Controls;
 	using Drarorix.SystemNucleus.Resource;

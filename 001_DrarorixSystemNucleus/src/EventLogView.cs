@@ -6,7 +6,6 @@ using System.Drawing;
 using System.IO;
 using System.Windows.Forms;
 using Drarorix.SystemNucleus.Classes;
-using Drarorix.SystemNucleus.Commands;
 using Drarorix.SystemNucleus.Controls;
 using Drarorix.SystemNucleus.Properties;
 using Drarorix.SystemNucleus.Resource;

@@ -8,7 +8,6 @@ using System.Windows.Forms;
 using ComponentFactory.Krypton.Toolkit;
 using Drarorix.SystemNucleus.Classes;
 using Drarorix.SystemNucleus.Controls;
-using Drarorix.SystemNucleus.DataServices;
 using Drarorix.SystemNucleus.Resource;
 using Drarorix.Toolkit;
 

@@ -15,7 +15,6 @@ using Microsoft.Win32.TaskScheduler;
 
 using Drarorix.Configuration;
 using Drarorix.Configuration.Software;
-using Drarorix.Data;
 using Drarorix.SystemNucleus.Controls;
 using Drarorix.SystemNucleus.Properties;
 

@@ -13,11 +13,9 @@ using System.Windows.Forms;
 using ComponentFactory.Krypton.Toolkit;
 using Drarorix;
 using Drarorix.Configuration.Machine;
-using Drarorix.Data.ModelProperty;
 using Drarorix.SystemNucleus.Classes;
 using Drarorix.SystemNucleus.Controls;
 using Drarorix.SystemNucleus.Resource;
-using Drarorix.Windows;
 using ServiceController=Drarorix.Configuration.Machine.ServiceControllerEx;
 
 #endregion

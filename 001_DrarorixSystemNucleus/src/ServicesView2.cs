@@ -8,7 +8,6 @@ using System.Windows.Forms;
 using Drarorix;
 using Drarorix.Configuration.Machine;
 using Drarorix.SystemNucleus;
-using Drarorix.SystemNucleus.Configuration;
 using Drarorix.SystemNucleus.Controls;
 using Drarorix.SystemNucleus.Properties;
 using Drarorix.SystemNucleus.Resource;

@@ -20,28 +20,16 @@ using Microsoft.Win32.TaskScheduler;
 //Drarorix Toolkit
 using Drarorix;
 using Drarorix.Toolkit;
-using Drarorix.Extensions;
-using Drarorix.Security.Privileges;
 //Drarorix System Utils
-using Drarorix.SystemUtils;
 //Drarorix System Utils - Interop
-using Drarorix.SystemUtils.Interop;
 //Drarorix System Utils - Network
-using Drarorix.SystemUtils.Network;
 //Drarorix System Utils - Process
-using Drarorix.SystemUtils.Process;
-using Drarorix.SystemUtils.Process.Background;
 //Drarorix System Utils - Service
-using Drarorix.SystemUtils.Service;
 //Drarorix System Utils - Startup
-using Drarorix.SystemUtils.Startup;
 //Drarorix Controls
-using Drarorix.Windows.Forms.Controls;
 //Drarorix System Nucleus
 using Drarorix.SystemNucleus.Controls;
-using Drarorix.SystemNucleus.DataProvider;
 using Drarorix.SystemNucleus.Resource;
-using Drarorix.SystemNucleus.Windows.Views;
 //WeifenLuo - Docking
 using WeifenLuo.WinFormsUI.Docking;
 

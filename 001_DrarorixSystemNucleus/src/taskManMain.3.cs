@@ -14,12 +14,8 @@ namespace Drarorix.SystemNucleus
     using Drarorix.SystemNucleus.Controls;
     using Drarorix.SystemNucleus.Resource;
     using Drarorix.SystemNucleus.Database;
-    using Drarorix.SystemNucleus.SystemTimer;
-    using Drarorix.SystemNucleus.SystemTimer.Timers;
     using Drarorix.SystemNucleus.Views;
     using Drarorix.Configuration.Machine;
-    using Drarorix.Framework.Management;
-    using Drarorix.Framework.Management.Collections;
     #endregion
     public partial class taskManMain : Form
     {

@@ -16,33 +16,11 @@ namespace Drarorix.SystemNucleus
     using Drarorix.Configuration.Software;
     using Drarorix.Configuration.Machine;
     using Drarorix.SystemNucleus.Properties;
-    using Drarorix.SystemNucleus.Forms;
     using Drarorix.SystemNucleus.Controls;
-    using Drarorix.SystemNucleus.Controls.ViewClasses;
-    using Drarorix.Win64;
-    using Drarorix.Diagnostics;
-    using Drarorix.ServiceProcess;
-    using Drarorix.Security.Principal;
-    using Drarorix.Forms.FileDialogBox;
-    using Drarorix.SystemNucleus.ServiceProcess;
-    using Drarorix.SystemNucleus.Diagnostics;
-    using Drarorix.SystemNucleus.DataReference.Microsoft;
     using Drarorix.SystemNucleus.Resource;
-    using Drarorix.SystemNucleus.Forms.FileDialogBox;
-    using Drarorix.SystemNucleus.Forms.Software;
-    using Drarorix.SystemNucleus.Forms.Configuration.System;
-    using Drarorix.SystemNucleus.Forms.Configuration.Software;
-    using Drarorix.SystemNucleus.Forms.Configuration.Machine;
-    using Drarorix.SystemNucleus.Toolkit;
-    using Drarorix.SystemNucleus.Diagnostics.Environment;
-    using Drarorix.SystemNucleus.Controls.ViewClasses.EventLog;
-    using Drarorix.Forms;
-    using Drarorix.Toolkit.Linq;
     using NucleusXP = Drarorix.SystemNucleus.Resource.SystemNucleusResource;
     using ProcessEx = Drarorix.Configuration.Machine.ProcessEx;
-    using DllInstall = Drarorix.Configuration.Software.RegisteredDynamicLinkLibrary;
     using Install = Drarorix.Configuration.Software.InstallInfo;
-    using ScheduledTask = Drarorix.Configuration.Machine.ScheduledTaskEx;
     using System.Security.Principal;
 
 

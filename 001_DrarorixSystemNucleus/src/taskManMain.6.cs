@@ -3,10 +3,8 @@ using System.Windows.Forms;
 using ComponentFactory.Krypton.Toolkit;
 using Microsoft.Win32;
 using Microsoft.Win32.TaskScheduler;
-using WindowsManagement;
 
 using Drarorix;
-using DrarorixWA;
 
 namespace Drarorix.SystemNucleus
 {

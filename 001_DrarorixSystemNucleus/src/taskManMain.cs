@@ -20,37 +20,19 @@ namespace Drarorix.SystemNucleus
 	using Microsoft.Win32;
 
 	using Win32Exception = System.ComponentModel.Win32Exception;
-	using Structs = Drarorix.SystemNucleus.Structures;
 	using Structures = Drarorix.SystemNucleus.Classes;
 	using Drarorix;
-	using Drarorix.Net;
     using Drarorix.Toolkit;
-	using Drarorix.Toolkit.Forms;
-	using Drarorix.WinAPI.Structures;
-	using Drarorix.WinAPI.Win32;
 	using Drarorix.SystemNucleus.Database;
-	using Drarorix.Management.Processes;
-	using Drarorix.Management.Services;
 	using Drarorix.Configuration.Machine;
-	using Drarorix.Configuration.NetAPI;
 	using Drarorix.Configuration.Network;
-	using Drarorix.Configuration.Power;
-	using Drarorix.Configuration.Recovery;
-	using Drarorix.Configuration.Updates;
-	using Drarorix.Configuration.Users;
-	using Drarorix.Configuration.Tasks;
 	using Drarorix.Configuration.Explorer;
-	using Drarorix.Components;
-	using Drarorix.SystemNucleus.Shell32;
-	using Drarorix.WinAPI;
 	using Drarorix.SystemNucleus.Controls;
-	using Drarorix.SystemNucleus.Enumerations;
 	using Drarorix.Configuration;
 	using Drarorix.SystemNucleus.Properties;
     using Drarorix.SystemNucleus.SystemAudit;
 	using Drarorix.SystemNucleus.Resource;
 
-	using Processes = Drarorix.Management.Processes;
 	using System.Globalization;
     using Drarorix.SystemNucleus.Views;
 	using DockState = WeifenLuo.WinFormsUI.Docking.DockState;

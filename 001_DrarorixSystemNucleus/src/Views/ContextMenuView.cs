@@ -6,7 +6,6 @@ using System.Windows.Forms;
 using ComponentFactory.Krypton.Toolkit;
 using Drarorix;
 using Drarorix.Toolkit;
-using Drarorix.SystemNucleus.Support;
 using Drarorix.SystemNucleus.Controls;
 using Drarorix.Configuration.Explorer;
 namespace Drarorix.SystemNucleus.Views

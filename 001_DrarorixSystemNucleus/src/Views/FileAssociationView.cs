@@ -11,14 +11,10 @@ using System.Collections.Specialized;
 using System.Timers;
 using System.Collections.ObjectModel;
 using Drarorix;
-using Drarorix.Interop.Shell32;
 using Drarorix.SystemNucleus.Controls;
 using Drarorix.SystemNucleus.Resource;
-using Drarorix.Constants;
-using Drarorix.Security.Management;
 using Drarorix.Configuration.Explorer;
 using VBA = Microsoft.VisualBasic;
-using WF = Drarorix.Windows.Forms;
 using SN = Drarorix.SystemNucleus;
 
 namespace Drarorix.SystemNucleus.Views {
