@@ -12,10 +12,19 @@ namespace System.Management
     public class ManagementObjectSearcher : IDisposable
     {
         private readonly string queryString;
+        private readonly WmiPath scope = new WmiPath();
 
         public ManagementObjectSearcher(string queryString)
         {
             this.queryString = queryString;
+        }
+
+        /// <summary>
+        /// A query run in the given machine's namespace.
+        /// </summary>
+        public ManagementObjectSearcher(ManagementScope scope, ObjectQuery query) : this(query.QueryString)
+        {
+            this.scope = scope.Path;
         }
 
         /// <summary>
@@ -24,7 +33,7 @@ namespace System.Management
         public ManagementObjectCollection Get()
         {
             var query = WmiPath.ParseQuery(queryString);
-            var provider = WmiProvider.Find(".", @"root\cimv2", query.ClassName);
+            var provider = WmiProvider.Find(scope.Server, scope.Namespace, query.ClassName);
             var found = new List<ManagementObject>();
             foreach (var row in provider.Select(query.Conditions))
             {

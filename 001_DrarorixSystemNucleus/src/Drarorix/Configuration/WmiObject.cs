@@ -1,0 +1,64 @@
+using System;
+using System.Collections.Generic;
+using System.Globalization;
+using System.Management;
+
+namespace Drarorix.Configuration
+{
+    /// <summary>
+    /// One instance of a WMI class whose properties are read by name.
+    /// </summary>
+    public abstract class WmiObject
+    {
+        private readonly ManagementBaseObject wmi;
+
+        protected WmiObject(ManagementBaseObject wmi)
+        {
+            this.wmi = wmi;
+        }
+
+        /// <summary>
+        /// A property's value converted to T (a DMTF datetime to DateTime); the default of T when
+        /// the value is null or the class has no such property.
+        /// </summary>
+        protected T Get<T>(string name)
+        {
+            object value;
+            try
+            {
+                value = wmi[name];
+            }
+            catch (ManagementException)
+            {
+                return default(T);
+            }
+            if (value == null)
+            {
+                return default(T);
+            }
+            if (typeof(T) == typeof(DateTime))
+            {
+                return (T)(object)DateTime.ParseExact(((string)value).Substring(0, 14), "yyyyMMddHHmmss", CultureInfo.InvariantCulture);
+            }
+            return (T)Convert.ChangeType(value, typeof(T), CultureInfo.InvariantCulture);
+        }
+
+        /// <summary>
+        /// Every instance of a WMI class in root\cimv2 on a machine ("." or null for this one).
+        /// </summary>
+        internal static List<T> Query<T>(string machine, string wmiClass, Func<ManagementBaseObject, T> create)
+        {
+            var found = new List<T>();
+            var scope = new ManagementScope(string.Format(@"\\{0}\root\cimv2", string.IsNullOrEmpty(machine) ? "." : machine));
+            using (var searcher = new ManagementObjectSearcher(scope, new ObjectQuery("SELECT * FROM " + wmiClass)))
+            using (var instances = searcher.Get())
+            {
+                foreach (ManagementBaseObject instance in instances)
+                {
+                    found.Add(create(instance));
+                }
+            }
+            return found;
+        }
+    }
+}
