@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Runtime.CompilerServices;
 using Drarorix.Configuration.Hardware;
+using Drarorix.Configuration.Network;
 
 namespace Drarorix.Configuration
 {
@@ -23,6 +24,9 @@ namespace Drarorix.Configuration
         public string MachineName { get; private set; }
 
         public List<Processor> Processors { get { return Load(() => WmiObject.Query(MachineName, "Win32_Processor", o => new Processor(o))); } }
+        public List<NetworkAdapter> NetworkAdapters { get { return Load(() => NetworkAdapter.GetNetworkAdapters(MachineName)); } }
+        public List<IPRoute> IPRoutes { get { return Load(() => IPRoute.GetRoutes(MachineName)); } }
+        public List<Protocol> NetworkProtocols { get { return Load(() => WmiObject.Query(MachineName, "Win32_NetworkProtocol", o => new Protocol(o))); } }
 
         /// <summary>
         /// The collection a property holds, read the first time it is asked for.

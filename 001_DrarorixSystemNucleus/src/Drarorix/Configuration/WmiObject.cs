@@ -8,11 +8,11 @@ namespace Drarorix.Configuration
     /// <summary>
     /// One instance of a WMI class whose properties are read by name.
     /// </summary>
-    public abstract class WmiObject
+    public class WmiObject
     {
         private readonly ManagementBaseObject wmi;
 
-        protected WmiObject(ManagementBaseObject wmi)
+        protected internal WmiObject(ManagementBaseObject wmi)
         {
             this.wmi = wmi;
         }
@@ -21,7 +21,7 @@ namespace Drarorix.Configuration
         /// A property's value converted to T (a DMTF datetime to DateTime); the default of T when
         /// the value is null or the class has no such property.
         /// </summary>
-        protected T Get<T>(string name)
+        protected internal T Get<T>(string name)
         {
             object value;
             try
