@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Runtime.CompilerServices;
 using Drarorix.Configuration.Hardware;
+using Drarorix.Configuration.Machine;
 using Drarorix.Configuration.Network;
 
 namespace Drarorix.Configuration
@@ -26,6 +27,10 @@ namespace Drarorix.Configuration
         public List<Processor> Processors { get { return Load(() => WmiObject.Query(MachineName, "Win32_Processor", o => new Processor(o))); } }
         public List<NetworkAdapter> NetworkAdapters { get { return Load(() => NetworkAdapter.GetNetworkAdapters(MachineName)); } }
         public List<IPRoute> IPRoutes { get { return Load(() => IPRoute.GetRoutes(MachineName)); } }
+        public List<UserAccount> UserAccounts { get { return Load(() => WmiObject.Query(MachineName, "Win32_UserAccount", o => new UserAccount(o))); } }
+        public List<UserGroup> UserGroups { get { return Load(() => UserGroup.GetGroups(MachineName)); } }
+        public List<UserSession> UserSessions { get { return Load(() => UserSession.GetSessions(MachineName)); } }
+        public List<EnvironmentVariable> EnvironmentVariables { get { return Load(() => WmiObject.Query(MachineName, "Win32_Environment", o => new EnvironmentVariable(o))); } }
         public List<Protocol> NetworkProtocols { get { return Load(() => WmiObject.Query(MachineName, "Win32_NetworkProtocol", o => new Protocol(o))); } }
 
         /// <summary>
