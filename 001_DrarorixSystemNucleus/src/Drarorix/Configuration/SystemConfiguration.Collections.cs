@@ -25,6 +25,23 @@ namespace Drarorix.Configuration
         public string MachineName { get; private set; }
 
         public List<Processor> Processors { get { return Load(() => WmiObject.Query(MachineName, "Win32_Processor", o => new Processor(o))); } }
+        public List<MemoryModule> MemoryModules { get { return Load(() => WmiObject.Query(MachineName, "Win32_PhysicalMemory", o => new MemoryModule(o))); } }
+        public List<MotherBoard> MotherBoards { get { return Load(() => WmiObject.Query(MachineName, "Win32_BaseBoard", o => new MotherBoard(o))); } }
+        public List<VideoController> VideoControllers { get { return Load(() => WmiObject.Query(MachineName, "Win32_VideoController", o => new VideoController(o))); } }
+        public List<Printer> Printers { get { return Load(() => Printer.GetPrinters(MachineName)); } }
+        public List<HardwareController> HardwareControllers { get { return Load(() => HardwareController.GetControllers(MachineName)); } }
+        public List<Keyboard> Keyboards { get { return Load(() => WmiObject.Query(MachineName, "Win32_Keyboard", o => new Keyboard(o))); } }
+        public List<PointingDevice> PointingDevices { get { return Load(() => WmiObject.Query(MachineName, "Win32_PointingDevice", o => new PointingDevice(o))); } }
+        public List<InfraredDevice> InfraredDevices { get { return Load(() => WmiObject.Query(MachineName, "Win32_InfraredDevice", o => new InfraredDevice(o))); } }
+        public List<SoundDevice> SoundDevices { get { return Load(() => WmiObject.Query(MachineName, "Win32_SoundDevice", o => new SoundDevice(o))); } }
+        public List<SerialPort> SerialPorts { get { return Load(() => WmiObject.Query(MachineName, "Win32_SerialPort", o => new SerialPort(o))); } }
+        public List<ParallelPort> ParallelPorts { get { return Load(() => WmiObject.Query(MachineName, "Win32_ParallelPort", o => new ParallelPort(o))); } }
+        public List<USBHub> USBHubs { get { return Load(() => WmiObject.Query(MachineName, "Win32_USBHub", o => new USBHub(o))); } }
+        public List<DesktopMonitor> DesktopMonitors { get { return Load(() => WmiObject.Query(MachineName, "Win32_DesktopMonitor", o => new DesktopMonitor(o))); } }
+        public List<Fan> Fans { get { return Load(() => WmiObject.Query(MachineName, "Win32_Fan", o => new Fan(o))); } }
+        public List<Battery> Batteries { get { return Load(() => WmiObject.Query(MachineName, "Win32_Battery", o => new Battery(o))); } }
+        public List<Modem> Modems { get { return Load(() => WmiObject.Query(MachineName, "Win32_POTSModem", o => new Modem(o))); } }
+        public List<UninterruptiblePowerSupply> UninterruptiblePowerSupplies { get { return Load(() => WmiObject.Query(MachineName, "Win32_UninterruptiblePowerSupply", o => new UninterruptiblePowerSupply(o))); } }
         public List<NetworkAdapter> NetworkAdapters { get { return Load(() => NetworkAdapter.GetNetworkAdapters(MachineName)); } }
         public List<IPRoute> IPRoutes { get { return Load(() => IPRoute.GetRoutes(MachineName)); } }
         public List<UserAccount> UserAccounts { get { return Load(() => WmiObject.Query(MachineName, "Win32_UserAccount", o => new UserAccount(o))); } }

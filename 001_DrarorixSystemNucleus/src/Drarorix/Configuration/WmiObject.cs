@@ -19,14 +19,14 @@ namespace Drarorix.Configuration
 
         /// <summary>
         /// A property's value converted to T (a DMTF datetime to DateTime); the default of T when
-        /// the value is null or the class has no such property.
+        /// the value is null, the class has no such property or there is no instance.
         /// </summary>
         protected internal T Get<T>(string name)
         {
             object value;
             try
             {
-                value = wmi[name];
+                value = wmi == null ? null : wmi[name];
             }
             catch (ManagementException)
             {
