@@ -1,9 +1,11 @@
 using System;
 using System.Collections.Generic;
 using System.Runtime.CompilerServices;
+using Microsoft.Win32;
 using Drarorix.Configuration.Hardware;
 using Drarorix.Configuration.Machine;
 using Drarorix.Configuration.Network;
+using Drarorix.Configuration.Software;
 
 namespace Drarorix.Configuration
 {
@@ -48,7 +50,25 @@ namespace Drarorix.Configuration
         public List<UserGroup> UserGroups { get { return Load(() => UserGroup.GetGroups(MachineName)); } }
         public List<UserSession> UserSessions { get { return Load(() => UserSession.GetSessions(MachineName)); } }
         public List<EnvironmentVariable> EnvironmentVariables { get { return Load(() => WmiObject.Query(MachineName, "Win32_Environment", o => new EnvironmentVariable(o))); } }
+        public List<Share> Shares { get { return Load(() => WmiObject.Query(MachineName, "Win32_Share", o => new Share(o))); } }
+        public List<InstalledFont> Fonts { get { return Load(() => InstalledFont.GetFonts()); } }
+        public List<Codec> Codecs { get { return Load(() => WmiObject.Query(MachineName, "Win32_CodecFile", o => new Codec(o))); } }
+        public List<Patch> Patches { get { return Load(() => WmiObject.Query(MachineName, "Win32_QuickFixEngineering", o => new Patch(o))); } }
+        public List<SharedDLL> SharedDlls { get { return Load(() => SharedDLL.GetSharedDlls(OpenMachineKey(MachineName))); } }
+        public List<PowerScheme> PowerSchemes { get { return Load(() => PowerScheme.GetPowerSchemes(MachineName)); } }
+        public List<RecycleBin> RecycleBins { get { return Load(() => RecycleBin.GetRecycleBins()); } }
         public List<Protocol> NetworkProtocols { get { return Load(() => WmiObject.Query(MachineName, "Win32_NetworkProtocol", o => new Protocol(o))); } }
+
+        /// <summary>
+        /// HKEY_LOCAL_MACHINE of a machine: this machine's own for "." or its name, else the
+        /// remote machine's.
+        /// </summary>
+        internal static RegistryKey OpenMachineKey(string machine)
+        {
+            bool local = string.IsNullOrEmpty(machine) || machine == "." || string.Equals(machine, "localhost", StringComparison.OrdinalIgnoreCase)
+                || string.Equals(machine, Environment.MachineName, StringComparison.OrdinalIgnoreCase);
+            return local ? Registry.LocalMachine : RegistryKey.OpenRemoteBaseKey(RegistryHive.LocalMachine, machine);
+        }
 
         /// <summary>
         /// The collection a property holds, read the first time it is asked for.
