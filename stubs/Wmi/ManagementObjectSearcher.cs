@@ -7,7 +7,7 @@ namespace System.Management
 {
     /// <summary>
     /// Runs a WQL query of the form "SELECT * FROM Class [WHERE Prop = 'v' [AND ...]]" in the
-    /// local root\cimv2 namespace.
+    /// local root\cimv2 namespace, or in the namespace and machine of a scope.
     /// </summary>
     public class ManagementObjectSearcher : IDisposable
     {
