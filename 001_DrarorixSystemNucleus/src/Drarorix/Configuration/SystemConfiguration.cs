@@ -11,7 +11,7 @@ namespace Drarorix.Configuration
     /// (from the registry, HKCU and HKLM as Windows keeps them). Each part is read when first used.
     /// With LiveUpdate a changed setting is written at once; otherwise it waits in PendingChanges.
     /// </summary>
-    public class SystemConfiguration
+    public partial class SystemConfiguration
     {
         private const string PoliciesExplorer = @"Software\Microsoft\Windows\CurrentVersion\Policies\Explorer";
         private const string PoliciesSystem = @"Software\Microsoft\Windows\CurrentVersion\Policies\System";
