@@ -18,6 +18,7 @@ namespace System.Management
 
         /// <summary>
         /// The value of a property; a property the class does not have fails with "Not found ".
+        /// Setting it fills e.g. an in parameter of a method.
         /// </summary>
         public object this[string propertyName]
         {
@@ -29,6 +30,10 @@ namespace System.Management
                     throw new ManagementException("Not found ");
                 }
                 return value;
+            }
+            set
+            {
+                Properties[propertyName] = value;
             }
         }
 

@@ -49,6 +49,19 @@ namespace System.Management
         }
 
         /// <summary>
+        /// The in parameters of a method, empty, to be filled by name.
+        /// </summary>
+        public ManagementBaseObject GetMethodParameters(string methodName)
+        {
+            var instance = Properties;
+            if (!provider.Methods.ContainsKey(methodName))
+            {
+                throw new ManagementException("Invalid method ");
+            }
+            return new ManagementBaseObject(new Dictionary<string, object>(StringComparer.OrdinalIgnoreCase));
+        }
+
+        /// <summary>
         /// Runs a method of the instance. The out parameters hold "ReturnValue" (0 is success)
         /// and whatever else the method gives back.
         /// </summary>

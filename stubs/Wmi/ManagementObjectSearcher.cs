@@ -6,16 +6,23 @@ using System.Collections.Generic;
 namespace System.Management
 {
     /// <summary>
-    /// Runs a WQL query of the form "SELECT * FROM Class [WHERE Prop = 'v' [AND ...]]" in the
-    /// local root\cimv2 namespace.
+    /// Runs a WQL query of the form "SELECT * FROM Class [WHERE Prop = 'v' [AND ...]]" in a
+    /// namespace, root\cimv2 of this machine unless a scope is given.
     /// </summary>
     public class ManagementObjectSearcher : IDisposable
     {
         private readonly string queryString;
+        private readonly ManagementScope scope;
 
-        public ManagementObjectSearcher(string queryString)
+        public ManagementObjectSearcher(string queryString) : this(new ManagementScope(@"root\cimv2"), new ObjectQuery(queryString)) { }
+
+        /// <summary>
+        /// A query in the given scope, e.g. "\\server\root\cimv2".
+        /// </summary>
+        public ManagementObjectSearcher(ManagementScope scope, ObjectQuery query)
         {
-            this.queryString = queryString;
+            this.scope = scope;
+            queryString = query.QueryString;
         }
 
         /// <summary>
@@ -24,7 +31,7 @@ namespace System.Management
         public ManagementObjectCollection Get()
         {
             var query = WmiPath.ParseQuery(queryString);
-            var provider = WmiProvider.Find(".", @"root\cimv2", query.ClassName);
+            var provider = scope.Find(query.ClassName);
             var found = new List<ManagementObject>();
             foreach (var row in provider.Select(query.Conditions))
             {

@@ -15,6 +15,8 @@ namespace System.Management
             @"^\s*(?:\\\\(?<server>[^\\]+)\\(?<ns>[^:]+):)?(?<class>\w+)(?:\.(?<keys>.+))?\s*$");
         private static readonly Regex queryPattern = new Regex(
             @"^\s*SELECT\s+\*\s+FROM\s+(?<class>\w+)(?:\s+WHERE\s+(?<keys>.+?))?\s*$", RegexOptions.IgnoreCase);
+        private static readonly Regex scopePattern = new Regex(
+            @"^\s*(?:\\\\(?<server>[^\\]+)\\)?(?<ns>\w+(?:\\\w+)*)\s*$");
         private static readonly Regex conditionPattern = new Regex(
             @"^\s*(?<name>\w+)\s*=\s*(?:'(?<value>(?:[^'\\]|\\.)*)'|""(?<value>(?:[^""\\]|\\.)*)""|(?<value>[\w.+-]+))\s*$");
 
@@ -34,6 +36,24 @@ namespace System.Management
             {
                 parsed.Server = match.Groups["server"].Value;
                 parsed.Namespace = match.Groups["ns"].Value;
+            }
+            return parsed;
+        }
+
+        /// <summary>
+        /// Reads a scope, "[\\server\]namespace".
+        /// </summary>
+        public static WmiPath ParseScope(string scope)
+        {
+            var match = scopePattern.Match(scope ?? "");
+            if (!match.Success)
+            {
+                throw new ManagementException("Invalid namespace ");
+            }
+            var parsed = new WmiPath { Namespace = match.Groups["ns"].Value };
+            if (match.Groups["server"].Success)
+            {
+                parsed.Server = match.Groups["server"].Value;
             }
             return parsed;
         }
