@@ -84,15 +84,17 @@ namespace Drarorix.Tests.Disks
             try
             {
                 bin.Bypass = true;
-                bin.MaxCapacity = 12345;
+                // The disk view stores its MB figure times 1000.
+                bin.MaxCapacity = 12000;
                 bin.Save();
 
                 var again = StorageVolume.GetStorageVolumes(Environment.MachineName, null, null).Single(v => v.DeviceId == volume.DeviceId).VolumeRecycleBin;
                 Assert.True(again.Bypass);
-                Assert.Equal(12345, again.MaxCapacity);
+                Assert.Equal(12000, again.MaxCapacity);
                 using (var key = Registry.CurrentUser.OpenSubKey(keyName))
                 {
                     Assert.Equal(1, key.GetValue("NukeOnDelete"));
+                    Assert.Equal(12, key.GetValue("MaxCapacity"));
                     Assert.Equal(RegistryValueKind.DWord, key.GetValueKind("MaxCapacity"));
                 }
             }

@@ -24,7 +24,7 @@ namespace Drarorix.Configuration.Machine
             ulong defaultCapacity = (Math.Min(volumeSize, 40 * GB) / 10 + (volumeSize > 40 * GB ? (volumeSize - 40 * GB) / 20 : 0)) / MB;
             using (var key = Registry.CurrentUser.OpenSubKey(VolumesKey + volumeGuid))
             {
-                MaxCapacity = Convert.ToInt32(key == null ? defaultCapacity : key.GetValue("MaxCapacity", defaultCapacity));
+                MaxCapacity = 1000 * Convert.ToInt32(key == null ? defaultCapacity : key.GetValue("MaxCapacity", defaultCapacity));
                 Bypass = key != null && Convert.ToInt32(key.GetValue("NukeOnDelete", 0)) != 0;
             }
         }
@@ -32,7 +32,9 @@ namespace Drarorix.Configuration.Machine
         /// <summary>The volume's GUID, e.g. "{0f5b3c2e-...}".</summary>
         public string VolumeGUID { get; private set; }
 
-        /// <summary>The most the recycle bin keeps, in MB.</summary>
+        /// <summary>
+        /// The most the recycle bin keeps, in thousandths of a MB (the registry keeps whole MB).
+        /// </summary>
         public int MaxCapacity { get; set; }
 
         /// <summary>Whether deleted files skip the recycle bin and are removed at once.</summary>
@@ -51,7 +53,7 @@ namespace Drarorix.Configuration.Machine
         {
             using (var key = Registry.CurrentUser.CreateSubKey(VolumesKey + VolumeGUID))
             {
-                key.SetValue("MaxCapacity", MaxCapacity, RegistryValueKind.DWord);
+                key.SetValue("MaxCapacity", (MaxCapacity + 500) / 1000, RegistryValueKind.DWord);
                 key.SetValue("NukeOnDelete", Bypass ? 1 : 0, RegistryValueKind.DWord);
             }
         }
