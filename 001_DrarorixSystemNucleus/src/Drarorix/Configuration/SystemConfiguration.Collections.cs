@@ -49,6 +49,8 @@ namespace Drarorix.Configuration
         public List<SharedDLL> SharedDlls { get { return Load(() => SharedDLL.GetSharedDlls(OpenMachineKey(MachineName))); } }
         public List<PowerScheme> PowerSchemes { get { return Load(() => PowerScheme.GetPowerSchemes(MachineName)); } }
         public List<RecycleBin> RecycleBins { get { return Load(() => RecycleBin.GetRecycleBins()); } }
+        public List<LogicalDriveInfo> LogicalDrives { get { return Load(() => LogicalDriveInfo.GetLogicalDrives(MachineName, null, null)); } }
+        public List<PhysicalDriveInfo> PhysicalDrives { get { return Load(() => PhysicalDriveInfo.GetPhysicalDrives(MachineName, null, null)); } }
         public List<ServiceControllerEx> Services { get { return Load(() => ServiceControllerEx.GetServices(MachineName).ToList()); } }
         public List<DriverControllerEx> Drivers { get { return Load(() => DriverControllerEx.GetDevices(MachineName).ToList()); } }
         public List<InstallInfo> InstalledPrograms { get { return Load(() => InstallInfo.GetInstalledPrograms(MachineName)); } }
