@@ -539,7 +539,14 @@ namespace Drarorix.SystemNucleus
 			// list; the header added here after the drives therefore ends up below them in the
 			// menu, and the last item added appears at the top.
 			sysInfo.Add(string.Format("{0}: ", Resource.SystemNucleusResource.MenuItemDisks));
-			sysInfo.Add(string.Format("{0}: {1}", Resource.SystemNucleusResource.PowerSource, System.Windows.Forms.SystemInformation.PowerStatus.PowerLineStatus));
+			try
+			{
+				sysInfo.Add(string.Format("{0}: {1}", Resource.SystemNucleusResource.PowerSource, System.Windows.Forms.SystemInformation.PowerStatus.PowerLineStatus));
+			}
+			catch (NotImplementedException)
+			{
+				// Mono's Windows Forms on X11 does not report the power status.
+			}
 
 
 			try 
