@@ -7,7 +7,6 @@ using System.Runtime.InteropServices;
 
 using Drarorix.Configuration;
 using Drarorix.SystemNucleus.Controls;
-using Drarorix.SystemNucleus.ConfigurationCollection;
 using Drarorix.SystemNucleus.Resource;
 using Drarorix.SystemNucleus.SystemAudit;
 using Drarorix.Toolkit;

@@ -5,13 +5,9 @@ using System.Drawing;
 using System.IO;
 using System.Windows.Forms;
 using WeifenLuo.WinFormsUI.Docking;
-using Drarorix.Configuration.Devices;
 using Drarorix.Configuration.Hardware;
 using Drarorix.Configuration.Software;
-using Drarorix.Native.Monitoring.Sensors;
 using Drarorix.SystemNucleus.SystemAudit;
-using Drarorix.UserInterface;
-using Membership = Drarorix.Security.Membership;
 using Drarorix.Configuration;
 using Drarorix.SystemNucleus.Controls;
 

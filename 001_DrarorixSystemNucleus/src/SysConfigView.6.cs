@@ -22,10 +22,6 @@ using Drarorix.SystemNucleus.Controls;
 using Drarorix.SystemNucleus.SystemAudit;
 using Drarorix.Configuration;
 using Drarorix.Configuration.Hardware;
-using Drarorix.SystemNucleus.TaskService;
-using Drarorix.SystemNucleus.SystemEvents;
-using Drarorix.SystemNucleus.KeyboardShortcuts;
-using Drarorix.SystemNucleus.SystemRestore;
 
 #endregion
 

@@ -9,11 +9,8 @@ using Drarorix.SystemNucleus.Controls;
 using Drarorix.Configuration;
 
 using WeifenLuo.WinFormsUI.Docking;
-using Drarorix.Forms;
 using Drarorix.SystemNucleus.SystemAudit;
 using System.Collections.Specialized;
-using Drarorix.Desktop;
-using Drarorix.LogicalDisk;
 using System.ComponentModel;
 using Microsoft.Win32;
 

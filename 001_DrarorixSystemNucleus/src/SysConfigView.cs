@@ -6,7 +6,6 @@ using System.Runtime.InteropServices;
 using System.Windows.Forms;
 using System.ComponentModel;
 using System.ComponentModel.Design;
-using System.DirectoryServices;
 using System.Security.Principal;
 using System.ServiceProcess;
 using System.IO.Compression;
@@ -17,21 +16,14 @@ using Microsoft.Win32;
 using System.Data.SQLite;
 using ComponentFactory.Krypton.Toolkit;
 using Drarorix;
-using Drarorix.Win32;
-using Drarorix.Collections.Generic;
 using Drarorix.Configuration;
 using Drarorix.Configuration.Hardware;
 using Drarorix.Configuration.Network;
-using Drarorix.Diagnostics;
-using Drarorix.INetworks;
 using Drarorix.SystemNucleus;
 using Drarorix.SystemNucleus.Controls;
 using Drarorix.SystemNucleus.SystemAudit;
 using Drarorix.SystemNucleus.Resource;
 using Drarorix.Toolkit;
-using Drarorix.Toolkit.Hardware;
-using Drarorix.WindowsServices;
-using Drarorix.Win32.Native;
 
 namespace Drarorix.SystemNucleus
 {
