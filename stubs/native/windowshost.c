@@ -1,10 +1,10 @@
 /*
  * Stands in for the Windows DLL functions System Nucleus calls: shell32 SHEmptyRecycleBin,
- * user32 LockWorkStation and ExitWindowsEx, powrprof SetSuspendState. Mono's <dllmap> in the
- * program's .config sends those DLLs here.
+ * user32 LockWorkStation, ExitWindowsEx and ChangeDisplaySettingsW, powrprof SetSuspendState.
+ * Mono's <dllmap> in the program's .config sends those DLLs here.
  * The recycle bin is this user's trash folder ($XDG_DATA_HOME/Trash, else ~/.local/share/Trash)
- * and is really emptied. Lock, log off, restart, shut down, sleep and hibernate are only
- * recorded, one line each, in the log named by SN_STUB_LOG (default
+ * and is really emptied. Lock, log off, restart, shut down, sleep, hibernate and display mode
+ * changes are only recorded, one line each, in the log named by SN_STUB_LOG (default
  * ~/.local/share/SystemNucleus/windows-host.log), the same log the stand-in programs write.
  */
 #define _XOPEN_SOURCE 500
@@ -79,6 +79,32 @@ int ExitWindowsEx(unsigned int flags, unsigned int reason)
 {
     record("ExitWindowsEx flags=0x%x reason=0x%x", flags, reason);
     return 1;
+}
+
+/* DEVMODEW up to the screen size (the rest of its 220 bytes is not read here). */
+struct devmode {
+    unsigned short device_name[32];
+    unsigned short spec_version, driver_version, size, driver_extra;
+    unsigned int fields;
+    int position_x, position_y;
+    unsigned int display_orientation, display_fixed_output;
+    short color, duplex, y_resolution, tt_option, collate;
+    unsigned short form_name[32];
+    unsigned short log_pixels;
+    unsigned int bits_per_pel, pels_width, pels_height;
+};
+
+/* LONG ChangeDisplaySettingsW(DEVMODEW *lpDevMode, DWORD dwFlags): DISP_CHANGE_SUCCESSFUL (0);
+ * DM_PELSWIDTH 0x80000 and DM_PELSHEIGHT 0x100000 mark the size as set. */
+int ChangeDisplaySettingsW(const struct devmode *mode, unsigned int flags)
+{
+    if (mode == NULL)
+        record("ChangeDisplaySettingsW default flags=0x%x", flags);
+    else if ((mode->fields & 0x180000u) == 0x180000u)
+        record("ChangeDisplaySettingsW %ux%u flags=0x%x", mode->pels_width, mode->pels_height, flags);
+    else
+        record("ChangeDisplaySettingsW fields=0x%x flags=0x%x", mode->fields, flags);
+    return 0;
 }
 
 /* BOOLEAN SetSuspendState(BOOLEAN bHibernate, BOOLEAN bForce, BOOLEAN bWakeupEventsDisabled) */
