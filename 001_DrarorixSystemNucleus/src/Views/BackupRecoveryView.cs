@@ -65,6 +65,9 @@ namespace Drarorix.SystemNucleus.Views
             //
             // layoutPanel
             //
+            // The panel and groups get their design sizes before their controls, so that the
+            // anchored controls keep their distances as the view grows.
+            this.layoutPanel.Size = new System.Drawing.Size(560, 400);
             this.layoutPanel.ColumnCount = 1;
             this.layoutPanel.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Percent, 100F));
             this.layoutPanel.Controls.Add(this.registryGrp, 0, 0);
@@ -79,6 +82,7 @@ namespace Drarorix.SystemNucleus.Views
             //
             // registryGrp
             //
+            this.registryGrp.Size = new System.Drawing.Size(542, 98);
             this.registryGrp.Controls.Add(this.backupFolderLbl);
             this.registryGrp.Controls.Add(this.backupFolderTxt);
             this.registryGrp.Controls.Add(this.backupFolderBrowseBtn);
@@ -121,6 +125,7 @@ namespace Drarorix.SystemNucleus.Views
             //
             // restoreGrp
             //
+            this.restoreGrp.Size = new System.Drawing.Size(542, 128);
             this.restoreGrp.Controls.Add(this.restoreStateLbl);
             this.restoreGrp.Controls.Add(this.restoreDescriptionLbl);
             this.restoreGrp.Controls.Add(this.restoreDescriptionTxt);

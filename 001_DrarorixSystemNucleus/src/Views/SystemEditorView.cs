@@ -1,5 +1,4 @@
 using System;
-using System.Collections.ObjectModel;
 using System.ComponentModel;
 using System.Windows.Forms;
 using Drarorix.Configuration;
@@ -271,6 +270,11 @@ namespace Drarorix.SystemNucleus.Views
         /// </summary>
         private void saveChangesBtn_Click(object sender, EventArgs e)
         {
+            if (_sysConfig.PendingChanges.Count == 0)
+            {
+                MessageBox.Show(this, "No setting was changed.", "Save Changes", MessageBoxButtons.OK, MessageBoxIcon.Information);
+                return;
+            }
             using (PendingChanges dialog = new PendingChanges(_sysConfig, true, false))
             {
                 dialog.Changes = _sysConfig.PendingChanges;
@@ -295,12 +299,13 @@ namespace Drarorix.SystemNucleus.Views
             LoadData(false);
         }
 
+        /// <summary>
+        /// Mono's property grid does not raise PropertyValueChanged, so the count of waiting
+        /// changes may be behind there; Save counts them again.
+        /// </summary>
         private void UpdateStatusLabel()
         {
-            Collection<PendingChange> changes = _sysConfig.PendingChanges;
-            saveChangesBtn.Enabled = changes.Count > 0;
-            discardChangesBtn.Enabled = changes.Count > 0;
-            StatusText = string.Format("{0} - {1} change(s) waiting to be saved", sectionListBox.SelectedItem, changes.Count);
+            StatusText = string.Format("{0} - {1} change(s) waiting to be saved", sectionListBox.SelectedItem, _sysConfig.PendingChanges.Count);
             if (MainForm.ActiveMainView == this)
             {
                 MainForm.StatusLabel = StatusText;

@@ -87,7 +87,8 @@ namespace Drarorix.Configuration
         /// <summary>
         /// The chosen screensaver program (SCRNSAVE.EXE), or null when none is chosen.
         /// </summary>
-        [DisplayName("Screensaver"), Category("Screensaver")]
+        // Not named "Screensaver": Mono's property grid drops a category named like one of its properties.
+        [DisplayName("Screensaver Program"), Category("Screensaver")]
         public string ScreensaverExecutable
         {
             get { return GetString(RegistryHive.CurrentUser, Desktop, "SCRNSAVE.EXE"); }

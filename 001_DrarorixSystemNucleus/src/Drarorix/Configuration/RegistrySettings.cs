@@ -1,4 +1,5 @@
 using System.Collections.ObjectModel;
+using System.ComponentModel;
 using System.Globalization;
 using Microsoft.Win32;
 
@@ -23,8 +24,10 @@ namespace Drarorix.Configuration
             LiveUpdate = liveUpdate;
         }
 
+        [Browsable(false)]
         public bool LiveUpdate { get; set; }
 
+        [Browsable(false)]
         public Collection<PendingChange> PendingChanges
         {
             get { return pendingChanges; }
