@@ -13,8 +13,8 @@ namespace Drarorix.Tests.Processes
         private static Process StartSleep()
         {
             var child = Process.Start(new ProcessStartInfo("sleep", "30") { UseShellExecute = false });
-            // The child's command line reads empty until its exec has finished.
-            for (int i = 0; i < 100 && File.ReadAllText("/proc/" + child.Id + "/cmdline").Length == 0; i++)
+            // Until its exec has finished, the child's command line is the parent's, then empty.
+            for (int i = 0; i < 100 && !File.ReadAllText("/proc/" + child.Id + "/cmdline").StartsWith("sleep"); i++)
             {
                 System.Threading.Thread.Sleep(20);
             }
