@@ -39,12 +39,11 @@ namespace Drarorix.Configuration
         }
 
         /// <summary>
-        /// True for an empty name, ".", "localhost" or this machine's name.
+        /// True for no name or a name of this machine (see SystemConfiguration.IsRemoteMachine).
         /// </summary>
         internal static bool IsLocalMachine(string machineName)
         {
-            return string.IsNullOrEmpty(machineName) || machineName == "." || string.Equals(machineName, "localhost", StringComparison.OrdinalIgnoreCase)
-                || string.Equals(machineName, Environment.MachineName, StringComparison.OrdinalIgnoreCase);
+            return !SystemConfiguration.IsRemoteMachine(machineName);
         }
 
         /// <summary>

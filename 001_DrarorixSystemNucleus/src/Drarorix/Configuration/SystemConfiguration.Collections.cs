@@ -64,9 +64,7 @@ namespace Drarorix.Configuration
         /// </summary>
         internal static RegistryKey OpenMachineKey(string machine)
         {
-            bool local = string.IsNullOrEmpty(machine) || machine == "." || string.Equals(machine, "localhost", StringComparison.OrdinalIgnoreCase)
-                || string.Equals(machine, Environment.MachineName, StringComparison.OrdinalIgnoreCase);
-            return local ? Registry.LocalMachine : RegistryKey.OpenRemoteBaseKey(RegistryHive.LocalMachine, machine);
+            return RegistryAccess.OpenBaseKey(RegistryHive.LocalMachine, machine);
         }
 
         /// <summary>

@@ -51,9 +51,7 @@ namespace Drarorix.Configuration
         /// </summary>
         public static bool IsRemoteMachine(string machineName)
         {
-            return !(string.IsNullOrEmpty(machineName) || machineName == "." || machineName == "127.0.0.1"
-                || string.Equals(machineName, "localhost", StringComparison.OrdinalIgnoreCase)
-                || string.Equals(machineName, Environment.MachineName, StringComparison.OrdinalIgnoreCase));
+            return !string.IsNullOrEmpty(machineName) && Toolkit.DataEvaluation.IsRemoteMachine(machineName);
         }
 
         public string MachineName
