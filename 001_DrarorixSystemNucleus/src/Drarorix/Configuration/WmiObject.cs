@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Globalization;
+using System.Linq;
 using System.Management;
 
 namespace Drarorix.Configuration
@@ -48,17 +49,7 @@ namespace Drarorix.Configuration
         /// </summary>
         internal static List<T> Query<T>(string machine, string wmiClass, Func<ManagementBaseObject, T> create)
         {
-            var found = new List<T>();
-            var scope = new ManagementScope(string.Format(@"\\{0}\root\cimv2", string.IsNullOrEmpty(machine) ? "." : machine));
-            using (var searcher = new ManagementObjectSearcher(scope, new ObjectQuery("SELECT * FROM " + wmiClass)))
-            using (var instances = searcher.Get())
-            {
-                foreach (ManagementBaseObject instance in instances)
-                {
-                    found.Add(create(instance));
-                }
-            }
-            return found;
+            return WmiAccess.Query(string.IsNullOrEmpty(machine) ? "." : machine, null, null, wmiClass).Select(create).ToList();
         }
     }
 }

@@ -1,5 +1,6 @@
 using System;
 using System.Globalization;
+using System.Linq;
 using System.Management;
 
 namespace Drarorix.Configuration
@@ -15,15 +16,7 @@ namespace Drarorix.Configuration
         public WmiValues(string machineName, string className)
         {
             string server = SystemConfiguration.IsRemoteMachine(machineName) ? machineName : ".";
-            using (var searcher = new ManagementObjectSearcher(new ManagementScope(@"\\" + server + @"\root\cimv2"),
-                new ObjectQuery("SELECT * FROM " + className)))
-            {
-                foreach (ManagementBaseObject found in searcher.Get())
-                {
-                    instance = found;
-                    break;
-                }
-            }
+            instance = WmiAccess.Query(server, null, null, className).FirstOrDefault();
         }
 
         public object this[string name]
