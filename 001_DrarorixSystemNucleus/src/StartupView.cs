@@ -457,7 +457,7 @@ namespace Drarorix.SystemNucleus
                                 // User and RunOnce shortcuts go back to the current user's Startup
                                 // folder. Every other scope goes to the all-users startup folder.
                                 if (item.Scope == SettingScope.User || item.Scope == SettingScope.RunOnce) {
-                                    newLoc = Environment.GetFolderPath(Environment.SpecialFolder.Startup);
+                                    newLoc = StartupItem.UserStartupFolder();
                                 }
                                 else {
                                     newLoc = StartupItem.GetAllUserStartupFolder(Environment.OSVersion.Version.Major);

@@ -591,7 +591,11 @@ namespace Drarorix.Configuration.Software
             return string.IsNullOrEmpty(arguments) ? program : program + " " + arguments;
         }
 
-        private static string UserStartupFolder()
+        /// <summary>
+        /// The current user's startup folder; where the runtime names none (Mono on Linux), the
+        /// folder Windows uses under the application data folder.
+        /// </summary>
+        public static string UserStartupFolder()
         {
             string folder = Environment.GetFolderPath(Environment.SpecialFolder.Startup);
             return folder.Length > 0 ? folder : Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData), "Microsoft", "Windows", "Start Menu", "Programs", "Startup");
