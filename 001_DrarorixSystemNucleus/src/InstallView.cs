@@ -1103,9 +1103,9 @@ namespace Drarorix.SystemNucleus
                 && !String.IsNullOrEmpty(_selectedItems[0].InstallPath))
             {
                 Process p = new Process();
-                // Starting a folder path through the shell opens it in a window rather than
-                // running anything.
-                p.StartInfo.FileName = _selectedItems[0].InstallPath;
+                // Explorer opens the folder in a window (Mono cannot shell-open a folder).
+                p.StartInfo.FileName = "explorer.exe";
+                p.StartInfo.Arguments = _selectedItems[0].InstallPath;
                 p.Start();
                 p.Close();
             }
@@ -1618,7 +1618,8 @@ namespace Drarorix.SystemNucleus
             if (!String.IsNullOrEmpty(path))
             {
                 Process p = new Process();
-                p.StartInfo.FileName = path;
+                p.StartInfo.FileName = "explorer.exe";
+                p.StartInfo.Arguments = path;
                 p.Start();
                 p.Close();
             }

@@ -450,9 +450,11 @@ namespace Drarorix.SystemNucleus {
         private void viewExternalBtn_Click(object sender, EventArgs e) {
             // Show url in external browser
             Process external = new Process();
-            // With the default shell execute, starting a URL opens it in the default browser.
+            // Explorer opens the URL in the default browser (Mono cannot shell-open a URL; its
+            // browser shows no page, so Url can be null: the address box holds the same URL).
             // Close only releases the process handle and does not close the browser.
-            external.StartInfo.FileName = webInfoBrowser.Url.AbsoluteUri;
+            external.StartInfo.FileName = "explorer.exe";
+            external.StartInfo.Arguments = webInfoBrowser.Url != null ? webInfoBrowser.Url.AbsoluteUri : urlTxt.Text;
             external.Start();
             external.Close();
         }
