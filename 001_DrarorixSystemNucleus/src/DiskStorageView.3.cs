@@ -541,11 +541,11 @@ namespace Drarorix.SystemNucleus
                     // below.
                     this.recycleCapacityChanging = true;
 
-                    // The up-down maximum is the volume size divided by 1,000,000, while the track
-                    // bar maximum divides by 10,000,000. For a 500,000,000,000 byte volume that
-                    // gives 500000 and 50000.
+                    // The up-down maximum is the volume size in MB; the track bar works in
+                    // hundredths of it. For a 500,000,000,000 byte volume that gives 500000 and
+                    // 50000000.
                     recycleCapacityNumericUpDown.Maximum = (decimal)(_selectedVolumes[0].Size / 1000000);
-                    recycleCapacityTrackBar.Maximum = Convert.ToInt32(_selectedVolumes[0].Size / 10000000);
+                    recycleCapacityTrackBar.Maximum = Convert.ToInt32(_selectedVolumes[0].Size / 10000);
 
                     // Reverses the ×1000 used on save. A stored value of 12500 shows as 12.5.
                     decimal cap = (Convert.ToDecimal(_selectedVolumes[0].VolumeRecycleBin.MaxCapacity) / 1000);

@@ -7,7 +7,8 @@ namespace Drarorix.SystemNucleus.Controls
 {
     /// <summary>
     /// Shows one fragmentation analysis of a volume: a heading with the volume and the time of
-    /// the analysis, then one line per figure.
+    /// the analysis, then one line per figure. It does not scroll: Mono's scrollable controls
+    /// throw when a collapsed pane shrinks them to nothing.
     /// </summary>
     public class DiskAnalysisReport : UserControl
     {
@@ -17,7 +18,6 @@ namespace Drarorix.SystemNucleus.Controls
         public DiskAnalysisReport(DefragAnalysis analysis, StorageVolume volume)
         {
             Dock = DockStyle.Fill;
-            AutoScroll = true;
             heading.Dock = DockStyle.Top;
             heading.AutoSize = true;
             heading.Padding = new Padding(4);
