@@ -51,10 +51,10 @@ namespace Drarorix.SystemNucleus
           entries.Add(new ReportEntry("Versions", tempString.Trim(new char[] { ',' }), "BIOS"));
         }
         catch { }
-        // The total is divided by 1000 and shown as MB, so this reads as kilobytes in and decimal
-        // megabytes out. For example, 16,777,216 becomes "16,777 MB RAM". The integer division
+        // The total (in bytes, as in the overview) is divided by 1,000,000 and shown as decimal
+        // megabytes. For example, 16,777,216,000 becomes "16,777 MB RAM". The integer division
         // drops any remainder.
-        entries.Add(new ReportEntry("Physical Memory", string.Format("{0:N0} MB RAM", (systemConfig.SystemInformation.PhysicalMemoryTotal / 1000)), "Memory"));
+        entries.Add(new ReportEntry("Physical Memory", string.Format("{0:N0} MB RAM", (systemConfig.SystemInformation.PhysicalMemoryTotal / 1000000)), "Memory"));
         entries.Add(new ReportEntry("Memory Modules", systemConfig.MemoryModules.Count.ToString(), "Memory"));
 
         entries.Add(new ReportEntry("Total Physical Drives", systemConfig.PhysicalDrives.Count.ToString(), "DisksAndDrives"));

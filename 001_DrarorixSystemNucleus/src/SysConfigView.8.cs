@@ -78,7 +78,7 @@ namespace Drarorix.SystemNucleus
 
                                 // Keyed by the real property name for the lookup below; the value
                                 // is the label shown in the report.
-                                sysConfigProperties.Add(configProp.Name, propName);
+                                sysConfigProperties[configProp.Name] = propName;
                             }
                         }
                     }

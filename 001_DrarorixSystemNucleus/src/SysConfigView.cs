@@ -119,8 +119,9 @@ namespace Drarorix.SystemNucleus
             }
             else
             {
-                // An empty category shows a single placeholder row. No columns were added on this
-                // path, so the column sizing loop below does nothing.
+                // An empty category shows a single placeholder row, under the Name/Value columns
+                // so that a details view can show it.
+                auditListView.Columns.AddRange(defaultColumns);
                 ListViewItem ie = new ListViewItem("No entries in the selected category.");
                 auditListView.Items.Add(ie);
                 

@@ -21,9 +21,9 @@ namespace Drarorix.Configuration.Hardware
         public string Name { get { return Get<string>("Name"); } }
         public string DeviceId { get { return Get<string>("DeviceID"); } }
         public string ProcessorId { get { return Get<string>("ProcessorId"); } }
-        public ushort CpuStatus { get { return Get<ushort>("CpuStatus"); } }
+        public ProcessorStatus CpuStatus { get { return (ProcessorStatus)Get<ushort>("CpuStatus"); } }
         public string Vendor { get { return Get<string>("Manufacturer"); } }
-        public ushort Type { get { return Get<ushort>("ProcessorType"); } }
+        public ProcessorType Type { get { return (ProcessorType)Get<ushort>("ProcessorType"); } }
         public ushort Family { get { return Get<ushort>("Family"); } }
         public ushort Revision { get { return Get<ushort>("Revision"); } }
         public ushort Level { get { return Get<ushort>("Level"); } }
@@ -46,7 +46,7 @@ namespace Drarorix.Configuration.Hardware
         public int LogicalProcessorCount { get { return Get<int>("NumberOfLogicalProcessors"); } }
         public bool PowerManagementSupported { get { return Get<bool>("PowerManagementSupported"); } }
         public ushort UpgradeMethod { get { return Get<ushort>("UpgradeMethod"); } }
-        public ushort Architecture { get { return Get<ushort>("Architecture"); } }
+        public CpuArchitecture Architecture { get { return (CpuArchitecture)Get<ushort>("Architecture"); } }
     }
 
     /// <summary>
@@ -58,5 +58,46 @@ namespace Drarorix.Configuration.Hardware
         FiveVolts = 1,
         ThreeDotThreeVolts = 2,
         OtherVoltage = 4
+    }
+
+    /// <summary>
+    /// Whether a processor is in use (Win32_Processor.CpuStatus).
+    /// </summary>
+    public enum ProcessorStatus
+    {
+        Unknown = 0,
+        Enabled = 1,
+        DisabledByUser = 2,
+        DisabledByBios = 3,
+        Idle = 4,
+        Other = 7
+    }
+
+    /// <summary>
+    /// A processor's role (Win32_Processor.ProcessorType).
+    /// </summary>
+    public enum ProcessorType
+    {
+        Other = 1,
+        Unknown = 2,
+        Central = 3,
+        Math = 4,
+        DSP = 5,
+        Video = 6
+    }
+
+    /// <summary>
+    /// A processor's architecture (Win32_Processor.Architecture).
+    /// </summary>
+    public enum CpuArchitecture
+    {
+        x86 = 0,
+        MIPS = 1,
+        Alpha = 2,
+        PowerPC = 3,
+        ARM = 5,
+        ia64 = 6,
+        x64 = 9,
+        ARM64 = 12
     }
 }

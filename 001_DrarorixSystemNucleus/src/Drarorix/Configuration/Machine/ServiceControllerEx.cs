@@ -1,7 +1,9 @@
 using System;
 using System.Collections.Generic;
+using System.ComponentModel;
 using System.Linq;
 using System.Management;
+using System.Runtime.InteropServices;
 using System.ServiceProcess;
 using System.Threading;
 using Microsoft.Win32;
@@ -212,6 +214,23 @@ namespace Drarorix.Configuration.Machine
         public new ServiceControllerEx[] DependentServices
         {
             get { return GetServices(Machine).Where(s => s.DependsOn(name)).ToArray(); }
+        }
+
+        /// <summary>
+        /// The services and drivers of the machine that this one's DependOnService names.
+        /// </summary>
+        public new ServiceController[] ServicesDependedOn
+        {
+            get { return GetServices(Machine).Concat(DriverControllerEx.GetDevices(Machine)).Where(s => DependsOn(s.ServiceName)).ToArray(); }
+        }
+
+        /// <summary>
+        /// No handle: the service is reached through WMI, and Mono's ServiceController has none.
+        /// </summary>
+        [Browsable(false)]
+        public new SafeHandle ServiceHandle
+        {
+            get { throw new NotSupportedException("The service is controlled through WMI; it has no handle."); }
         }
 
         /// <summary>
