@@ -1,4 +1,5 @@
 using System;
+using System.Windows.Forms;
 using Drarorix.SystemNucleus.Classes;
 
 namespace Drarorix.SystemNucleus
@@ -12,6 +13,16 @@ namespace Drarorix.SystemNucleus
         [STAThread]
         private static void Main(string[] args)
         {
+            // Windows Forms on Windows shows an exception that a window's handler leaves unhandled
+            // in its exception dialog and goes on; Mono ends the program instead, so the same
+            // dialog is shown here.
+            Application.ThreadException += (sender, e) =>
+            {
+                if (new ThreadExceptionDialog(e.Exception).ShowDialog() == DialogResult.Abort)
+                {
+                    Application.Exit();
+                }
+            };
             SingleInstanceApplication.Application.Run(args);
         }
     }
