@@ -50,6 +50,8 @@ namespace Drarorix.Configuration.Machine
                     Add(new ProcessEx(process, wmiProcess));
                 }
             }
+            // A process that ended while its values were read gave no name: it is gone.
+            RemoveAll(p => p.ProcessName == null);
         }
     }
 }

@@ -11,6 +11,7 @@ namespace Drarorix.Configuration.Machine
     public class ProcessEx
     {
         private readonly Process process;
+        private ProcessPriorityClass priorityClass;
 
         /// <summary>
         /// Wraps a process; its WMI values are read from the given Win32_Process instance, and
@@ -19,6 +20,7 @@ namespace Drarorix.Configuration.Machine
         internal ProcessEx(Process process, ManagementObject wmiProcess)
         {
             this.process = process;
+            Read();
             Owner = "";
             if (wmiProcess != null)
             {
@@ -55,29 +57,77 @@ namespace Drarorix.Configuration.Machine
         internal void Refresh()
         {
             process.Refresh();
+            Read();
         }
 
-        public string ProcessName { get { return process.ProcessName; } }
+        /// <summary>
+        /// Takes the process's values now, so that showing or sorting them later does not ask a
+        /// process that may have ended since; a value the system does not give stays at its default.
+        /// </summary>
+        private void Read()
+        {
+            ProcessName = Read(() => process.ProcessName);
+            Id = Read(() => process.Id);
+            PrivateMemorySize64 = Read(() => process.PrivateMemorySize64);
+            VirtualMemorySize64 = Read(() => process.VirtualMemorySize64);
+            PeakVirtualMemorySize64 = Read(() => process.PeakVirtualMemorySize64);
+            WorkingSet64 = Read(() => process.WorkingSet64);
+            PeakWorkingSet64 = Read(() => process.PeakWorkingSet64);
+            PagedMemorySize64 = Read(() => process.PagedMemorySize64);
+            PeakPagedMemorySize64 = Read(() => process.PeakPagedMemorySize64);
+            PagedSystemMemorySize64 = Read(() => process.PagedSystemMemorySize64);
+            NonpagedSystemMemorySize64 = Read(() => process.NonpagedSystemMemorySize64);
+            StartTime = Read(() => process.StartTime);
+            HandleCount = Read(() => process.HandleCount);
+            ThreadCount = Read(() => process.Threads.Count);
+            ProcessorAffinity = Read(() => process.ProcessorAffinity.ToInt64());
+            TotalProcessorTime = Read(() => process.TotalProcessorTime);
+            PrivilegedProcessorTime = Read(() => process.PrivilegedProcessorTime);
+            UserProcessorTime = Read(() => process.UserProcessorTime);
+            Responding = Read(() => process.Responding);
+            SessionId = Read(() => process.SessionId);
+            Handle = Read(() => process.Handle.ToInt64());
+            MainWindowHandle = Read(() => process.MainWindowHandle.ToInt64());
+            MainWindowTitle = Read(() => process.MainWindowTitle);
+            MachineName = Read(() => process.MachineName);
+            BasePriority = Read(() => process.BasePriority);
+            PriorityBoostEnabled = Read(() => process.PriorityBoostEnabled);
+            priorityClass = Read(() => process.PriorityClass);
+        }
 
-        public int Id { get { return process.Id; } }
+        private static T Read<T>(Func<T> value)
+        {
+            try
+            {
+                return value();
+            }
+            catch (Exception e) when (e is InvalidOperationException || e is System.ComponentModel.Win32Exception || e is NotSupportedException)
+            {
+                return default(T);
+            }
+        }
 
-        public long PrivateMemorySize64 { get { return process.PrivateMemorySize64; } }
+        public string ProcessName { get; private set; }
 
-        public long VirtualMemorySize64 { get { return process.VirtualMemorySize64; } }
+        public int Id { get; private set; }
 
-        public long PeakVirtualMemorySize64 { get { return process.PeakVirtualMemorySize64; } }
+        public long PrivateMemorySize64 { get; private set; }
 
-        public long WorkingSet64 { get { return process.WorkingSet64; } }
+        public long VirtualMemorySize64 { get; private set; }
 
-        public long PeakWorkingSet64 { get { return process.PeakWorkingSet64; } }
+        public long PeakVirtualMemorySize64 { get; private set; }
 
-        public long PagedMemorySize64 { get { return process.PagedMemorySize64; } }
+        public long WorkingSet64 { get; private set; }
 
-        public long PeakPagedMemorySize64 { get { return process.PeakPagedMemorySize64; } }
+        public long PeakWorkingSet64 { get; private set; }
 
-        public long PagedSystemMemorySize64 { get { return process.PagedSystemMemorySize64; } }
+        public long PagedMemorySize64 { get; private set; }
 
-        public long NonpagedSystemMemorySize64 { get { return process.NonpagedSystemMemorySize64; } }
+        public long PeakPagedMemorySize64 { get; private set; }
+
+        public long PagedSystemMemorySize64 { get; private set; }
+
+        public long NonpagedSystemMemorySize64 { get; private set; }
 
         /// <summary>
         /// The account the process runs as, "DOMAIN\user" (e.g. "NT AUTHORITY\SYSTEM"), or ""
@@ -85,48 +135,48 @@ namespace Drarorix.Configuration.Machine
         /// </summary>
         public string Owner { get; private set; }
 
-        public DateTime StartTime { get { return process.StartTime; } }
+        public DateTime StartTime { get; private set; }
 
-        public int HandleCount { get { return process.HandleCount; } }
+        public int HandleCount { get; private set; }
 
-        public int ThreadCount { get { return process.Threads.Count; } }
+        public int ThreadCount { get; private set; }
 
         public string CommandLine { get; private set; }
 
         public string ExecutablePath { get; private set; }
 
         // The pointer-sized values are given as numbers, so that the grid can sort on them.
-        public long ProcessorAffinity { get { return process.ProcessorAffinity.ToInt64(); } }
+        public long ProcessorAffinity { get; private set; }
 
-        public TimeSpan TotalProcessorTime { get { return process.TotalProcessorTime; } }
+        public TimeSpan TotalProcessorTime { get; private set; }
 
-        public TimeSpan PrivilegedProcessorTime { get { return process.PrivilegedProcessorTime; } }
+        public TimeSpan PrivilegedProcessorTime { get; private set; }
 
-        public TimeSpan UserProcessorTime { get { return process.UserProcessorTime; } }
+        public TimeSpan UserProcessorTime { get; private set; }
 
-        public bool Responding { get { return process.Responding; } }
+        public bool Responding { get; private set; }
 
-        public int SessionId { get { return process.SessionId; } }
+        public int SessionId { get; private set; }
 
-        public long Handle { get { return process.Handle.ToInt64(); } }
+        public long Handle { get; private set; }
 
-        public long MainWindowHandle { get { return process.MainWindowHandle.ToInt64(); } }
+        public long MainWindowHandle { get; private set; }
 
-        public string MainWindowTitle { get { return process.MainWindowTitle; } }
+        public string MainWindowTitle { get; private set; }
 
-        public string MachineName { get { return process.MachineName; } }
+        public string MachineName { get; private set; }
 
-        public int BasePriority { get { return process.BasePriority; } }
+        public int BasePriority { get; private set; }
 
         /// <summary>
         /// The priority class; setting it changes the priority of the running process.
         /// </summary>
         public ProcessPriorityClass PriorityClass
         {
-            get { return process.PriorityClass; }
-            set { process.PriorityClass = value; }
+            get { return priorityClass; }
+            set { process.PriorityClass = value; priorityClass = value; }
         }
 
-        public bool PriorityBoostEnabled { get { return process.PriorityBoostEnabled; } }
+        public bool PriorityBoostEnabled { get; private set; }
     }
 }
