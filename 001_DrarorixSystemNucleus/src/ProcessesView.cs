@@ -269,7 +269,9 @@ namespace Drarorix.SystemNucleus {
             if (string.IsNullOrEmpty(DataSortPropertyName)) {
                 DataSortPropertyName = DefaultSortPropertyName;
             }
-            dataItemList = new BindingListView3<ProcessEx>(processes);
+            if (dataItemList == null || dataItemList.DataSource != processes) {
+                dataItemList = new BindingListView3<ProcessEx>(processes);
+            }
         }
 
         /// <summary>
@@ -314,7 +316,7 @@ namespace Drarorix.SystemNucleus {
             }
             // The data source is assigned on first bind. Later loads only reset bindings, so the
             // grid keeps its columns and layout.
-            if (dataBindingSource.DataSource == null || dataBindingSource.Count < 1) {
+            if (dataBindingSource.DataSource != dataItemList) {
                 dataBindingSource.DataSource = dataItemList;
             } else {
                 dataBindingSource.ResetBindings(false);
