@@ -535,7 +535,7 @@ namespace Drarorix.SystemNucleus {
                 killProcess.Kill();
                 if (!killProcess.HasExited) {
                     killProcess.WaitForExit(5000);
-                    if (killProcess.HasExited) {
+                    if (killProcess.HasExited || ProcessEx.GetProcessById(processId) == null) {
                         success = true;
                     }
                 } else {
