@@ -226,7 +226,7 @@ namespace ComponentFactory.Krypton.Toolkit
         public PaletteTriple StateCommon { get; private set; }
     }
 
-    public class KryptonComboBox : ComboBox
+    public class KryptonComboBox : ComboBox, System.ComponentModel.ISupportInitialize
     {
         public KryptonComboBox()
         {
@@ -234,6 +234,14 @@ namespace ComponentFactory.Krypton.Toolkit
         }
 
         public PaletteComboBoxState StateDisabled { get; private set; }
+
+        public void BeginInit()
+        {
+        }
+
+        public void EndInit()
+        {
+        }
     }
 
     /// <summary>An entry of a KryptonListBox: short text, long text and image.</summary>
