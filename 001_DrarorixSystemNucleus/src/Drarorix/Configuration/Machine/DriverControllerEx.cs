@@ -26,11 +26,12 @@ namespace Drarorix.Configuration.Machine
         }
 
         /// <summary>
-        /// The drivers of a machine ("." or its name; another machine must answer WMI).
+        /// The drivers of a machine ("." or its name; another machine must answer WMI), in a list
+        /// the caller may change (the views' binding lists write into it).
         /// </summary>
-        public static new DriverControllerEx[] GetDevices(string machineName)
+        public static new List<DriverControllerEx> GetDevices(string machineName)
         {
-            return Query(machineName, "Win32_SystemDriver").Select(d => new DriverControllerEx(machineName, d)).ToArray();
+            return Query(machineName, "Win32_SystemDriver").Select(d => new DriverControllerEx(machineName, d)).ToList();
         }
 
         /// <summary>

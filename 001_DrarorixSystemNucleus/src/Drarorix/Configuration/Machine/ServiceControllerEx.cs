@@ -46,11 +46,12 @@ namespace Drarorix.Configuration.Machine
         }
 
         /// <summary>
-        /// The services of a machine ("." or its name; another machine must answer WMI).
+        /// The services of a machine ("." or its name; another machine must answer WMI), in a list
+        /// the caller may change (the views' binding lists write into it).
         /// </summary>
-        public static new ServiceControllerEx[] GetServices(string machineName)
+        public static new List<ServiceControllerEx> GetServices(string machineName)
         {
-            return Query(machineName, "Win32_Service").Select(s => new ServiceControllerEx("Win32_Service", machineName, s)).ToArray();
+            return Query(machineName, "Win32_Service").Select(s => new ServiceControllerEx("Win32_Service", machineName, s)).ToList();
         }
 
         /// <summary>
