@@ -266,6 +266,7 @@ namespace Drarorix.SystemNucleus
 			// first LoadData(true).
 			PopulateFilterLists();
 			LoadSettings();
+			ServicesView2_Resize(svcSplitContainer, EventArgs.Empty);
 			LoadToolTips();
 			LoadData(true);
 
