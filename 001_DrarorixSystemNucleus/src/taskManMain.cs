@@ -453,6 +453,8 @@ namespace Drarorix.SystemNucleus
 				_sysConfig.LiveUpdate = true;
 				_desktop = new Drarorix.Configuration.Explorer.Desktop();
 				
+				// Mono's ToolStripPanel leaves the toolbar where the saved Location puts it instead of in its row.
+				Properties.Settings.Default.toolbarLocation = new Point(Properties.Settings.Default.toolbarLocation.X, 0);
 				InitializeComponent();
 				// Saving goes through a delegate so it can be invoked on the UI thread from
 				// elsewhere.
