@@ -1,6 +1,7 @@
 // Stands in for the input and label controls of the Krypton Toolkit (ComponentFactory.Krypton.Toolkit):
 // each is its Windows Forms counterpart plus the Values and State members the designers set.
 using System;
+using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
 
@@ -226,7 +227,7 @@ namespace ComponentFactory.Krypton.Toolkit
         public PaletteTriple StateCommon { get; private set; }
     }
 
-    public class KryptonComboBox : ComboBox
+    public class KryptonComboBox : ComboBox, ISupportInitialize
     {
         public KryptonComboBox()
         {
@@ -234,6 +235,14 @@ namespace ComponentFactory.Krypton.Toolkit
         }
 
         public PaletteComboBoxState StateDisabled { get; private set; }
+
+        public void BeginInit()
+        {
+        }
+
+        public void EndInit()
+        {
+        }
     }
 
     /// <summary>An entry of a KryptonListBox: short text, long text and image.</summary>
