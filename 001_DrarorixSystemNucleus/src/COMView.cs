@@ -997,7 +997,7 @@ namespace Drarorix.SystemNucleus
                 if (identityUserRadioBtn.Checked == true)
                 {
                     targetIdentity = userNameBox.Text;
-                    if (!string.IsNullOrEmpty(domainBox.Text))
+                    if (!string.IsNullOrEmpty(domainBox.Text) && domainBox.Text != domainBox.Tag.ToString())
                     {
                         targetIdentity = string.Format("{0}\\{1}", domainBox.Text, userNameBox.Text);
                     }
