@@ -265,6 +265,9 @@ namespace Drarorix.SystemNucleus
             {
                 dataBindingSource.DataSource = regularItemList;
             }
+            // Mono binds the columns to the list's properties only when the grid's data source is set.
+            mainDataGrid.DataSource = null;
+            mainDataGrid.DataSource = dataBindingSource;
 
             ApplySortToGrid();
             DataLoaded = true;
@@ -770,6 +773,8 @@ namespace Drarorix.SystemNucleus
         {
             if (selectedLogValue != null)
             {
+                try
+                {
                 if (selectedLogValue.OverflowAction != action)
                 {
                     if (action == OverflowAction.OverwriteOlder)
@@ -784,6 +789,12 @@ namespace Drarorix.SystemNucleus
                 else if (action == OverflowAction.OverwriteOlder && selectedLogValue.MinimumRetentionDays != Convert.ToInt32(evtLogRetentionNumericUpDown.Value))
                 {
                     selectedLogValue.ModifyOverflowPolicy(action, Convert.ToInt32(evtLogRetentionNumericUpDown.Value));
+                }
+                }
+                catch (NotSupportedException ex)
+                {
+                    // Mono cannot set a log's overflow policy.
+                    MainForm.ErrorShowAndLog(ex.Message, SystemNucleusResource.fileEvtLogTitle, selectedLogValue.LogDisplayName, this, true, LogEntryCategory.EventLog, DateTime.Now);
                 }
 
                 selectedLogValue.Close();
@@ -1324,13 +1335,14 @@ namespace Drarorix.SystemNucleus
 
                 selectedLogValue = (EventLog)evtLogTreeView.SelectedNode.Tag;
                 // The size control accepts 64 to 4194304 KB in steps of 64.
-                evtLogSizeNumericUpDown.Value = Convert.ToDecimal(selectedLogValue.MaximumKilobytes);
+                // Mono's local log store has no size and reports long.MaxValue.
+                evtLogSizeNumericUpDown.Value = Math.Min(Convert.ToDecimal(selectedLogValue.MaximumKilobytes), evtLogSizeNumericUpDown.Maximum);
 
                 // A retention of 0 days leaves the control at its previous value, since the
                 // control's minimum is 1.
                 if (selectedLogValue.MinimumRetentionDays > 0)
                 {
-                    evtLogRetentionNumericUpDown.Value = Convert.ToDecimal(selectedLogValue.MinimumRetentionDays);
+                    evtLogRetentionNumericUpDown.Value = Math.Min(Convert.ToDecimal(selectedLogValue.MinimumRetentionDays), evtLogRetentionNumericUpDown.Maximum);
                 }
 
                 evtLogPropertiesTitleTxt.Text = selectedLogValue.LogDisplayName + " Log";
@@ -1371,7 +1383,15 @@ namespace Drarorix.SystemNucleus
         {
             if (logPropertiesLoaded)
             {
-                selectedLogValue.MaximumKilobytes = Convert.ToInt64(evtLogSizeNumericUpDown.Value);
+                try
+                {
+                    selectedLogValue.MaximumKilobytes = Convert.ToInt64(evtLogSizeNumericUpDown.Value);
+                }
+                catch (NotSupportedException ex)
+                {
+                    // Mono cannot set a log's size.
+                    MainForm.ErrorShowAndLog(ex.Message, SystemNucleusResource.fileEvtLogTitle, selectedLogValue.LogDisplayName, this, true, LogEntryCategory.EventLog, DateTime.Now);
+                }
             }
         }
 
