@@ -794,7 +794,7 @@ namespace Drarorix.SystemNucleus
                 catch (NotSupportedException ex)
                 {
                     // Mono cannot set a log's overflow policy.
-                    MainForm.ErrorShowAndLog(ex.Message, SystemNucleusResource.fileEvtLogTitle, selectedLogValue.LogDisplayName, this, true, LogEntryCategory.EventLog, DateTime.Now);
+                    MainForm.WriteLogEntry(DateTime.Now, LogEntryCategory.EventLog, LogEntryType.Error, ex.Message, selectedLogValue.LogDisplayName);
                 }
 
                 selectedLogValue.Close();
@@ -1390,7 +1390,7 @@ namespace Drarorix.SystemNucleus
                 catch (NotSupportedException ex)
                 {
                     // Mono cannot set a log's size.
-                    MainForm.ErrorShowAndLog(ex.Message, SystemNucleusResource.fileEvtLogTitle, selectedLogValue.LogDisplayName, this, true, LogEntryCategory.EventLog, DateTime.Now);
+                    MainForm.WriteLogEntry(DateTime.Now, LogEntryCategory.EventLog, LogEntryType.Error, ex.Message, selectedLogValue.LogDisplayName);
                 }
             }
         }
