@@ -1060,7 +1060,7 @@ namespace Drarorix.SystemNucleus
             dataItemList = new BindingListView3<SystemNucleusLogEntry>(
                 new List<SystemNucleusLogEntry>());
             dataItemList.ApplySort(DataSortPropertyName, DataSortDirection);
-            logCategoryColumn.DataPropertyName = "Category";
+            logCategoryColumn.DataPropertyName = "CategoryString";
             logDateTimeColumn.DataPropertyName = "EventTime";
             logEventTypeColumn.DataPropertyName = "EntryType";
             logMachineColumn.DataPropertyName = "MachineName";

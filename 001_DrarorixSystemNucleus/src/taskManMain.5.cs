@@ -460,7 +460,7 @@ namespace Drarorix.SystemNucleus
 
                 // Keeps the folder part of the saved file: @"C:\Reports\x.htm" gives
                 // @"C:\Reports".
-                this._lastSavePath = rptInfo.FileName.Substring(0, rptInfo.FileName.LastIndexOf(@"\"));
+                this._lastSavePath = rptInfo.FileName.Substring(0, rptInfo.FileName.LastIndexOf(Path.DirectorySeparatorChar));
             }
             catch (Exception ex)
             {
