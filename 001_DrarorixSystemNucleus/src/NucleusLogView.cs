@@ -1411,7 +1411,7 @@ namespace Drarorix.SystemNucleus
                 switch ((DateOperators)logClearOperatorBox.SelectedItem)
                 {
                     case DateOperators.Before:
-                        MainForm.DataAccess.DeleteLogEntriesBeforeDate(logClearStartDatePicker.Value);
+                        MainForm.DataAccess.DeleteLogEntriesBeforeDate(logClearStartDatePicker.Value.Date);
                         // The purge is written to the log after the delete, so its own record is
                         // not removed with the range.
                         MainForm.WriteLogEntry(DateTime.Now, LogEntryCategory.Application, LogEntryType.Information,
