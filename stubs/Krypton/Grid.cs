@@ -48,6 +48,18 @@ namespace ComponentFactory.Krypton.Toolkit
             }
         }
 
+        /// <summary>Mono's image cell cannot paint an Icon value: it gets the icon as a bitmap.</summary>
+        protected override void OnCellFormatting(DataGridViewCellFormattingEventArgs e)
+        {
+            Icon icon = e.Value as Icon;
+            if (icon != null && e.DesiredType == typeof(Image))
+            {
+                e.Value = icon.ToBitmap();
+                e.FormattingApplied = true;
+            }
+            base.OnCellFormatting(e);
+        }
+
         protected override void Dispose(bool disposing)
         {
             if (disposing)
