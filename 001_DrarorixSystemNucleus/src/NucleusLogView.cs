@@ -1060,7 +1060,7 @@ namespace Drarorix.SystemNucleus
             dataItemList = new BindingListView3<SystemNucleusLogEntry>(
                 new List<SystemNucleusLogEntry>());
             dataItemList.ApplySort(DataSortPropertyName, DataSortDirection);
-            logCategoryColumn.DataPropertyName = "Category";
+            logCategoryColumn.DataPropertyName = "CategoryString";
             logDateTimeColumn.DataPropertyName = "EventTime";
             logEventTypeColumn.DataPropertyName = "EntryType";
             logMachineColumn.DataPropertyName = "MachineName";
@@ -1411,7 +1411,7 @@ namespace Drarorix.SystemNucleus
                 switch ((DateOperators)logClearOperatorBox.SelectedItem)
                 {
                     case DateOperators.Before:
-                        MainForm.DataAccess.DeleteLogEntriesBeforeDate(logClearStartDatePicker.Value);
+                        MainForm.DataAccess.DeleteLogEntriesBeforeDate(logClearStartDatePicker.Value.Date);
                         // The purge is written to the log after the delete, so its own record is
                         // not removed with the range.
                         MainForm.WriteLogEntry(DateTime.Now, LogEntryCategory.Application, LogEntryType.Information,
