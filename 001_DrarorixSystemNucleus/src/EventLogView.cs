@@ -773,8 +773,6 @@ namespace Drarorix.SystemNucleus
         {
             if (selectedLogValue != null)
             {
-                try
-                {
                 if (selectedLogValue.OverflowAction != action)
                 {
                     if (action == OverflowAction.OverwriteOlder)
@@ -789,12 +787,6 @@ namespace Drarorix.SystemNucleus
                 else if (action == OverflowAction.OverwriteOlder && selectedLogValue.MinimumRetentionDays != Convert.ToInt32(evtLogRetentionNumericUpDown.Value))
                 {
                     selectedLogValue.ModifyOverflowPolicy(action, Convert.ToInt32(evtLogRetentionNumericUpDown.Value));
-                }
-                }
-                catch (NotSupportedException ex)
-                {
-                    // Mono cannot set a log's overflow policy.
-                    MainForm.WriteLogEntry(DateTime.Now, LogEntryCategory.EventLog, LogEntryType.Error, ex.Message, selectedLogValue.LogDisplayName);
                 }
 
                 selectedLogValue.Close();
@@ -1383,15 +1375,7 @@ namespace Drarorix.SystemNucleus
         {
             if (logPropertiesLoaded)
             {
-                try
-                {
-                    selectedLogValue.MaximumKilobytes = Convert.ToInt64(evtLogSizeNumericUpDown.Value);
-                }
-                catch (NotSupportedException ex)
-                {
-                    // Mono cannot set a log's size.
-                    MainForm.WriteLogEntry(DateTime.Now, LogEntryCategory.EventLog, LogEntryType.Error, ex.Message, selectedLogValue.LogDisplayName);
-                }
+                selectedLogValue.MaximumKilobytes = Convert.ToInt64(evtLogSizeNumericUpDown.Value);
             }
         }
 
