@@ -363,8 +363,8 @@ namespace Drarorix.SystemNucleus
                     string[] settingArray = mainSettings.Split(',');
 
                     rightClick = (RightClickAction)short.Parse(settingArray[0]);
-                    _logWriteActionEntryTypes = (LogEntryType)Enum.ToObject(typeof(LogEntryType), short.Parse(settingArray[1]));
-                    _logWriteAction = (PanelAction)short.Parse(settingArray[2]);
+                    _logWriteActionEntryTypes = (LogEntryType)Enum.ToObject(typeof(LogEntryType), short.Parse(settingArray[2]));
+                    _logWriteAction = (PanelAction)short.Parse(settingArray[1]);
                     _initialView = short.Parse(settingArray[3]);
                     }
                 catch (Exception)
@@ -713,6 +713,7 @@ namespace Drarorix.SystemNucleus
 
             MainForm.LogWriteAction = _logWriteAction;
             MainForm.LogWriteActionEntryTypes = _logWriteActionEntryTypes;
+            MainForm.InitialView = _initialView;
 
             if (_closeAfterSave)
                 {

@@ -140,6 +140,7 @@ namespace Drarorix.SystemNucleus
                 // writes the culture as field 4, which is not read back. Any malformed field stops
                 // parsing at that point, so the earlier fields keep their new values and the rest
                 // keep their defaults.
+                this._rightClick = RightClickAction.AddToSelection;
                 string mainSettings = Drarorix.SystemNucleus.Properties.Settings.Default.mainSet;
                 if (!string.IsNullOrEmpty(mainSettings))
                 {
@@ -161,7 +162,6 @@ namespace Drarorix.SystemNucleus
                 this.dockPanel1.DockRightPortion = 160.0;
                 this.dockPanel1.DockBottomPortion = 160.0;
                 this.dockPanel1.DockTopPortion = 160.0;
-                this._rightClick = RightClickAction.AddToSelection;
                 // globalSet holds left, right, bottom and top dock portions, then the active
                 // panel, in the order SaveSettings writes them. double.Parse uses the current
                 // culture, so the saved text must be read under the culture it was written in.
