@@ -299,6 +299,10 @@ namespace Drarorix.SystemNucleus
                 runCmdColumn.DataPropertyName = "FileName";
                 runArgsColumn.DataPropertyName = "Arguments";
                 runAliasColumn.DataPropertyName = "Shortcut";
+                // Mono's grid takes its columns' bindings only when its DataSource is set, not
+                // when the binding source it holds gets a new list, so it is bound again.
+                runCmdDataGrid.DataSource = null;
+                runCmdDataGrid.DataSource = runBindingSource;
                 }
             }
 
