@@ -140,6 +140,12 @@ namespace Drarorix.SystemNucleus
         /// </summary>
         public void BrowseRegistryKey(string machineName, string registryKey)
         {
+            // Mono gives no system directory (it is empty): the editor is then found on the
+            // search path.
+            if (String.IsNullOrEmpty(System.Environment.SystemDirectory))
+            {
+                regedit = "regedit.exe";
+            }
             // The found name is kept in regedit, so the search runs only while nothing has been
             // found yet.
             if (String.IsNullOrEmpty(regedit))
