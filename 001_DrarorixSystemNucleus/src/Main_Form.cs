@@ -205,7 +205,9 @@ namespace Drarorix.SystemNucleus
 			// of the mailto URI, so it is swapped for ".amp." rather than escaped. Title and body
 			// must already be URI-safe apart from spaces, since callers pass "%20" and "%0d%0a"
 			// sequences through unchanged.
-			emailProcess.StartInfo.FileName = string.Format("mailto:{0}?Subject=System%20Nucleus%20{1}%20{2}&Body={3}", supportEmail, System.Windows.Forms.Application.ProductVersion, requestTitle, messageBody.Replace("&", ".amp."));
+			// Explorer hands the mailto target to the mail handler (Mono cannot shell-open a URI).
+			emailProcess.StartInfo.FileName = "explorer.exe";
+			emailProcess.StartInfo.Arguments = string.Format("mailto:{0}?Subject=System%20Nucleus%20{1}%20{2}&Body={3}", supportEmail, System.Windows.Forms.Application.ProductVersion, requestTitle, messageBody.Replace("&", ".amp."));
 			
 			// Starting a mailto target opens whatever mail handler the shell has registered; no
 			// process handle is kept, so Close only releases the local object.
