@@ -299,6 +299,10 @@ namespace Drarorix.SystemNucleus
                 runCmdColumn.DataPropertyName = "FileName";
                 runArgsColumn.DataPropertyName = "Arguments";
                 runAliasColumn.DataPropertyName = "Shortcut";
+                // Mono's grid takes its columns' bindings only when its DataSource is set, not
+                // when the binding source it holds gets a new list, so it is bound again.
+                runCmdDataGrid.DataSource = null;
+                runCmdDataGrid.DataSource = runBindingSource;
                 }
             }
 
@@ -363,8 +367,8 @@ namespace Drarorix.SystemNucleus
                     string[] settingArray = mainSettings.Split(',');
 
                     rightClick = (RightClickAction)short.Parse(settingArray[0]);
-                    _logWriteActionEntryTypes = (LogEntryType)Enum.ToObject(typeof(LogEntryType), short.Parse(settingArray[1]));
-                    _logWriteAction = (PanelAction)short.Parse(settingArray[2]);
+                    _logWriteActionEntryTypes = (LogEntryType)Enum.ToObject(typeof(LogEntryType), short.Parse(settingArray[2]));
+                    _logWriteAction = (PanelAction)short.Parse(settingArray[1]);
                     _initialView = short.Parse(settingArray[3]);
                     }
                 catch (Exception)
@@ -713,6 +717,7 @@ namespace Drarorix.SystemNucleus
 
             MainForm.LogWriteAction = _logWriteAction;
             MainForm.LogWriteActionEntryTypes = _logWriteActionEntryTypes;
+            MainForm.InitialView = _initialView;
 
             if (_closeAfterSave)
                 {
