@@ -48,6 +48,12 @@ namespace Drarorix.Tests.Services
             service.Start();
             service.WaitForStatus(ServiceControllerStatus.Running, TimeSpan.FromSeconds(30));
             var process = Process.GetProcessById(service.ProcessId);
+            // The service's process has its own name once its exec has finished.
+            for (int i = 0; i < 100 && process.ProcessName != "sleep"; i++)
+            {
+                System.Threading.Thread.Sleep(20);
+                process.Refresh();
+            }
             Assert.Equal("sleep", process.ProcessName);
             Assert.True(service.CanStop && service.CanPauseAndContinue);
 
