@@ -4,11 +4,17 @@ using System.IO;
 namespace Drarorix.Tests
 {
     /// <summary>
-    /// Points Mono's machine registry (HKLM) and event-log store at a temp folder of this test run.
-    /// Call <see cref="Init"/> before a test touches the registry or an event log.
+    /// Points Mono's machine registry (HKLM) and event-log store at a temp folder of this test run,
+    /// as soon as the test assembly is loaded, before any test touches them.
     /// </summary>
     public static class TestEnvironment
     {
+        [System.Runtime.CompilerServices.ModuleInitializer]
+        internal static void OnLoad()
+        {
+            Init();
+        }
+
         static readonly string root;
 
         static TestEnvironment()
@@ -33,5 +39,14 @@ namespace Drarorix.Tests
             Directory.CreateDirectory(path);
             return path;
         }
+    }
+}
+
+namespace System.Runtime.CompilerServices
+{
+    /// <summary>Marks the method the runtime runs when the test assembly is loaded.</summary>
+    [AttributeUsage(AttributeTargets.Method)]
+    internal sealed class ModuleInitializerAttribute : Attribute
+    {
     }
 }
