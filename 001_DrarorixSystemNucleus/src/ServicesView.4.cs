@@ -434,7 +434,7 @@ namespace Drarorix.SystemNucleus
 			service.ServiceDependencies = serviceDeps;
 			// The start-up list must hold ServiceStartMode items and the type list must have
 			// ServiceType values, or these casts throw.
-			service.StartMode = (ServiceStartMode)addSvcStartup.SelectedItem;
+			service.StartMode = (ServiceStartMode)(ServiceStartup)addSvcStartup.SelectedItem;
 			service.UserName = actualUser;
 			service.Type = (ServiceType)addSvcTypeBox.SelectedValue;
 

@@ -1132,7 +1132,7 @@ namespace Drarorix.SystemNucleus
             // 
             resources.ApplyResources(this.svcErrSevereBtn, "svcErrSevereBtn");
             this.svcErrSevereBtn.Name = "svcErrSevereBtn";
-            this.svcErrSevereBtn.Tag = Resource.SystemNucleusResource.confirmProgramDelete;
+            this.svcErrSevereBtn.Tag = "2";
             this.svcErrSevereBtn.Values.Text = resources.GetString("svcErrSevereBtn.Values.Text");
             this.svcErrSevereBtn.CheckedChanged += new System.EventHandler(this.svcErrBtn_CheckedChanged);
             // 
@@ -1140,7 +1140,7 @@ namespace Drarorix.SystemNucleus
             // 
             resources.ApplyResources(this.svcErrNormalBtn, "svcErrNormalBtn");
             this.svcErrNormalBtn.Name = "svcErrNormalBtn";
-            this.svcErrNormalBtn.Tag = Resource.SystemNucleusResource.confirmProgramDelete;
+            this.svcErrNormalBtn.Tag = "1";
             this.svcErrNormalBtn.Values.Text = resources.GetString("svcErrNormalBtn.Values.Text");
             this.svcErrNormalBtn.CheckedChanged += new System.EventHandler(this.svcErrBtn_CheckedChanged);
             // 
@@ -1148,7 +1148,7 @@ namespace Drarorix.SystemNucleus
             // 
             resources.ApplyResources(this.svcErrIgnoreBtn, "svcErrIgnoreBtn");
             this.svcErrIgnoreBtn.Name = "svcErrIgnoreBtn";
-            this.svcErrIgnoreBtn.Tag = Resource.SystemNucleusResource.confirmProgramDelete;
+            this.svcErrIgnoreBtn.Tag = "0";
             this.svcErrIgnoreBtn.Values.Text = resources.GetString("svcErrIgnoreBtn.Values.Text");
             this.svcErrIgnoreBtn.CheckedChanged += new System.EventHandler(this.svcErrBtn_CheckedChanged);
             // 
@@ -1156,7 +1156,7 @@ namespace Drarorix.SystemNucleus
             // 
             resources.ApplyResources(this.svcErrCriticalBtn, "svcErrCriticalBtn");
             this.svcErrCriticalBtn.Name = "svcErrCriticalBtn";
-            this.svcErrCriticalBtn.Tag = Resource.SystemNucleusResource.confirmProgramDelete;
+            this.svcErrCriticalBtn.Tag = "3";
             this.svcErrCriticalBtn.Values.Text = resources.GetString("svcErrCriticalBtn.Values.Text");
             this.svcErrCriticalBtn.CheckedChanged += new System.EventHandler(this.svcErrBtn_CheckedChanged);
             // 

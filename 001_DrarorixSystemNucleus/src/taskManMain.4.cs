@@ -123,6 +123,8 @@ namespace Drarorix.SystemNucleus
 			else
 			{
 				detailPanel.Activate();
+				// Under Mono DockPanelSuite slides out no auto-hidden window on Activate.
+				if (DockHelper.IsDockStateAutoHide(detailPanel.DockState)) MainDockPanel.ActiveAutoHideContent = detailPanel;
 			}
 		}
 
