@@ -662,7 +662,7 @@ namespace Drarorix.SystemNucleus
 						// The display name passed in is the current one, so a name typed in the
 						// edit field is not applied. On failure the error is shown and logged and
 						// no change entries are written.
-						_selectedItems[0].Change(null, null, null, userInteract, userStart, true, null, null, _selectedItems[0].DisplayName, userIdentity);
+						_selectedItems[0].Change(null, null, null, userInteract, userStart, true, fromAccount, password1, _selectedItems[0].DisplayName, userIdentity);
 						LoadData(false);
 					}
 					catch (Exception ex)
