@@ -237,7 +237,21 @@ namespace WeifenLuo.WinFormsUI.Docking
             return path;
         }
 
-        protected override void OnRefreshChanges() { Invalidate(); }
+        protected override void OnRefreshChanges()
+        {
+            Invalidate();
+            // The panel learns of a newly shown document from the window focus, which it only
+            // tracks through Windows hooks (not under Mono): resuming its focus tracking makes it
+            // take the document pane's active content as its ActiveDocument.
+            DockPanel panel = DockPane.DockPanel;
+            if (DockPane.DockState == DockState.Document && panel != null && !panel.IsDisposed
+                && (panel.ActiveDocumentPane == null || panel.ActiveDocumentPane == DockPane)
+                && panel.ActiveDocument != DockPane.ActiveContent)
+            {
+                panel.SuspendLayout(false);
+                panel.ResumeLayout(false, false);
+            }
+        }
 
         protected override void OnMouseDown(MouseEventArgs e)
         {
