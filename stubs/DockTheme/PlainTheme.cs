@@ -73,7 +73,12 @@ namespace WeifenLuo.WinFormsUI.Docking
                 case DockState.DockTopAutoHide: m_splitter.Dock = DockStyle.Bottom; m_splitter.Height = size; break;
                 default: m_splitter.Dock = DockStyle.Top; m_splitter.Height = size; break;
             }
-            if (ActivePane != null) ActivePane.Bounds = DisplayingRectangle;
+            if (ActivePane != null)
+            {
+                ActivePane.Bounds = DisplayingRectangle;
+                // Every auto-hidden pane of the panel lives in this window: the shown one goes on top.
+                if (Controls.GetChildIndex(ActivePane) != 0) ActivePane.BringToFront();
+            }
             base.OnLayout(e);
         }
     }
