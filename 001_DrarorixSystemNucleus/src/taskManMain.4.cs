@@ -110,6 +110,7 @@ namespace Drarorix.SystemNucleus
                 InitializeColumnPanel();
             }
             columnPanel.Activate();
+            if (DockHelper.IsDockStateAutoHide(columnPanel.DockState)) { dockPanel1.ActiveAutoHideContent = columnPanel; }
             columnPanel.CollapseAllNodes();
             columnPanel.ExpandNode(category);
 		}
@@ -123,6 +124,7 @@ namespace Drarorix.SystemNucleus
 			else
 			{
 				detailPanel.Activate();
+				if (DockHelper.IsDockStateAutoHide(detailPanel.DockState)) { dockPanel1.ActiveAutoHideContent = detailPanel; }
 			}
 		}
 
@@ -796,6 +798,7 @@ namespace Drarorix.SystemNucleus
             if (detailPanel != null && !detailPanel.IsDisposed)
             {
                 detailPanel.Activate();
+                if (DockHelper.IsDockStateAutoHide(detailPanel.DockState)) { dockPanel1.ActiveAutoHideContent = detailPanel; }
             }
             else
             {
@@ -808,6 +811,7 @@ namespace Drarorix.SystemNucleus
             if (columnPanel != null && !columnPanel.IsDisposed)
             {
                 columnPanel.Activate();
+                if (DockHelper.IsDockStateAutoHide(columnPanel.DockState)) { dockPanel1.ActiveAutoHideContent = columnPanel; }
             }
             else
             {

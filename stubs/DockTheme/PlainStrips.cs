@@ -347,6 +347,15 @@ namespace WeifenLuo.WinFormsUI.Docking
 
         protected override void OnRefreshChanges() { Invalidate(); }
 
+        // True while a hovered tab slides its window out (without activating it).
+        internal static bool Hovering;
+
+        protected override void OnMouseHover(EventArgs e)
+        {
+            Hovering = true;
+            try { base.OnMouseHover(e); } finally { Hovering = false; }
+        }
+
         // The strip spans the whole panel and relies on its region to let the docked windows
         // show through; where regions do not clip child windows (Mono) it must lie behind them.
         protected override void OnLayout(LayoutEventArgs e)

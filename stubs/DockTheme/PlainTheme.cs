@@ -1,8 +1,10 @@
 // Stands in for a DockPanelSuite 3 theme package (not served by NuGet): one plain
 // ThemeBase that sets every factory, paints with the colours of a DockPanelSkin and
 // hands out blank placeholder images.
+using System;
 using System.Collections.Generic;
 using System.Drawing;
+using System.Reflection;
 using System.Windows.Forms;
 
 namespace WeifenLuo.WinFormsUI.Docking
@@ -61,7 +63,53 @@ namespace WeifenLuo.WinFormsUI.Docking
     // The window an auto-hidden pane slides out in: the pane, and a splitter on the side facing the documents.
     class PlainAutoHideWindow : DockPanel.AutoHideWindowControl
     {
-        public PlainAutoHideWindow(DockPanel panel) : base(panel) { }
+        // Under Mono the panel never marks a pane as activated (its focus tracking needs Windows
+        // hooks), so the mouse timer slides a window back in as soon as the mouse leaves it. As on
+        // Windows, a window that was activated (not only hovered) takes the focus and stays out
+        // while it holds it.
+        static readonly MethodInfo SetIsActivated = typeof(DockPane).GetMethod("SetIsActivated",
+            BindingFlags.Instance | BindingFlags.NonPublic, null, new[] { typeof(bool) }, null);
+        DockPane marked;
+        readonly Timer focusTimer = new Timer { Interval = 250 };
+
+        public PlainAutoHideWindow(DockPanel panel) : base(panel) { focusTimer.Tick += FocusTimer_Tick; }
+
+        protected override void OnActiveContentChanged(EventArgs e)
+        {
+            base.OnActiveContentChanged(e);
+            Unmark();
+            IDockContent content = ActiveContent;
+            if (content == null || ActivePane == null || ActivePane.IsActivated || PlainAutoHideStrip.Hovering) return;
+            Form form = content.DockHandler.Form;
+            if (!form.ContainsFocus) form.SelectNextControl(null, true, true, true, true);
+            if (form.ContainsFocus && SetIsActivated != null)
+            {
+                marked = ActivePane;
+                SetIsActivated.Invoke(marked, new object[] { true });
+                focusTimer.Enabled = true;
+            }
+        }
+
+        // Leave is not raised here under Mono: the focus is watched instead.
+        void FocusTimer_Tick(object sender, EventArgs e)
+        {
+            if (marked != null && !ContainsFocus && Unmark()) RefreshActivePane();
+        }
+
+        bool Unmark()
+        {
+            focusTimer.Enabled = false;
+            if (marked == null) return false;
+            if (!marked.IsDisposed) SetIsActivated.Invoke(marked, new object[] { false });
+            marked = null;
+            return true;
+        }
+
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing) focusTimer.Dispose();
+            base.Dispose(disposing);
+        }
 
         protected override void OnLayout(LayoutEventArgs e)
         {
