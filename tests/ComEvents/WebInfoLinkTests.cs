@@ -45,6 +45,15 @@ namespace Drarorix.Tests.ComEvents
             Assert.Empty(new WebInfoLinkCollection(42));
         }
 
+        class Shown { public string DisplayName { get { return "base"; } } }
+        class ServiceLike : Shown { public new string DisplayName { get { return "Print Spooler"; } } }
+
+        [Fact]
+        public void AServiceIsSearchedUnderItsDisplayName()
+        {
+            Assert.Equal("Print Spooler", new WebInfoLinkCollection(new ServiceLike()).Title);
+        }
+
         [Fact]
         public void RelatedTypesLinkSearchesTheFileTypesOfAProgram()
         {

@@ -9,7 +9,7 @@ namespace Drarorix.Configuration
     /// <summary>
     /// The web links about one object, chosen by its type: an event-log entry gets lookups of
     /// its event id, its source and both; a process or any other named object gets a web search
-    /// for its name. An object without a name gets none.
+    /// for its name (Name, else ProcessName, DisplayName or ServiceName). An object without a name gets none.
     /// </summary>
     public class WebInfoLinkCollection : Collection<WebInfoLink>
     {
@@ -30,7 +30,9 @@ namespace Drarorix.Configuration
             }
 
             Process process = item as Process;
-            PropertyInfo nameProperty = item == null ? null : item.GetType().GetProperty("Name", typeof(string));
+            // Processes, services and drivers of the views carry their name under another property.
+            PropertyInfo nameProperty = item == null ? null : new[] { "Name", "ProcessName", "DisplayName", "ServiceName" }
+                .Select(name => item.GetType().GetProperty(name, typeof(string))).FirstOrDefault(property => property != null);
             Title = process != null ? process.ProcessName : nameProperty == null ? null : (string)nameProperty.GetValue(item, null);
             if (!string.IsNullOrEmpty(Title))
             {
