@@ -55,6 +55,13 @@ namespace Drarorix.Tests.ComEvents
         }
 
         [Fact]
+        public void EveryNamedObjectsSearchLinkHasTheSameName()
+        {
+            Assert.Equal(new WebInfoLinkCollection(new Named { Name = "a" }).Single().DisplayName,
+                new WebInfoLinkCollection(new Named { Name = "b" }).Single().DisplayName);
+        }
+
+        [Fact]
         public void RelatedTypesLinkSearchesTheFileTypesOfAProgram()
         {
             Uri link = new InfoLink("Image Viewer", InfoLinkSource.RelatedTypes).LinkUri;

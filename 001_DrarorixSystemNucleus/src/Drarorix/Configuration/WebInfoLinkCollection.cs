@@ -36,7 +36,9 @@ namespace Drarorix.Configuration
             Title = process != null ? process.ProcessName : nameProperty == null ? null : (string)nameProperty.GetValue(item, null);
             if (!string.IsNullOrEmpty(Title))
             {
-                Add(new WebInfoLink("Web Search", string.Format("Search for {0}", Title), new InfoLink(Title, InfoLinkSource.WebSearch).LinkUri, Title));
+                // The name is the same for every object: the Details panel keeps a link by its name
+                // and only points it at the new address.
+                Add(new WebInfoLink("Web Search", "Search the web", new InfoLink(Title, InfoLinkSource.WebSearch).LinkUri, Title));
             }
         }
 
