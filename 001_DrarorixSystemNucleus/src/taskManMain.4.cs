@@ -110,6 +110,7 @@ namespace Drarorix.SystemNucleus
                 InitializeColumnPanel();
             }
             columnPanel.Activate();
+            if (DockHelper.IsDockStateAutoHide(columnPanel.DockState)) { dockPanel1.ActiveAutoHideContent = columnPanel; }
             columnPanel.CollapseAllNodes();
             columnPanel.ExpandNode(category);
 		}
@@ -123,8 +124,7 @@ namespace Drarorix.SystemNucleus
 			else
 			{
 				detailPanel.Activate();
-				// Under Mono DockPanelSuite slides out no auto-hidden window on Activate.
-				if (DockHelper.IsDockStateAutoHide(detailPanel.DockState)) MainDockPanel.ActiveAutoHideContent = detailPanel;
+				if (DockHelper.IsDockStateAutoHide(detailPanel.DockState)) { dockPanel1.ActiveAutoHideContent = detailPanel; }
 			}
 		}
 
@@ -798,6 +798,7 @@ namespace Drarorix.SystemNucleus
             if (detailPanel != null && !detailPanel.IsDisposed)
             {
                 detailPanel.Activate();
+                if (DockHelper.IsDockStateAutoHide(detailPanel.DockState)) { dockPanel1.ActiveAutoHideContent = detailPanel; }
             }
             else
             {
@@ -810,6 +811,7 @@ namespace Drarorix.SystemNucleus
             if (columnPanel != null && !columnPanel.IsDisposed)
             {
                 columnPanel.Activate();
+                if (DockHelper.IsDockStateAutoHide(columnPanel.DockState)) { dockPanel1.ActiveAutoHideContent = columnPanel; }
             }
             else
             {

@@ -237,7 +237,21 @@ namespace WeifenLuo.WinFormsUI.Docking
             return path;
         }
 
-        protected override void OnRefreshChanges() { Invalidate(); }
+        protected override void OnRefreshChanges()
+        {
+            Invalidate();
+            // The panel learns of a newly shown document from the window focus, which it only
+            // tracks through Windows hooks (not under Mono): resuming its focus tracking makes it
+            // take the document pane's active content as its ActiveDocument.
+            DockPanel panel = DockPane.DockPanel;
+            if (DockPane.DockState == DockState.Document && panel != null && !panel.IsDisposed
+                && (panel.ActiveDocumentPane == null || panel.ActiveDocumentPane == DockPane)
+                && panel.ActiveDocument != DockPane.ActiveContent)
+            {
+                panel.SuspendLayout(false);
+                panel.ResumeLayout(false, false);
+            }
+        }
 
         protected override void OnMouseDown(MouseEventArgs e)
         {
@@ -332,6 +346,15 @@ namespace WeifenLuo.WinFormsUI.Docking
         }
 
         protected override void OnRefreshChanges() { Invalidate(); }
+
+        // True while a hovered tab slides its window out (without activating it).
+        internal static bool Hovering;
+
+        protected override void OnMouseHover(EventArgs e)
+        {
+            Hovering = true;
+            try { base.OnMouseHover(e); } finally { Hovering = false; }
+        }
 
         // The strip spans the whole panel and relies on its region to let the docked windows
         // show through; where regions do not clip child windows (Mono) it must lie behind them.
