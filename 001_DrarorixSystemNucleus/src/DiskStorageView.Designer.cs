@@ -127,12 +127,12 @@ namespace Drarorix.SystemNucleus
 
 		private void dataLoader_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
 		{
+			volumesLoaded = true;
 			RestoreStateAfterRefresh();
 			ActivateTaskGroup(analysisHeaderGrp);
 			progress.Dispose();
 			DataLoaded = true;
 			physicalDisksLoaded = true;
-			volumesLoaded = true;
 		}
 		#endregion
 		//==============
@@ -545,7 +545,7 @@ namespace Drarorix.SystemNucleus
 			showHideFilterBarToolStripMenuItem.Checked = ShowMainToolStrip;
 			volumeToolStrip.Visible = showVolumeToolbar;
 			volSplitContainer.Panel2Collapsed = _volTasksShown;
-			taskPaneBtn.Checked = _volTasksShown;
+			taskPaneBtn.Checked = !_volTasksShown;
 
 			UpdateFilterContextMenu();
 			UpdateVolumeContextMenu();

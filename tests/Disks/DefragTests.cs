@@ -27,8 +27,10 @@ namespace Drarorix.Tests.Disks
             Assert.InRange(analysis.LargestFreeSpaceExtent, 0UL, analysis.FreeSpace);
             using (var report = new DiskAnalysisReport(analysis, volume))
             {
-                Assert.Contains(report.Controls.Cast<System.Windows.Forms.Control>().SelectMany(c => c.Controls.Cast<System.Windows.Forms.Control>()),
-                    c => c.Text == string.Format("{0:N0}", analysis.TotalFiles));
+                var figures = report.Controls.OfType<System.Windows.Forms.ListView>().Single();
+                Assert.Equal(21, figures.Items.Count);
+                Assert.Contains(figures.Items.Cast<System.Windows.Forms.ListViewItem>(),
+                    i => i.SubItems[1].Text == string.Format("{0:N0}", analysis.TotalFiles));
             }
         }
     }

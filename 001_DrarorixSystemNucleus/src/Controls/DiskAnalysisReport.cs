@@ -7,13 +7,13 @@ namespace Drarorix.SystemNucleus.Controls
 {
     /// <summary>
     /// Shows one fragmentation analysis of a volume: a heading with the volume and the time of
-    /// the analysis, then one line per figure. It does not scroll: Mono's scrollable controls
-    /// throw when a collapsed pane shrinks them to nothing.
+    /// the analysis, then one list row per figure. The list scrolls on its own, as Mono's
+    /// scrollable controls throw when a collapsed pane shrinks them to nothing.
     /// </summary>
     public class DiskAnalysisReport : UserControl
     {
         private readonly Label heading = new Label();
-        private readonly TableLayoutPanel figures = new TableLayoutPanel();
+        private readonly ListView figures = new ListView();
 
         public DiskAnalysisReport(DefragAnalysis analysis, StorageVolume volume)
         {
@@ -22,10 +22,12 @@ namespace Drarorix.SystemNucleus.Controls
             heading.AutoSize = true;
             heading.Padding = new Padding(4);
             heading.Font = new Font(Font, FontStyle.Bold);
-            figures.Dock = DockStyle.Top;
-            figures.AutoSize = true;
-            figures.ColumnCount = 2;
-            figures.Padding = new Padding(4, 0, 4, 4);
+            figures.Dock = DockStyle.Fill;
+            figures.View = View.Details;
+            figures.FullRowSelect = true;
+            figures.HeaderStyle = ColumnHeaderStyle.Nonclickable;
+            figures.Columns.Add("Figure", 200);
+            figures.Columns.Add("Value", 200);
             Controls.Add(figures);
             Controls.Add(heading);
             UpdateAnalysisReport(analysis, volume);
@@ -38,9 +40,8 @@ namespace Drarorix.SystemNucleus.Controls
         {
             string volumeName = string.IsNullOrEmpty(volume.DriveLetter) ? volume.Name : volume.DriveLetter;
             heading.Text = string.Format("Analysis of {0} {1} - {2:g}", volumeName, volume.Label, analysis.AnalysisDateTime);
-            figures.SuspendLayout();
-            figures.Controls.Clear();
-            figures.RowCount = 0;
+            figures.BeginUpdate();
+            figures.Items.Clear();
             Add("Volume size", string.Format("{0:N0} MB", analysis.VolumeSize / 1000000));
             Add("Cluster size", string.Format("{0:N0} bytes", analysis.ClusterSize));
             Add("Used space", string.Format("{0:N0} MB", analysis.UsedSpace / 1000000));
@@ -62,14 +63,12 @@ namespace Drarorix.SystemNucleus.Controls
             Add("MFT fragments", string.Format("{0:N0}", analysis.TotalMFTFragments));
             Add("MFT records", string.Format("{0:N0}", analysis.MFTRecordCount));
             Add("MFT in use", string.Format("{0}%", analysis.MFTPercentInUse));
-            figures.ResumeLayout();
+            figures.EndUpdate();
         }
 
         private void Add(string name, string value)
         {
-            figures.RowCount++;
-            figures.Controls.Add(new Label { Text = name, AutoSize = true }, 0, figures.RowCount - 1);
-            figures.Controls.Add(new Label { Text = value, AutoSize = true }, 1, figures.RowCount - 1);
+            figures.Items.Add(new ListViewItem(new[] { name, value }));
         }
     }
 }
