@@ -718,7 +718,7 @@ namespace Drarorix.SystemNucleus
         /// </summary>
         private void RunCheckDisk(List<LogicalDriveInfo> disks)
         {
-            if (chkDiskWorker == null)
+            if (chkDiskWorker == null || !chkDiskWorker.IsBusy)
             {
                 chkDiskWorker = new BackgroundWorker();
                 chkDiskWorker.WorkerReportsProgress = true;
@@ -734,7 +734,7 @@ namespace Drarorix.SystemNucleus
 
         private void RunCheckDisk2(List<StorageVolume> volumes)
         {
-            if (chkDiskWorker == null)
+            if (chkDiskWorker == null || !chkDiskWorker.IsBusy)
             {
                 chkDiskWorker = new BackgroundWorker();
                 chkDiskWorker.WorkerReportsProgress = true;
