@@ -54,11 +54,10 @@ namespace Drarorix.Toolkit
         }
 
         /// <summary>
-        /// The base constructor wraps the given list, and ResetItems then writes it back through
-        /// base.InsertItem, so the wrapped list is rebuilt from the copy held in the source list.
+        /// Copies the given list into the source list and the visible items, so the caller's list
+        /// is left as it is and a fixed-size list such as an array works too.
         /// </summary>
         public BindingListView3(IList<T> list)
-            : base(list)
         {
             this.sourceListValue = new List<T>(list);
             populateBaseList(this, this.sourceListValue);
@@ -143,18 +142,15 @@ namespace Drarorix.Toolkit
             {
                 if (advancedFilterValue == null || advancedFilterValue != value)
                 {
-                    // Clearing the rule filter restores every source item, but the stored filter
-                    // is left unchanged and no Reset event is raised.
+                    // Clearing the rule filter stores NoFilter and restores every source item in
+                    // the current sort order; no Reset event is raised.
                     if (value == null || value == NoFilter<T>.Instance)
                     {
                         // isFiltering stops ClearItems from emptying the source list that is about
                         // to be copied back.
                         isFiltering = true;
-                        this.ClearItems();
-                        foreach (T item in sourceListValue)
-                        {
-                            this.Items.Add(item);
-                        }
+                        advancedFilterValue = NoFilter<T>.Instance;
+                        this.ApplyAdvancedFiltering();
                         isFiltering = false;
                         return;
                     }

@@ -19,11 +19,11 @@ namespace Drarorix.Toolkit
             if (!string.IsNullOrEmpty(filepath))
             {
                 // A leading quote means the path ends at the next quote, so a second quote must
-                // follow index 0.
+                // follow index 0; the path is taken without its quotes.
                 if (filepath.StartsWith("\""))
                 {
                     // Command+parameters in format: "C:\\Program Files x86\\Multi-Project.exe" "foo.txt"
-                    filepath = filepath.Substring(0, filepath.IndexOf("\"", 1));
+                    filepath = filepath.Substring(1, filepath.IndexOf("\"", 1) - 1);
                 }
                 else if (filepath.Contains(" "))
                 {

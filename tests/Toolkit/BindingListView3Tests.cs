@@ -27,7 +27,8 @@ namespace Drarorix.Tests.Toolkit
             Assert.Equal(2, view.Count);
             Assert.Equal(3, view.DataSource.Count);
             view.RemoveAdvancedFilter();
-            Assert.Equal(3, view.Count);
+            Assert.Equal(new[] { "a", "b", "c" }, view.Select(i => i.Name));
+            Assert.Same(NoFilter<Item>.Instance, view.AdvancedFilter);
             Assert.Same(source, view.DataSource);
 
             var added = new Item { Name = "d", Size = 4 };
@@ -36,6 +37,16 @@ namespace Drarorix.Tests.Toolkit
             view.Remove(added);
             Assert.DoesNotContain(added, source);
             Assert.Equal(3, view.Count);
+        }
+
+        [Fact]
+        public void BuildsFromAnArrayAndLeavesItAlone()
+        {
+            var items = new[] { new Item { Name = "b" }, new Item { Name = "a" } };
+            var view = new BindingListView3<Item>(items);
+            view.ApplySort("Name", ListSortDirection.Ascending);
+            Assert.Equal(new[] { "a", "b" }, view.Select(i => i.Name));
+            Assert.Equal(new[] { "b", "a" }, items.Select(i => i.Name));
         }
     }
 }

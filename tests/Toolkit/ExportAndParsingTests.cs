@@ -43,7 +43,7 @@ namespace Drarorix.Tests.Toolkit
         [Fact]
         public void ParsingKeepsQuotedPathsWhole()
         {
-            Assert.Equal("\"C:\\Program Files\\a.exe", Parsing.ExtractFileNameFromCommandLine("\"C:\\Program Files\\a.exe\" foo.txt"));
+            Assert.Equal(@"C:\Program Files\a.exe", Parsing.ExtractFileNameFromCommandLine("\"C:\\Program Files\\a.exe\" foo.txt"));
             Assert.Equal(" foo.txt", Parsing.ExtractArgumentsFromCommandLine("\"C:\\Program Files\\a.exe\" foo.txt"));
             Assert.Equal("a.exe", Parsing.ExtractFileNameFromCommandLine("a.exe foo.txt"));
             Assert.Equal(" foo.txt", Parsing.ExtractArgumentsFromCommandLine("a.exe foo.txt"));
