@@ -752,17 +752,18 @@ namespace Drarorix.SystemNucleus
 
         private void chkDiskWorker_ProgressChanged(object sender, ProgressChangedEventArgs e)
         {
-            // Each finished volume adds one timestamped row holding the message set by the worker.
+            // Each finished volume adds one timestamped row holding the message passed with its
+            // report.
             ListViewItem result = new ListViewItem();
 
             DateTime now = DateTime.Now;
             result.Text = string.Format("{0} {1}", now.ToShortDateString(), now.ToShortTimeString());
-            result.SubItems.Add(chkDskResultMessage);
+            result.SubItems.Add((string)e.UserState);
 
             chkDskResultListView.Items.Add(result);
 
             // Log progress entry
-            MainForm.WriteLogEntry(now, LogEntryCategory.Volumes, LogEntryType.Information, chkDskResultMessage, "CheckDisk");
+            MainForm.WriteLogEntry(now, LogEntryCategory.Volumes, LogEntryType.Information, (string)e.UserState, "CheckDisk");
 
             // Display new message...
             currentVolumeCheckIndex++;
@@ -824,8 +825,6 @@ namespace Drarorix.SystemNucleus
                 if (chkDiskWorker.CancellationPending)
                     return;
 
-                // The shared message is reset before each volume and read by the progress handler
-                // on the UI thread.
                 chkDskResultMessage = null;
 
                 CheckDiskReturnValue returnValue = volume.CheckDisk(chkDskFixErrors, chkDskRecoverBadSectors,
@@ -862,8 +861,8 @@ namespace Drarorix.SystemNucleus
                 // Prepare local progress variables
                 progressValue += progressIncrement;
                 // ReportProgress also serves as the per-volume signal that writes the result row
-                // and log entry.
-                chkDiskWorker.ReportProgress(progressValue);
+                // and log entry; the volume's message goes with it.
+                chkDiskWorker.ReportProgress(progressValue, chkDskResultMessage);
             }
         }
 

@@ -52,6 +52,10 @@ namespace Drarorix.SystemNucleus
                     if (vol.Size > 0)
                         defragVolumes.Add(vol);
 
+                // With no volume left nothing starts, so the next call may start again.
+                if (defragVolumes.Count == 0)
+                    defragInProgress = false;
+
                 // IsBusy also guards against restarting a worker whose completion has not yet been
                 // handled.
                 if (defragVolumes.Count > 0)
@@ -183,8 +187,10 @@ namespace Drarorix.SystemNucleus
                         defragAnalysisVolumes.Add(vol);
 
                 // If no volumes are left after filtering, nothing starts, and analysisInProgress
-                // stays true.
-                if (defragAnalysisVolumes.Count > 0)
+                // is cleared for the next call.
+                if (defragAnalysisVolumes.Count == 0)
+                    analysisInProgress = false;
+                else
                 {
                     if (defragAnalysisWorker == null)
                         InitializeDefragAnalysisWorker();

@@ -411,6 +411,7 @@ namespace Drarorix.SystemNucleus
 			wmiRepairBtn.Values.Text = "Refresh";
 			wmiRepairBtn.Values.Image = Drarorix.SystemNucleus.Properties.Resources.refresh;
 			wmiRepairBtn.Location = new Point((noVolGrp.Panel.Width - wmiRepairBtn.Width) / 2, wmiRepairProgress.Location.Y + wmiRepairProgress.Height + 4);
+			wmiRepairBtn.Click -= new EventHandler(wmiRepairBtn_Click);
 			wmiRepairBtn.Click +=new EventHandler(wmiRefreshBtn_Click);
 			wmiRepairBtn.Show();
 		}
