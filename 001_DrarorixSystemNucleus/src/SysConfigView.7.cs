@@ -211,10 +211,6 @@ namespace Drarorix.SystemNucleus
                 // Audio is added before video, which sets their order in the saved media section.
                 _mediaAuditData.SubSections.Add(audioCodecGroup);
                 _mediaAuditData.SubSections.Add(videoCodecGroup);
-
-                // The media section is attached to the top-level audit only after its totals and
-                // subsections are filled in.
-                _auditData.SubSections.Add(_mediaAuditData);
             }
         }
 
@@ -288,14 +284,12 @@ namespace Drarorix.SystemNucleus
                     // Add a message in case no Control Panel information is found.
                     ReportEntry entry = new ReportEntry("", "No Control Panel information found.");
                     cpReportEntryList.Add(entry);
-                    cpGroup.SectionEntries.Add(entry);
                 }
 
                 // Save info in Tag so that it will be saved later
                 auditTreeView.Nodes["sysNode"].Nodes["cpNode"].Tag = cpReportEntryList;
 
-                // The section is added without its entries. The rows are kept in the node Tag set
-                // above.
+                cpGroup.SectionEntries.AddRange(cpReportEntryList);
                 _sysAuditData.SubSections.Add(cpGroup);
             }
         }
@@ -338,12 +332,12 @@ namespace Drarorix.SystemNucleus
                     // Add a message in case no data is found.
                     ReportEntry entry = new ReportEntry("", "No System Performance information found.");
                     perfReportEntryList.Add(entry);
-                    perfGroup.SectionEntries.Add(entry);
                 }
 
                 // Save info in Tag so that it will be saved later
                 auditTreeView.Nodes["sysNode"].Nodes["sysPerfNode"].Tag = perfReportEntryList;
 
+                perfGroup.SectionEntries.AddRange(perfReportEntryList);
                 _sysAuditData.SubSections.Add(perfGroup);
             }
         }
@@ -435,12 +429,12 @@ namespace Drarorix.SystemNucleus
                     // Add a message in case no data is found.
                     ReportEntry entry = new ReportEntry("", "No System Security information found.");
                     secReportEntryList.Add(entry);
-                    secGroup.SectionEntries.Add(entry);
                 }
 
                 // Save info in Tag so that it will be saved later
                 auditTreeView.Nodes["sysNode"].Nodes["sysSecNode"].Tag = secReportEntryList;
 
+                secGroup.SectionEntries.AddRange(secReportEntryList);
                 _sysAuditData.SubSections.Add(secGroup);
             }
         }

@@ -89,8 +89,8 @@ namespace Drarorix.SystemNucleus
                         foreach (KeyValuePair<string, string> kvp in sysConfigProperties)
                         {
                             var value = config.GetType().InvokeMember(kvp.Key, BindingFlags.GetProperty, null, config, null);
-                            // Null values are left out, so entries in one category can carry
-                            // different sets of labels.
+                            // A null value gives an empty cell, so every entry in one category
+                            // carries the same labels in the same order.
                             if (value != null)
                             {
                                 string display = "";
@@ -126,6 +126,8 @@ namespace Drarorix.SystemNucleus
                                 // second property with the same label.
                                 dct.Add(kvp.Value, display);
                             }
+                            else
+                                dct.Add(kvp.Value, "");
                         }
                         // Names follow list order: the first element is "Entry1", the third
                         // "Entry3".

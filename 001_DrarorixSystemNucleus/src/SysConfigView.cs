@@ -60,9 +60,8 @@ namespace Drarorix.SystemNucleus
                     foreach (ReportEntry entry in selectedEntries)
                     {
                         List<string> subItems = new List<string>();
-                        // Sub-items are placed by the order of each entry's Values, not by key.
-                        // Every entry therefore needs the same keys in the same order as the first
-                        // entry, or the cells land under the wrong columns.
+                        // Sub-items are placed by the order of each entry's Values, not by key;
+                        // the entries of a category carry the same keys in the same order.
                         foreach (string subKey in entry.Values.Values)
                         {
                             subItems.Add(subKey);

@@ -1,10 +1,15 @@
 using System;
+using System.Diagnostics;
 using System.IO;
 using System.Linq;
+using System.Net;
 using System.Runtime.InteropServices;
 using System.Text.RegularExpressions;
+using System.Windows.Forms;
 using Drarorix.Configuration;
 using Drarorix.Configuration.Maintenance;
+using Drarorix.SystemNucleus;
+using Drarorix.SystemNucleus.SystemAudit;
 using Microsoft.Win32;
 using Xunit;
 
@@ -160,6 +165,74 @@ namespace Drarorix.Tests.Configuration
             Assert.True(SystemConfiguration.IsRemoteMachine("10.1.2.3"));
 
             Assert.Throws<COMException>(() => new SystemConfiguration("fileserver01", false).OS);
+        }
+
+        [Fact]
+        public void SystemAuditPlacesEachValueUnderItsColumnInTheViewAndTheReports()
+        {
+            // Two services, the second without a description. The database and settings go to
+            // folders of this test run, as in StartTests.
+            string service = "audit" + Guid.NewGuid().ToString("N").Substring(0, 8);
+            string root = TestEnvironment.NewFolder("audit");
+            string config = Environment.GetEnvironmentVariable("XDG_CONFIG_HOME");
+            string data = Environment.GetEnvironmentVariable("XDG_DATA_HOME");
+            Environment.SetEnvironmentVariable("XDG_CONFIG_HOME", Path.Combine(root, "config"));
+            Environment.SetEnvironmentVariable("XDG_DATA_HOME", Path.Combine(root, "data"));
+            foreach (string name in new[] { service + "a", service + "b" })
+            {
+                using (var key = Registry.LocalMachine.CreateSubKey(@"SYSTEM\CurrentControlSet\Services\" + name))
+                {
+                    key.SetValue("Type", 16);
+                    key.SetValue("ImagePath", "/bin/true");
+                    if (name.EndsWith("a"))
+                    {
+                        key.SetValue("Description", "Described");
+                    }
+                }
+            }
+            try
+            {
+                using (taskManMain form = new taskManMain())
+                {
+                    form.Show();
+                    // As the System Audit button opens it.
+                    form.InitializeSystemPanel(false);
+                    SysConfigView view = form.MainDockPanel.Documents.OfType<SysConfigView>().Single();
+                    Stopwatch wait = Stopwatch.StartNew();
+                    while (wait.Elapsed < TimeSpan.FromSeconds(60) && !view.DataLoaded)
+                    {
+                        Application.DoEvents();
+                    }
+
+                    TreeView tree = (TreeView)view.Controls.Find("auditTreeView", true).Single();
+                    ListView list = (ListView)view.Controls.Find("auditListView", true).Single();
+                    tree.SelectedNode = tree.Nodes["swNode"].Nodes["svcNode"];
+                    ListViewItem item = list.Items.Cast<ListViewItem>().Single(i => i.Text == service + "b");
+                    Assert.Equal("", item.SubItems[list.Columns.IndexOfKey("Description")].Text);
+                    Assert.Equal("Win32OwnProcess", item.SubItems[list.Columns.IndexOfKey("ServiceType")].Text);
+
+                    // The reports hold the same row; the CSV heads it with the column names.
+                    ReportBuilder builder = new ReportBuilder(form);
+                    string html = builder.BuildAuditReport(view.AuditData, ReportFormat.Html, "Audit");
+                    string csv = builder.BuildAuditReport(view.AuditData, ReportFormat.Csv, "Audit");
+                    var cells = item.SubItems.Cast<ListViewItem.ListViewSubItem>().Select(c => c.Text).ToList();
+                    Assert.Contains(string.Concat(cells.Select(c => "<td>" + WebUtility.HtmlEncode(c) + "</td>")) + "</tr>", html);
+                    Assert.Contains(string.Join(",", list.Columns.Cast<ColumnHeader>().Select(c => "\"" + c.Text + "\"")) + Environment.NewLine, csv);
+                    Assert.Contains(Environment.NewLine + string.Join(",", cells.Select(c => "\"" + c + "\"")) + Environment.NewLine, csv);
+
+                    // The System Settings groups are written with their entries, Multimedia once.
+                    Assert.Contains("<td>Control Panel Access</td>", html);
+                    Assert.Contains("\"Control Panel Access\",", csv);
+                    Assert.Single(Regex.Matches(html, "<h3>Multimedia</h3>").Cast<Match>());
+                }
+            }
+            finally
+            {
+                Environment.SetEnvironmentVariable("XDG_CONFIG_HOME", config);
+                Environment.SetEnvironmentVariable("XDG_DATA_HOME", data);
+                Registry.LocalMachine.DeleteSubKeyTree(@"SYSTEM\CurrentControlSet\Services\" + service + "a");
+                Registry.LocalMachine.DeleteSubKeyTree(@"SYSTEM\CurrentControlSet\Services\" + service + "b");
+            }
         }
     }
 }

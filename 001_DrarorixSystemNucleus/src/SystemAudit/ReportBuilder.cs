@@ -148,9 +148,35 @@ namespace Drarorix.SystemNucleus.SystemAudit
             return reportRecords;
         }
 
+        /// <summary>
+        /// Writes the section's entries as the rows of a data set, then its sub-sections', depth
+        /// first. Entries with Values give one row each, after a row of their keys when such an
+        /// entry comes first; the others give a name and value row unless the value is empty.
+        /// </summary>
         private string BuildCsvRecordsFromAuditData (AuditSection sectionData)
         {
-            string csvText = "";
+            IDictionary<int, string[]> rowSet = new Dictionary<int, string[]>();
+
+            foreach (ReportEntry entry in sectionData.SectionEntries)
+            {
+                if (entry.Values != null && entry.Values.Count > 0)
+                {
+                    if (rowSet.Count == 0)
+                        rowSet.Add(0, new List<string>(entry.Values.Keys).ToArray());
+                    rowSet.Add(rowSet.Count, new List<string>(entry.Values.Values).ToArray());
+                }
+                else if (!string.IsNullOrEmpty(entry.Value))
+                {
+                    rowSet.Add(rowSet.Count, new string[] { entry.Name, entry.Value });
+                }
+            }
+
+            string csvText = BuildCsvRecordsFromDataSet(rowSet);
+
+            foreach (AuditSection auditSection in sectionData.SubSections)
+            {
+                csvText += BuildCsvRecordsFromAuditData(auditSection);
+            }
 
             return csvText;
         }
