@@ -150,10 +150,10 @@ namespace Drarorix.SystemNucleus {
                     return 0;
                 }
             }
-            // The refresh timer is paused so a reload cannot rebind the grid while rows are being
-            // selected. _selectingProcess also makes LoadData and SelectionChanged stand aside. If
-            // data is not loaded yet, the id is only stored, and the load path selects it through
-            // SaveCurrentViewState and RestoreViewState.
+            // The refresh timer is paused while the selection is asked for. _selectingProcess makes
+            // LoadData and SelectionChanged stand aside. The load path selects the id through
+            // SaveCurrentViewState and RestoreViewState: if data is not loaded yet, the id is only
+            // stored; otherwise the view reloads as a new view loads.
             set {
                 bool wasEnabled = RefreshEnabled;
                 if (RefreshEnabled) {
@@ -161,28 +161,14 @@ namespace Drarorix.SystemNucleus {
                 }
 
                 _selectedProcessId = value;
-                _selectingProcess = true;
                 if (DataLoaded) {
-                    // The owner filter is removed first so the target row is present whatever its
-                    // owner.
+                    // As in a new view, every owner is shown, so the target row is present
+                    // whatever its owner.
                     ResetFilter();
-                    _selectedProcesses.Clear();
-                    foreach (DataGridViewRow row in mainDataGrid.Rows) {
-                        var currentProcess = (Drarorix.Configuration.Machine.ProcessEx)row.DataBoundItem;
-                        if (currentProcess.Id == value) {
-                            row.Selected = true;
-                            _selectedProcesses.Add(currentProcess);
-                        }
-                        else {
-                            row.Selected = false;
-                        }
-                        if (Grid.SelectedRows.Count > 0) {
-                            Grid.FirstDisplayedCell = Grid.SelectedRows[0].Cells[0];
-                        }
-                    }
-                    UpdateDetails();
-                    _selectingProcess = false;
+                    ownersShown = null;
+                    LoadData(false);
                 }
+                _selectingProcess = true;
                 if (wasEnabled) {
                     RefreshEnabled = true;
                 }
@@ -814,14 +800,9 @@ namespace Drarorix.SystemNucleus {
         public void BrowseSelectedProcessExecutablePath() {
             if (_selectedProcesses != null && _selectedProcesses.Count > 0) {
                 if (!string.IsNullOrEmpty(_selectedProcesses[0].ExecutablePath)) {
-                    Process fileExplorer = new Process();
                     System.IO.DirectoryInfo parentDir = System.IO.Directory.GetParent(_selectedProcesses[0].ExecutablePath);
-                    // Starting a directory through the shell opens it in Explorer.
-                    fileExplorer.StartInfo.FileName = parentDir.FullName;
-                    fileExplorer.Start();
-                    // Close only releases this Process object's resources. The Explorer window
-                    // stays open.
-                    fileExplorer.Close();
+                    // The main form opens the folder in Explorer (Mono cannot shell-open a folder).
+                    MainForm.BrowseSelectedPath(parentDir.FullName, LogEntryCategory.Processes);
                 }
             }
         }
@@ -1760,7 +1741,7 @@ namespace Drarorix.SystemNucleus {
             this.lowToolStripMenuItem.Image = global::Drarorix.SystemNucleus.Properties.Resources.low_rewind_blue;
             this.lowToolStripMenuItem.Name = "lowToolStripMenuItem";
             resources.ApplyResources(this.lowToolStripMenuItem, "lowToolStripMenuItem");
-            this.lowToolStripMenuItem.Tag = "4";
+            this.lowToolStripMenuItem.Tag = "64";
             this.lowToolStripMenuItem.Click += new System.EventHandler(this.priorityToolStripMenuItem_Click);
             // 
             // idleToolStripMenuItem

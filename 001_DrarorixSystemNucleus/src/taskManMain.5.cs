@@ -269,7 +269,7 @@ namespace Drarorix.SystemNucleus
                 {
                     // Drive letter $ Rest of Path
                     p.StartInfo.Arguments = string.Format(@"\\{0}\{1}${2}", this._machineName,
-                        Path.Substring(0, 1), Path.Substring(Path.IndexOf(@"\"))
+                        Path.Substring(0, 1), Path.Substring(Path.IndexOfAny(new[] { '\\', '/' }))
                         );
                 }
 

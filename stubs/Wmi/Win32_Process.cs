@@ -29,13 +29,21 @@ namespace System.Management
                     continue;
                 }
                 string[] arguments;
+                string stat;
                 try
                 {
                     arguments = File.ReadAllText(folder + "/cmdline").TrimEnd('\0').Split('\0');
+                    stat = File.ReadAllText(folder + "/stat");
                 }
                 catch (IOException)
                 {
                     continue; // the process ended while the list was read
+                }
+                // A process that has ended is not listed, as on Windows, also while its parent has
+                // not yet reaped it (state Z, after the name in parentheses).
+                if (stat[stat.LastIndexOf(')') + 2] == 'Z')
+                {
+                    continue;
                 }
                 var process = NewInstance();
                 process["Handle"] = id.ToString();
@@ -50,8 +58,9 @@ namespace System.Management
 
         /// <summary>
         /// Gives User and Domain of the account the process runs as (its effective user; the
-        /// domain of a local account is the machine name). ReturnValue 9 when the process has
-        /// ended, 8 when its user has no account.
+        /// domain of a local account is the machine name, and root, uid 0, is the system account
+        /// NT AUTHORITY\SYSTEM, as Windows gives it). ReturnValue 9 when the process has ended, 8
+        /// when its user has no account.
         /// </summary>
         private static uint GetOwner(IDictionary<string, object> process, IDictionary<string, object> inParameters, IDictionary<string, object> outParameters)
         {
@@ -71,8 +80,8 @@ namespace System.Management
             {
                 return 8;
             }
-            outParameters["User"] = user;
-            outParameters["Domain"] = Environment.MachineName;
+            outParameters["User"] = uid == "0" ? "SYSTEM" : user;
+            outParameters["Domain"] = uid == "0" ? "NT AUTHORITY" : Environment.MachineName;
             return 0;
         }
 

@@ -3,7 +3,9 @@ using System.Diagnostics;
 using System.IO;
 using System.Linq;
 using System.Management;
+using System.Windows.Forms;
 using Drarorix.Configuration.Machine;
+using Drarorix.SystemNucleus;
 using Xunit;
 
 namespace Drarorix.Tests.Processes
@@ -37,7 +39,10 @@ namespace Drarorix.Tests.Processes
                 Assert.EndsWith("sleep 30", item.CommandLine);
                 Assert.Equal("sleep", Path.GetFileName(item.ExecutablePath));
                 Assert.True(File.Exists(item.ExecutablePath));
-                Assert.Equal(string.Format("{0}\\{1}", Environment.UserDomainName, Environment.UserName), item.Owner);
+                // Root's processes belong to the system account, as Windows gives it for its own.
+                Assert.Equal(Environment.UserName == "root" ? @"NT AUTHORITY\SYSTEM"
+                    : string.Format("{0}\\{1}", Environment.UserDomainName, Environment.UserName), item.Owner);
+                Assert.Equal(@"NT AUTHORITY\SYSTEM", processes.Single(p => p.Id == 1).Owner);
                 Assert.Contains(processes, p => p.Id == Process.GetCurrentProcess().Id);
             }
             finally
@@ -76,6 +81,40 @@ namespace Drarorix.Tests.Processes
             child.Kill();
             child.WaitForExit();
             Assert.Null(ProcessEx.GetProcessById(child.Id));
+
+            // An ended process whose parent has not reaped it yet counts as ended too.
+            var parent = Process.Start(new ProcessStartInfo("sh", "-c 'sleep 30 & echo $!; exec sleep 30'") { UseShellExecute = false, RedirectStandardOutput = true });
+            try
+            {
+                var orphan = Process.GetProcessById(int.Parse(parent.StandardOutput.ReadLine()));
+                orphan.Kill();
+                for (int i = 0; i < 100 && !File.ReadAllText("/proc/" + orphan.Id + "/stat").Contains(") Z "); i++)
+                {
+                    System.Threading.Thread.Sleep(20);
+                }
+                Assert.Null(ProcessEx.GetProcessById(orphan.Id));
+            }
+            finally
+            {
+                parent.Kill();
+                parent.WaitForExit();
+            }
+        }
+
+        [Fact]
+        public void PriorityMenuItemsGiveProcessPriorityClasses()
+        {
+            using (var view = new ProcessesView(null, Environment.MachineName))
+            {
+                var grid = view.Controls.Find("mainDataGrid", true).Single();
+                var priority = (ToolStripMenuItem)grid.ContextMenuStrip.Items["priorityToolStripMenuItem"];
+                foreach (ToolStripItem item in priority.DropDownItems)
+                {
+                    Assert.True(Enum.IsDefined(typeof(ProcessPriorityClass), Convert.ToInt32(item.Tag)), item.Text);
+                }
+                // Low is what Windows' Task Manager calls the idle class.
+                Assert.Equal((int)ProcessPriorityClass.Idle, Convert.ToInt32(priority.DropDownItems["lowToolStripMenuItem"].Tag));
+            }
         }
     }
 }

@@ -39,16 +39,15 @@ namespace Drarorix.Configuration.Machine
         /// </summary>
         public static ProcessEx GetProcessById(int processId)
         {
-            Process process;
             try
             {
-                process = Process.GetProcessById(processId);
+                return new ProcessEx(Process.GetProcessById(processId), new ManagementObject(string.Format("Win32_Process.Handle='{0}'", processId)));
             }
-            catch (ArgumentException)
+            catch (Exception e) when (e is ArgumentException || e is ManagementException)
             {
+                // WMI no longer finds a process that has ended, though the system may still hold it.
                 return null;
             }
-            return new ProcessEx(process, new ManagementObject(string.Format("Win32_Process.Handle='{0}'", processId)));
         }
 
         /// <summary>
