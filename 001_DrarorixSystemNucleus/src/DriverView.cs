@@ -1012,6 +1012,14 @@ namespace Drarorix.SystemNucleus {
 			ChangeSelectedDriverState(DriverState.Deleted);
 		}
 
+		public override void EnableSelectedItems() {
+			ChangeSelectedDriverState(DriverState.Enabled);
+		}
+
+		public override void DisableSelectedItems() {
+			ChangeSelectedDriverState(DriverState.Disabled);
+		}
+
 		/// <summary>
 		/// Returns true only once the driver already shows the requested status. Callers wait up to
 		/// 30 seconds when it returns false. A stop is sent only if CanStop is true. A start is
@@ -1068,12 +1076,15 @@ namespace Drarorix.SystemNucleus {
 			}
 
 			bool confirmStateChange = true;
+			string confirmMessage = SystemNucleusResource.confirmDeleteMsg;
 			switch (state) {
 				case DriverState.Disabled:
 					confirmStateChange = this.ConfirmDisable;
+					confirmMessage = SystemNucleusResource.confirmDisableMsg;
 					break;
 				case DriverState.Enabled:
 					confirmStateChange = this.ConfirmEnable;
+					confirmMessage = SystemNucleusResource.confirmEnableMsg;
 					break;
 			}
 			_lastDesiredState = state;
@@ -1082,7 +1093,7 @@ namespace Drarorix.SystemNucleus {
 			driverNames = driverNames.Substring(0, driverNames.LastIndexOf(Environment.NewLine));
 			if (confirmStateChange) {
 				this.PromptPending = true;
-				_cmdDialog = CommandDialog.Create(SystemNucleusResource.confirmDeleteMsg, SystemNucleusResource.confirmActionTitle,
+				_cmdDialog = CommandDialog.Create(confirmMessage, SystemNucleusResource.confirmActionTitle,
 					CommandDialogButtons.OK_Cancel, CommandDialogIcon.Question_Blue, true, this, true, driverNames, SystemNucleusResource.confirmContinueMsg);
 				_cmdDialog.UseRememberResponseMessage = true;
 				_cmdDialog.CancelButton.Click += new EventHandler(StateChangeCancelButton_Click);
@@ -1189,10 +1200,11 @@ namespace Drarorix.SystemNucleus {
 		public void BrowseSelectedDriverExecutablePath() {
 			if (mainDataGrid.SelectedRows.Count > 0) {
 				string path = ((ServiceControllerEx)mainDataGrid.SelectedRows[0].DataBoundItem).Path;
-				// Opens the folder part of the path, up to the last backslash. For example,
-				// "C:\dir\file.sys" opens "C:\dir". Paths without a backslash are ignored.
-				if (path.Contains("\\")) {
-					MainForm.BrowseSelectedPath(path.Substring(0, path.LastIndexOf("\\")), LogEntryCategory.Drivers);
+				// Opens the folder part of the path, up to the last backslash or slash. For example,
+				// "C:\dir\file.sys" opens "C:\dir". Paths without either are ignored.
+				int folderEnd = path.LastIndexOfAny(new[] { '\\', '/' });
+				if (folderEnd >= 0) {
+					MainForm.BrowseSelectedPath(path.Substring(0, folderEnd), LogEntryCategory.Drivers);
 				}
 			}
 		}

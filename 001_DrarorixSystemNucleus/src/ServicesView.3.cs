@@ -381,11 +381,10 @@ namespace Drarorix.SystemNucleus
 
 			if (password1 != password2)
 			{
-				// The dialog is created with OK and Cancel, yet the handlers are attached to its
-				// yes and no buttons.
+				// OK clears the passwords, Cancel keeps them.
 				_cmdDialog = CommandDialog.Create(String.Format("Passwords do not match. Check that CAPS LOCK{0}is not enabled and re-enter passwords.{0}{0}  Would you like to clear the current passwords?", Environment.NewLine), "Password Confirmation Failed", CommandDialogButtons.OKCancel, CommandDialogIcon.Stop, this, true);
-				_cmdDialog.YesButton.Click += ClearPasswordYesButton_Click;
-				_cmdDialog.NoButton.Click += ClearPasswordNoButton_Click;
+				_cmdDialog.OkButton.Click += ClearPasswordYesButton_Click;
+				_cmdDialog.CancelButton.Click += ClearPasswordNoButton_Click;
 				_cmdDialog.ShowOptimized();
 				return;
 			}
@@ -659,10 +658,9 @@ namespace Drarorix.SystemNucleus
 
 					try
 					{
-						// The display name passed in is the current one, so a name typed in the
-						// edit field is not applied. On failure the error is shown and logged and
-						// no change entries are written.
-						_selectedItems[0].Change(null, null, null, userInteract, userStart, true, fromAccount, password1, _selectedItems[0].DisplayName, userIdentity);
+						// On failure the error is shown and logged and no change entries are
+						// written.
+						_selectedItems[0].Change(null, null, null, userInteract, userStart, true, fromAccount, password1, svcChangeDisplayNameTxt.Text, userIdentity);
 						LoadData(false);
 					}
 					catch (Exception ex)
@@ -677,7 +675,7 @@ namespace Drarorix.SystemNucleus
 					// Otherwise save what we can
 					try
 					{
-						_selectedItems[0].Change(null, null, null, userInteract, userStart, false, null, null, _selectedItems[0].DisplayName, userIdentity);
+						_selectedItems[0].Change(null, null, null, userInteract, userStart, false, null, null, svcChangeDisplayNameTxt.Text, userIdentity);
 						LoadData(false);
 					}
 					catch (Exception ex)

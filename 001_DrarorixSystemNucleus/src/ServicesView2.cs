@@ -24,9 +24,11 @@ namespace Drarorix.SystemNucleus
 			{
 				var item = (ServiceControllerEx) mainDataGrid.SelectedRows[0].DataBoundItem;
 				// This opens the folder part of the executable path, for example
-				// "C:\Windows\System32\svchost.exe" gives "C:\Windows\System32". A path with no
-				// backslash is ignored. Only the first selected row is used.
-				if (item.Path.Contains("\\")) MainForm.BrowseSelectedPath(item.Path.Substring(0, item.Path.LastIndexOf("\\")), LogEntryCategory.Services);
+				// "C:\Windows\System32\svchost.exe" gives "C:\Windows\System32" and "/bin/sleep 600"
+				// gives "/bin". A path with no backslash or slash is ignored. Only the first selected
+				// row is used.
+				int folderEnd = item.Path.LastIndexOfAny(new[] { '\\', '/' });
+				if (folderEnd >= 0) MainForm.BrowseSelectedPath(item.Path.Substring(0, folderEnd), LogEntryCategory.Services);
 			}
 		}
 
@@ -445,13 +447,16 @@ namespace Drarorix.SystemNucleus
 			if (DataLoaded && sender.GetType() == typeof(ToolStripMenuItem))
 			{
 				var menuItem = (ToolStripMenuItem)sender;
-				// The menu item's Tag holds the integer value of the ServiceStartup it stands for.
+				// The menu item's Tag holds the integer value of the ServiceStartup it stands for;
+				// the Automatic item also stands for delayed automatic start.
 				var item = (ServiceStartup)Convert.ToInt32(menuItem.Tag);
+				var automatic = item == ServiceStartup.Automatic;
 				if (menuItem.Checked)
 				{
 					if (!startupFilter.Contains(item))
 					{
 						startupFilter.Add(item);
+						if (automatic) startupFilter.Add(ServiceStartup.AutomaticDelayed);
 						if (DataLoaded && !_multiFilterInProgress) UpdateFilter();
 					}
 				}
@@ -459,7 +464,8 @@ namespace Drarorix.SystemNucleus
 				{
 					if (startupFilter.Contains(item))
 					{
-						startupFilter.Remove(item);
+						// The filter starts with every value, delayed automatic under both its names.
+						startupFilter.RemoveAll(startup => startup == item || automatic && startup == ServiceStartup.AutomaticDelayed);
 						if (DataLoaded && !_multiFilterInProgress) UpdateFilter();
 					}
 				}

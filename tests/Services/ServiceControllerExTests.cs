@@ -2,7 +2,9 @@ using System;
 using System.Diagnostics;
 using System.Linq;
 using System.ServiceProcess;
+using System.Windows.Forms;
 using Drarorix.Configuration.Machine;
+using Drarorix.SystemNucleus;
 using Microsoft.Win32;
 using Xunit;
 
@@ -154,6 +156,48 @@ namespace Drarorix.Tests.Services
             baseService.Stop();
             Assert.Equal(ServiceControllerStatus.Stopped, baseService.Status);
             Assert.Equal(ServiceControllerStatus.Stopped, new ServiceControllerEx(dependentName).Status);
+        }
+
+        [Fact]
+        public void AutomaticStartupFilterTakesDelayedAutomaticServicesAndTheOthersLeaveThem()
+        {
+            string manual = CreateService("svcqman");
+            string delayed = CreateService("svcqdel", startMode: ServiceStartMode.Automatic);
+            new ServiceControllerEx(delayed).StartupMode = ServiceStartup.AutomaticDelayed;
+            // The program's database and settings go to folders of this test run.
+            string root = TestEnvironment.NewFolder("services");
+            string config = Environment.GetEnvironmentVariable("XDG_CONFIG_HOME");
+            string data = Environment.GetEnvironmentVariable("XDG_DATA_HOME");
+            Environment.SetEnvironmentVariable("XDG_CONFIG_HOME", System.IO.Path.Combine(root, "config"));
+            Environment.SetEnvironmentVariable("XDG_DATA_HOME", System.IO.Path.Combine(root, "data"));
+            var form = new taskManMain();
+            try
+            {
+                form.Show();
+                form.InitializeServicePanel();
+                var view = form.MainDockPanel.Documents.OfType<ServicesView>().Single();
+                for (var wait = Stopwatch.StartNew(); wait.Elapsed < TimeSpan.FromSeconds(30) && !view.DataLoaded;)
+                {
+                    Application.DoEvents();
+                }
+                var quickFilter = (ToolStripComboBox)view.MainToolStrip.Items["quickFilterBox"];
+                Func<string[]> shown = () => view.Grid.Rows.Cast<DataGridViewRow>().Select(row => ((ServiceControllerEx)row.DataBoundItem).ServiceName).ToArray();
+                quickFilter.SelectedIndex = 5; // Manual
+                Assert.Contains(manual, shown());
+                Assert.DoesNotContain(delayed, shown());
+                quickFilter.SelectedIndex = 4; // Disabled
+                Assert.DoesNotContain(delayed, shown());
+                quickFilter.SelectedIndex = 3; // Automatic
+                Assert.Contains(delayed, shown());
+                Assert.DoesNotContain(manual, shown());
+            }
+            finally
+            {
+                form.Close();
+                form.Dispose();
+                Environment.SetEnvironmentVariable("XDG_CONFIG_HOME", config);
+                Environment.SetEnvironmentVariable("XDG_DATA_HOME", data);
+            }
         }
 
         [Fact]
