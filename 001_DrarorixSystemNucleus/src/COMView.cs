@@ -238,6 +238,9 @@ namespace Drarorix.SystemNucleus
         private void loadWorker_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
         {
             SaveCurrentViewState(_machineChange);
+            // Mono's grid goes back to the old position when the list is swapped and fails past
+            // the end of a shorter list (after a delete), so the position is brought within it.
+            dataBindingSource.Position = Math.Min(dataBindingSource.Position, dataItemList.Count - 1);
             dataBindingSource.DataSource = dataItemList;
             ApplySortToGrid();
             if (progress != null && !progress.IsDisposed)
@@ -1125,8 +1128,8 @@ namespace Drarorix.SystemNucleus
 
         /// <summary>
         /// Builds the prompt list, then either asks for confirmation or goes straight to
-        /// ContinueStateChange. The list only decides the prompt text and whether anything happens
-        /// at all. ContinueStateChange acts on every entry of _changeItems.
+        /// ContinueStateChange. For Start, Stop and Restart, _changeItems holds the entries the
+        /// prompt lists. ContinueStateChange acts on every entry of _changeItems.
         /// </summary>
         private void SelectedComApplicationsStateChange(ItemAction action)
         {
@@ -1136,7 +1139,7 @@ namespace Drarorix.SystemNucleus
                 string selectionList = "";
                 string selectedActionString = "";
                 string confirmMessage = "";
-                // This is the same list instance as _selectedItems, not a copy.
+                // For Delete this is the same list instance as _selectedItems, not a copy.
                 // mainDataGrid_SelectionChanged and RestoreViewState clear and refill that list,
                 // so the items acted on are whatever is selected when ContinueStateChange runs.
                 _changeItems = _selectedItems;
@@ -1182,14 +1185,16 @@ namespace Drarorix.SystemNucleus
                         }
                 }
 
-                // Start, Stop and Restart list only entries that are Changeable and not IsSystem.
-                // For Delete, only Deleteable entries were listed above.
+                // Start, Stop and Restart list, and act on, only entries that are Changeable and
+                // not IsSystem. For Delete, only Deleteable entries were listed above.
                 if (action != ItemAction.Delete)
                 {
-                    foreach (ComApplication component in _changeItems)
+                    _changeItems = new List<ComApplication>();
+                    foreach (ComApplication component in _selectedItems)
                     {
                         if (component.Changeable == true && component.IsSystem != true)
                         {
+                            _changeItems.Add(component);
                             selectionList = selectionList + string.Format("{0}{1}", component.Name, System.Environment.NewLine);
                         }
                     }

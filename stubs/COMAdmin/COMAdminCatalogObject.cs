@@ -1,5 +1,7 @@
 // Stands in for the COMAdminCatalogObject class of the COM+ admin interop assembly
 // (comadmin.dll): one object of a catalog collection, its properties held in the catalog file.
+using System;
+using System.Runtime.InteropServices;
 using System.Xml.Linq;
 
 namespace COMAdmin
@@ -36,10 +38,15 @@ namespace COMAdmin
 
         /// <summary>
         /// Sets a property for the next SaveChanges. A password is write-only and is not kept in
-        /// the catalog file.
+        /// the catalog file. An object whose Changeable is false refuses every change but that of
+        /// Changeable itself.
         /// </summary>
         public void set_Value(string propertyName, object value)
         {
+            if (propertyName != "Changeable" && string.Equals(COMAdminCatalog.Value(Element, "Changeable"), bool.FalseString, StringComparison.OrdinalIgnoreCase))
+            {
+                throw new COMException("The object is not changeable.", unchecked((int)0x8011042A));
+            }
             if (propertyName == "Password")
             {
                 return;

@@ -2,6 +2,7 @@ using System;
 using System.Diagnostics;
 using System.IO;
 using System.Linq;
+using System.Runtime.InteropServices;
 using COMAdmin;
 using Drarorix.Configuration.Software;
 using Xunit;
@@ -70,9 +71,10 @@ namespace Drarorix.Tests.ComEvents
         }
 
         [Fact]
-        public void ChangeIdentityIsKeptInTheCatalog()
+        public void ChangeIdentityIsKeptInTheCatalogAndRefusedWhereNotChangeable()
         {
             Find("Order Service").ChangeIdentity("NT AUTHORITY\\LocalService", "");
+            Assert.Throws<COMException>(() => Find("System Application").ChangeIdentity("NT AUTHORITY\\LocalService", ""));
 
             Assert.Equal("NT AUTHORITY\\LocalService", Find("Order Service").Identity);
             Assert.Equal("Interactive User", Find("System Application").Identity);
