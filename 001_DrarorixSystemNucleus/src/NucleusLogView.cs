@@ -522,7 +522,12 @@ namespace Drarorix.SystemNucleus
                     }
                 }
             }
-            // This also drains entries that logSelectionBox_SelectedIndexChanged placed in
+        }
+
+        private void loadWorker_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
+        {
+            // The bound list is changed here, on the UI thread, as the grid reads it while it
+            // paints. This also drains entries that logSelectionBox_SelectedIndexChanged placed in
             // _entryLoadList from days already cached. The list is emptied afterwards so they are
             // not added twice on the next run.
             if (_entryLoadList != null && _entryLoadList.Count > 0)
@@ -534,10 +539,6 @@ namespace Drarorix.SystemNucleus
                 FilterAndSort();
                 _entryLoadList.Clear();
             }
-        }
-
-        private void loadWorker_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
-        {
             UpdateSelectedData();
             List<SystemNucleusLogEntry> entryList;
             foreach (TreeNode node in evtLogNavTreeView.Nodes)
@@ -634,14 +635,6 @@ namespace Drarorix.SystemNucleus
                     entryList = MainForm.DataAccess.GetLogEntriesByDay(argDate);
                 }
             }
-            if (entryList.Count > 0)
-            {
-                foreach (SystemNucleusLogEntry entry in entryList)
-                {
-                    dataItemList.Add(entry);
-                }
-                FilterAndSort();
-            }
             e.Result = entryList;
         }
 
@@ -659,6 +652,12 @@ namespace Drarorix.SystemNucleus
                 }
                 if (entryList.Count > 0)
                 {
+                    // As for a load, the bound list is changed here, on the UI thread.
+                    foreach (SystemNucleusLogEntry entry in entryList)
+                    {
+                        dataItemList.Add(entry);
+                    }
+                    FilterAndSort();
                     UpdateSelectedData();
                 }
                 SetGlobalCursor(Cursors.Default);
@@ -784,6 +783,12 @@ namespace Drarorix.SystemNucleus
         /// <param name="entry">The SystemNucleusLogEntry object to be added.</param>
         public void AddLogEntry(SystemNucleusLogEntry entry)
         {
+            // Before the view is first shown there is no session node; the entry is in the
+            // database already, and the session node reads it from there when the view is shown.
+            if (!DataShown)
+            {
+                return;
+            }
             SetGlobalCursor(Cursors.WaitCursor);
             // The session node is found by the name given in PopulateLogList. Appending to its
             // cached list keeps the new entry when the node is later unchecked and re-checked. The
@@ -809,6 +814,12 @@ namespace Drarorix.SystemNucleus
         /// <param name="entries">List of SystemNucleusLogEntry objects to be added.</param>
         public void AddLogEntries(List<SystemNucleusLogEntry> entries)
         {
+            // As in AddLogEntry, entries written before the view is shown are read from the
+            // database.
+            if (!DataShown)
+            {
+                return;
+            }
             if (evtLogNavTreeView.Nodes["currentLogNode"].Tag != null &&
                                 evtLogNavTreeView.Nodes["currentLogNode"].Tag.GetType() ==
                                 typeof(List<SystemNucleusLogEntry>))
@@ -859,11 +870,16 @@ namespace Drarorix.SystemNucleus
         private void _addEntriesWorker_DoWork(object sender, DoWorkEventArgs e)
         {
             List<SystemNucleusLogEntry> entries = (List<SystemNucleusLogEntry>)e.Argument;
-            foreach (SystemNucleusLogEntry entry in entries)
+            // The grid reads the bound list while it paints, so the list is changed on the UI
+            // thread.
+            Invoke(new MethodInvoker(delegate
             {
-                dataItemList.Add(entry);
-            }
-            FilterAndSort();
+                foreach (SystemNucleusLogEntry entry in entries)
+                {
+                    dataItemList.Add(entry);
+                }
+                FilterAndSort();
+            }));
         }
 
         private void FilterAndSort()
@@ -882,11 +898,15 @@ namespace Drarorix.SystemNucleus
         private void _removeEntriesWorker_DoWork(object sender, DoWorkEventArgs e)
         {
             List<SystemNucleusLogEntry> entries = (List<SystemNucleusLogEntry>)e.Argument;
-            foreach (SystemNucleusLogEntry entry in entries)
+            // As in _addEntriesWorker_DoWork, the list is changed on the UI thread.
+            Invoke(new MethodInvoker(delegate
             {
-                dataItemList.Remove(entry);
-            }
-            FilterAndSort();
+                foreach (SystemNucleusLogEntry entry in entries)
+                {
+                    dataItemList.Remove(entry);
+                }
+                FilterAndSort();
+            }));
         }
 
         /// <summary>
@@ -1525,6 +1545,7 @@ namespace Drarorix.SystemNucleus
             if (SettingsLoaded)
             {
                 logRetentionNumericUpDown.Enabled = logRetentionLbl.Checked;
+                _autoClear = logRetentionLbl.Checked;
                 UnsavedChanges = true;
             }
         }
@@ -1699,8 +1720,8 @@ namespace Drarorix.SystemNucleus
                 if (logLoadList.Count > 0)
                 {
                     // Entries from days already cached go along with the database load.
-                    // loadWorker_DoWork appends _entryLoadList to the view after the newly read
-                    // days.
+                    // loadWorker_DoWork adds the newly read days to _entryLoadList, and its
+                    // completion handler appends the list to the view.
                     _entryLoadList = addList;
                     LoadData(logLoadList);
                 }
