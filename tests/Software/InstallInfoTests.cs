@@ -68,7 +68,7 @@ namespace Drarorix.Tests.Software
         }
 
         [Fact]
-        public void EstimateSizeSumsTheInstallFolderInKilobytes()
+        public void EstimateSizeSumsTheInstallFolderInKilobytesAndGivesNoneForAMissingFolder()
         {
             string folder = TestEnvironment.NewFolder("install");
             File.WriteAllBytes(Path.Combine(folder, "a.bin"), new byte[3072]);
@@ -76,10 +76,14 @@ namespace Drarorix.Tests.Software
             File.WriteAllBytes(Path.Combine(folder, "sub", "b.bin"), new byte[1024]);
             AddEntry("Sized" + _id, "DisplayName", "Sized " + _id, "InstallLocation", folder);
             InstallInfo info = InstallInfo.GetInstalledPrograms(Environment.MachineName).Single(p => p.Name == "Sized " + _id);
+            AddEntry("Gone" + _id, "DisplayName", "Gone " + _id, "InstallLocation", Path.Combine(folder, "missing"));
+            InstallInfo gone = InstallInfo.GetInstalledPrograms(Environment.MachineName).Single(p => p.Name == "Gone " + _id);
 
             info.EstimateSize();
+            gone.EstimateSize();
 
             Assert.Equal(4, info.EstimatedSize);
+            Assert.Equal(0, gone.EstimatedSize);
         }
     }
 }

@@ -138,10 +138,15 @@ namespace Drarorix.Configuration.Software
         }
 
         /// <summary>
-        /// Sets EstimatedSize to the size of every file under the install folder.
+        /// Sets EstimatedSize to the size of every file under the install folder. An entry with no
+        /// folder, or whose folder is missing, gets no size.
         /// </summary>
         public void EstimateSize()
         {
+            if (!Directory.Exists(InstallPath))
+            {
+                return;
+            }
             DirectoryInfo folder = new DirectoryInfo(InstallPath);
             EstimatedSize = folder.GetFiles("*", SearchOption.AllDirectories).Sum(f => f.Length) / 1024;
         }
