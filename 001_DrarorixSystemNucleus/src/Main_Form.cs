@@ -22,6 +22,7 @@ namespace Drarorix.SystemNucleus
 		/// <param name="e">Argument that may hold additional infomation about the event.</param>
 		private void showGridMenuItem_CheckedChanged(object sender, System.EventArgs e) 
 		{
+			Properties.Settings.Default.showGrid = showGridMenuItem.Checked;
 			// Checked-state changes raised while settings are still being loaded are ignored, so
 			// restoring the saved value does not trigger a redraw or overwrite.
 			if (_settingsLoaded) 
@@ -71,6 +72,7 @@ namespace Drarorix.SystemNucleus
 
 		private void alwaysOnTopMenuItem_CheckedChanged(object sender, System.EventArgs e) 
 		{
+			Properties.Settings.Default.onTop = alwaysOnTopMenuItem.Checked;
 			// Same guard as the grid option: only user changes after loading apply TopMost.
 			if (_settingsLoaded) 
 				TopMost = alwaysOnTopMenuItem.Checked;			
@@ -167,6 +169,9 @@ namespace Drarorix.SystemNucleus
 			if (result == DialogResult.OK)
 			{
 				_dataStore.ResetDatabase();
+				// Saved first, as File > Restart does: a view's unsaved-changes prompt raised while
+				// Restart closes the forms would take the quit message and leave the program running.
+				SaveSettings();
 				System.Windows.Forms.Application.Restart();
 			}
 		}

@@ -240,13 +240,14 @@ namespace Drarorix.SystemNucleus
         }
 
         /// <summary>
-        /// Because the .NET Framework defaults to shell execute, the URL opens in the program
-        /// registered for it, usually the default browser.
+        /// Explorer hands the URL to the program registered for it, usually the default browser
+        /// (Mono cannot shell-open a URL).
         /// </summary>
         private void OpenLink(string linkURL)
         {
             Process linkToOpen = new Process();
-            linkToOpen.StartInfo.FileName = linkURL;
+            linkToOpen.StartInfo.FileName = "explorer.exe";
+            linkToOpen.StartInfo.Arguments = linkURL;
             linkToOpen.Start();
             // Close frees this Process object only; the opened program keeps running.
             linkToOpen.Close();

@@ -765,7 +765,7 @@ namespace Drarorix.SystemNucleus
                 }
                 if (!isAlias)
                 {
-                    Dictionary<string, string> cmdLine = this.ParseCommandLine(processName);
+                    Dictionary<string, string> cmdLine = ParseCommandLine(processName);
                     string fileName;
                     string arguments;
 
@@ -962,24 +962,23 @@ namespace Drarorix.SystemNucleus
         }
 
         /// <summary>
-        /// Splits a command into "filename" and an optional "arguments" entry. Arguments keep their
-        /// leading space. For example, "cmd /c dir" gives filename "cmd" and arguments " /c dir". A
+        /// Splits a command into "filename" and an optional "arguments" entry, without the blanks
+        /// between them. For example, "cmd /c dir" gives filename "cmd" and arguments "/c dir". A
         /// quoted path such as "\"C:\\a b\\x.exe\" -v" keeps its quotes in filename, with arguments
-        /// " -v".
+        /// "-v".
         /// </summary>
-        private Dictionary<string, string> ParseCommandLine(string command)
+        internal static Dictionary<string, string> ParseCommandLine(string command)
         {
             Dictionary<string, string> commandParts = new Dictionary<string, string>();
             string fileName = "";
             string arguments = "";
-            // Alternatives are tried in order: an unquoted text containing a dot, a quoted string,
-            // and otherwise the first run of non-space characters. The first alternative is greedy
-            // up to the last dot.
-            Regex matchExpr = new Regex(@"(^[^\""].*\.[^\s]*)|(^\""[^\""]*\"")|([^\s]*)");
+            // Alternatives are tried in order: an unquoted text up to its first dot and the rest of
+            // that word, a quoted string, and otherwise the first run of non-space characters.
+            Regex matchExpr = new Regex(@"(^[^\""].*?\.[^\s]*)|(^\""[^\""]*\"")|([^\s]*)");
             command = command.Trim();
             Match cmd = matchExpr.Match(command);
             fileName = cmd.Value;
-            command = command.Substring(fileName.Length);
+            command = command.Substring(fileName.Length).Trim();
             if(command.Length > 0)
             {
                 arguments = command;

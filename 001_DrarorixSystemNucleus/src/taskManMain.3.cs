@@ -417,7 +417,8 @@ namespace Drarorix.SystemNucleus
                     this.InitializeInstallPanel();
                     break;
                 case DataCategory.Log:
-                    this.InitializeLogPanel();
+                    // The log panel lives outside the documents, so a live one is reused here.
+                    this.messageLogToolStripMenuItem_Click(this, EventArgs.Empty);
                     break;
                 case DataCategory.Service:
                     this.InitializeServicePanel();
@@ -451,6 +452,9 @@ namespace Drarorix.SystemNucleus
                     break;
                 case DataCategory.Backup:
                     this.InitializeBackupPanel();
+                    break;
+                case DataCategory.Details:
+                    this.ShowDetails();
                     break;
             }
         }

@@ -928,6 +928,7 @@ namespace Drarorix.SystemNucleus
         #region View Menu Event Handlers
         private void showTextLabelsMenuItem_CheckedChanged(object sender, EventArgs e)
         {
+            Settings.Default.showTextLabels = showTextLabelsMenuItem.Checked;
             // This change is ignored during settings load, so restoring the saved checkbox state
             // does not restyle the toolbar before it is set up.
             if (_settingsLoaded)

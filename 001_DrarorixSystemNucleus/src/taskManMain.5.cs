@@ -769,7 +769,7 @@ namespace Drarorix.SystemNucleus
                     ReportTableDataSet tblData = new ReportTableDataSet();
 
                     tblData.Columns = ReportBuilder.GetColumnInfo( currGrid );
-                    tblData.DataRows = ReportBuilder.ConvertDataGridToDictionary(currGrid);
+                    tblData.DataRows = ReportBuilder.ConvertDataGridToDictionary(currGrid, rpt.SelectedRowsOnly);
                     tblData.Title = this._sectionTitle;
 
                     rpt.DataSets.Add(tblData);

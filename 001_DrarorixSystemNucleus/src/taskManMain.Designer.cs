@@ -967,6 +967,8 @@ namespace Drarorix.SystemNucleus
             // systemStateContextMenu
             // 
             resources.ApplyResources(this.systemStateContextMenu, "systemStateContextMenu");
+            this.systemStateContextMenu.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {
+            this.powerSchemesMenuItem});
             this.systemStateContextMenu.Name = "systemStateContextMenuStrip";
             this.systemStateContextMenu.OwnerItem = this.systemStateNotifyMenuItem;
             // 

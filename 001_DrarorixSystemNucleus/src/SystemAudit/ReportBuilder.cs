@@ -470,10 +470,11 @@ namespace Drarorix.SystemNucleus.SystemAudit
         }
 
         /// <summary>
-        /// Key 0 holds the visible column headers, and keys 1 to n hold the grid rows in Rows
-        /// order. Every array has the header's length and column order.
+        /// Key 0 holds the visible column headers, and keys 1 to n hold the grid rows (only the
+        /// selected ones when selectedRowsOnly is set) in Rows order. Every array has the header's
+        /// length and column order.
         /// </summary>
-        public static IDictionary<int, string[]> ConvertDataGridToDictionary (DataGridView grid)
+        public static IDictionary<int, string[]> ConvertDataGridToDictionary (DataGridView grid, bool selectedRowsOnly)
         {
             // a report data set is a Dictionary of string arrays.
             // Each dictionary item contains an int index, which indicates
@@ -511,6 +512,7 @@ namespace Drarorix.SystemNucleus.SystemAudit
             // add the values of each grid row to the results
             foreach (DataGridViewRow row in grid.Rows)
             {
+                if (selectedRowsOnly && !row.Selected) { continue; }
                 // resuse the column index array to iterate over the record set
                 // parallel to the column headers.
                 reportResults.Add(dataGridIndex,
