@@ -827,6 +827,7 @@ namespace Drarorix.SystemNucleus
             {
             rightClick = RightClickAction.AddToSelection;
             LoadSettings();
+            DataShown = true;
             }
 
         private void optionCategoryTreeView_AfterSelect(object sender, TreeViewEventArgs e)
@@ -1241,6 +1242,7 @@ namespace Drarorix.SystemNucleus
                     {
                     dbOptionChanged = false;
                     }
+                SettingChanged();
                 }
             }
 
@@ -1252,6 +1254,7 @@ namespace Drarorix.SystemNucleus
                 {
                 dbCustomPath = dbCustomPathTxt.Text;
                 dbPathChanged = true;
+                SettingChanged();
                 }
             }
         #endregion events

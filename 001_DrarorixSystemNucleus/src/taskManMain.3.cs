@@ -517,8 +517,8 @@ namespace Drarorix.SystemNucleus
                         }
                     }
                     // The saved tab is activated, or opened if it is not among the restored
-                    // panels.
-                    this.ActivatePanelById((DataCategory)Properties.Settings.Default.selectedTab);
+                    // panels; the Welcome Center instead when it is the chosen initial view.
+                    this.ActivatePanelById(_initialView == 1 ? DataCategory.Welcome : (DataCategory)Properties.Settings.Default.selectedTab);
                 }
                 catch
                 {

@@ -460,8 +460,9 @@ namespace Drarorix.SystemNucleus
 				// elsewhere.
 				_saveProperties = new MethodInvoker(Properties.Settings.Default.Save);
 				if(_splashScreen != null) { _splashScreen.StatusText = SystemNucleusResource.SplashMsg2 + "..."; _splashScreen.Refresh(); }
-				// The database lives under the per-user roaming application data folder.
-				_dbPath = Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData) + "\\SystemNucleus\\systemNucleus.db";
+				// The database lives under the per-user roaming application data folder, or in the
+				// custom folder chosen in the preferences while that folder exists.
+				_dbPath = (Properties.Settings.Default.dbCustomPath && System.IO.Directory.Exists(Properties.Settings.Default.dbPath)) ? Properties.Settings.Default.dbPath + "\\systemNucleus.db" : Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData) + "\\SystemNucleus\\systemNucleus.db";
 				_dataStore = new DataStore(_dbPath);
 				if(_splashScreen != null) { _splashScreen.StatusText = SystemNucleusResource.SplashMsg3 + "..."; _splashScreen.Refresh(); }
 				// Settings load after the data store exists because they may read from it.
