@@ -424,11 +424,6 @@ namespace Drarorix.SystemNucleus
         {
             DataSortDirection = ListSortDirection.Ascending;
             _taskPaneWidth = 200;
-            ConfirmStart = true;
-            ConfirmStop = true;
-            ConfirmRestart = true;
-            ConfirmDelete = true;
-            ConfirmIdentityChange = true;
             Grid = mainDataGrid;
             Grid.ContextMenuStrip = gridContextMenu;
             RowHeight = Drarorix.SystemNucleus.Properties.Settings.Default.rowHeight;

@@ -1739,12 +1739,6 @@ namespace Drarorix.SystemNucleus {
 			ShowProgressPanel();
 
 			this.DetailShowWebLinks = true;
-			this.ConfirmDisable = true;
-			this.ConfirmEnable = true;
-			this.ConfirmMissing = true;
-			this.ConfirmRestart = true;
-			this.ConfirmStart= true;
-			this.ConfirmStop = true;
 			this._action = "";
 
 			this.DataSortDirection = ListSortDirection.Ascending;

@@ -1413,9 +1413,9 @@ namespace Drarorix.SystemNucleus
         }
 
         /// <summary>
-        /// Needs a selected log, which logPropertiesLoaded implies. ConfirmClear is set on first
-        /// show. A remembered response from either dialog button turns it off for the rest of the
-        /// view's life. Only the OK button clears the log.
+        /// Needs a selected log, which logPropertiesLoaded implies. ConfirmClear comes from the
+        /// saved choices. A remembered response from either dialog button turns it off and is
+        /// saved with them. Only the OK button clears the log.
         /// </summary>
         private void evtLogClearBtn_Click(object sender, EventArgs e)
         {
@@ -1582,8 +1582,6 @@ namespace Drarorix.SystemNucleus
         /// </summary>
         private void dataView_Shown(object sender, EventArgs e)
         {
-            ConfirmClear = true;
-
             this.uncheckedLogs = new List<EventLog>();
             this.checkedLogs = new List<EventLog>();
 

@@ -1691,12 +1691,6 @@ namespace Drarorix.SystemNucleus
 
             DetailShowAppLinks = true;
 
-            // Confirmations are switched back on every time the view is shown, whatever was
-            // remembered in earlier dialogs.
-            ConfirmDelete = true;
-            ConfirmModify = true;
-            ConfirmUninstall = true;
-
             _firstCol = 0;
             _firstRow = 0;
 

@@ -1043,7 +1043,6 @@ namespace Drarorix.SystemNucleus
 
         private void dataView_Shown(object sender, EventArgs e)
         {
-            ConfirmClear = true;
             // All five types pass at first, matching the filter buttons the designer leaves
             // checked.
             LogEntryFilter = LogEntryType.Information | LogEntryType.Warning |

@@ -236,7 +236,6 @@ namespace Drarorix.SystemNucleus {
                 }
                 detailsProcessId = -1;
                 processorCount = Environment.ProcessorCount;
-                ConfirmStop = true;
 
                 if (!string.IsNullOrEmpty(Environment.UserDomainName)) {
                     currentUser = string.Format("{0}\\{1}", Environment.UserDomainName, Environment.UserName);

@@ -236,12 +236,6 @@ namespace Drarorix.SystemNucleus
 			DataSortDirection = ListSortDirection.Ascending;
 			DefaultSortPropertyName = "DisplayName";
 
-			ConfirmMissing = true;
-			ConfirmPause = true;
-			ConfirmRestart = true;
-			ConfirmStart = true;
-			ConfirmStop = true;
-
 			// Each text box's initial text is kept in its Tag.
 			addSvcDisplayNameTxt.Tag = addSvcDisplayNameTxt.Text;
 			addSvcDomain.Tag = addSvcDomain.Text;

@@ -596,9 +596,6 @@ namespace Drarorix.SystemNucleus
             ShowProgressPanel();
 
             //Settings
-            this.ConfirmDelete = true;
-            this.ConfirmDisable = true;
-            this.ConfirmEnable = true;
             this.DetailShowWebLinks = true;
             this.DataSortDirection = ListSortDirection.Ascending;
             this.DefaultSortPropertyName = "Name";

@@ -695,6 +695,7 @@ namespace Drarorix.SystemNucleus
             eventPanel = new EventLogView(this, _machineName);
             eventPanel.DockAreas = DockAreas.Document;
             eventPanel.Disposed += this.mainPanel_Disposed;
+            LoadConfirmationSettings(DataCategory.Event);
             SetStyle(eventPanel);
             eventPanel.Show(dockPanel1, DockState.Document);
             if (this.columnPanel != null && !this.columnPanel.IsDisposed)
