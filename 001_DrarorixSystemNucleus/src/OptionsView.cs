@@ -288,8 +288,9 @@ namespace Drarorix.SystemNucleus
             {
             _runCmds = MainForm.DataAccess.GetRunCommands();
 
-            // A null or empty result leaves the binding source and column mapping as they were.
-            if ((_runCmds != null) && (_runCmds.Count > 0))
+            // A null result leaves the binding source and column mapping as they were; an empty
+            // list is bound, so commands can be added to it.
+            if (_runCmds != null)
                 {
                 runBindingSource.DataSource = _runCmds;
                 runBindingSource.AllowNew = true;
@@ -1126,6 +1127,13 @@ namespace Drarorix.SystemNucleus
                 }
             }
 
+        private void runCmdDataGrid_CellValueChanged(object sender, DataGridViewCellEventArgs e)
+            {
+            // Mono's binding source raises no ListChanged for an edited cell, so the edit is
+            // passed on as one.
+            runBindingSource_ListChanged(sender, new ListChangedEventArgs(ListChangedType.ItemChanged, e.RowIndex));
+            }
+
         private void runAsUserSaveChk_CheckedChanged(object sender, EventArgs e)
             {
             if (DataLoaded)
@@ -1797,6 +1805,9 @@ namespace Drarorix.SystemNucleus
             // 
             // runCmdDataGrid
             // 
+            // Rows are added from the navigator's Add item: typing into the grid's own new row
+            // ends the program inside Mono's DataGridView.
+            this.runCmdDataGrid.AllowUserToAddRows = false;
             this.runCmdDataGrid.AutoGenerateColumns = false;
             this.runCmdDataGrid.Columns.AddRange(new System.Windows.Forms.DataGridViewColumn[] {
             this.runCmdColumn,
@@ -1807,6 +1818,7 @@ namespace Drarorix.SystemNucleus
             this.runCmdDataGrid.Name = "runCmdDataGrid";
             this.runCmdDataGrid.RowTemplate.DefaultCellStyle.Alignment = System.Windows.Forms.DataGridViewContentAlignment.TopLeft;
             this.runCmdDataGrid.RowTemplate.DefaultCellStyle.WrapMode = System.Windows.Forms.DataGridViewTriState.True;
+            this.runCmdDataGrid.CellValueChanged += new System.Windows.Forms.DataGridViewCellEventHandler(this.runCmdDataGrid_CellValueChanged);
             // 
             // runCmdColumn
             // 
@@ -1832,7 +1844,20 @@ namespace Drarorix.SystemNucleus
             this.runCmdBindingNavigator.AddNewItem = this.bindingNavigatorAddNewItem;
             this.runCmdBindingNavigator.BindingSource = this.runBindingSource;
             this.runCmdBindingNavigator.CountItem = this.bindingNavigatorCountItem;
-            this.runCmdBindingNavigator.DeleteItem = this.bindingNavigatorDeleteItem;
+            // The delete item removes the selected rows in its own Click handler, not the current one.
+            this.runCmdBindingNavigator.DeleteItem = null;
+            this.runCmdBindingNavigator.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {
+            this.bindingNavigatorMoveFirstItem,
+            this.bindingNavigatorMovePreviousItem,
+            this.bindingNavigatorSeparator,
+            this.bindingNavigatorPositionItem,
+            this.bindingNavigatorCountItem,
+            this.bindingNavigatorSeparator1,
+            this.bindingNavigatorMoveNextItem,
+            this.bindingNavigatorMoveLastItem,
+            this.bindingNavigatorSeparator2,
+            this.bindingNavigatorAddNewItem,
+            this.bindingNavigatorDeleteItem});
             resources.ApplyResources(this.runCmdBindingNavigator, "runCmdBindingNavigator");
             this.runCmdBindingNavigator.GripStyle = System.Windows.Forms.ToolStripGripStyle.Hidden;
             this.runCmdBindingNavigator.MoveFirstItem = this.bindingNavigatorMoveFirstItem;
