@@ -521,8 +521,8 @@ namespace Drarorix.SystemNucleus
                         }
                     }
                     // The saved tab is activated, or opened if it is not among the restored
-                    // panels.
-                    this.ActivatePanelById((DataCategory)Properties.Settings.Default.selectedTab);
+                    // panels; the Welcome Center instead when it is the chosen initial view.
+                    this.ActivatePanelById(_initialView == 1 ? DataCategory.Welcome : (DataCategory)Properties.Settings.Default.selectedTab);
                 }
                 catch
                 {
@@ -699,6 +699,7 @@ namespace Drarorix.SystemNucleus
             eventPanel = new EventLogView(this, _machineName);
             eventPanel.DockAreas = DockAreas.Document;
             eventPanel.Disposed += this.mainPanel_Disposed;
+            LoadConfirmationSettings(DataCategory.Event);
             SetStyle(eventPanel);
             eventPanel.Show(dockPanel1, DockState.Document);
             if (this.columnPanel != null && !this.columnPanel.IsDisposed)
