@@ -678,19 +678,6 @@ namespace Drarorix.SystemNucleus
 
         private void saveWorker_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
             {
-            // Prompts whenever the location changed, using the path and flag as now stored in
-            // settings.
-            if (dbOptionChanged || (dbUseCustom && dbPathChanged))
-                {
-                DialogResult dbdr = MessageBox.Show(String.Format("The database location has changed to{0} {1}.{0}UseCustomPath={2} {0}To start using the new database,{0}System Nucleus must be restarted.  If you continue to use{0}System Nucleus without restarting, any new information stored{0}in the database will be lost.{0}{0}Do you want to restart the software now?", Environment.NewLine, Drarorix.SystemNucleus.Properties.Settings.Default.dbPath, Drarorix.SystemNucleus.Properties.Settings.Default.dbCustomPath), "Application Restart Required", MessageBoxButtons.OKCancel, MessageBoxIcon.Warning);
-                if (dbdr == System.Windows.Forms.DialogResult.OK)
-                    {
-                    // Returning here skips the main-form updates below.
-                    Application.Restart();
-                    return;
-                    }
-                }
-
             MainForm.RightClick = rightClick;
             MainForm.UpdateSettings();
 
@@ -719,6 +706,20 @@ namespace Drarorix.SystemNucleus
             MainForm.LogWriteAction = _logWriteAction;
             MainForm.LogWriteActionEntryTypes = _logWriteActionEntryTypes;
             MainForm.InitialView = _initialView;
+
+            // Prompts whenever the location changed, using the path and flag as now stored in
+            // settings.
+            if (dbOptionChanged || (dbUseCustom && dbPathChanged))
+                {
+                DialogResult dbdr = MessageBox.Show(String.Format("The database location has changed to{0} {1}.{0}UseCustomPath={2} {0}To start using the new database,{0}System Nucleus must be restarted.  If you continue to use{0}System Nucleus without restarting, any new information stored{0}in the database will be lost.{0}{0}Do you want to restart the software now?", Environment.NewLine, Drarorix.SystemNucleus.Properties.Settings.Default.dbPath, Drarorix.SystemNucleus.Properties.Settings.Default.dbCustomPath), "Application Restart Required", MessageBoxButtons.OKCancel, MessageBoxIcon.Warning);
+                if (dbdr == System.Windows.Forms.DialogResult.OK)
+                    {
+                    // The main form took the new choices above, so closing it for the restart keeps
+                    // them.
+                    Application.Restart();
+                    return;
+                    }
+                }
 
             if (_closeAfterSave)
                 {
@@ -1154,7 +1155,8 @@ namespace Drarorix.SystemNucleus
 
         private void runAsUserDataGrid_RowsRemoved(object sender, DataGridViewRowsRemovedEventArgs e)
             {
-            if (DataLoaded)
+            // Mono's grid also removes its rows while the view is disposed; that is no edit.
+            if (DataLoaded && !Disposing)
                 {
                 SettingChanged();
                 }
