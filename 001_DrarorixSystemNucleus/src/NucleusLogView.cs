@@ -577,8 +577,10 @@ namespace Drarorix.SystemNucleus
         {
             // The tree is rebuilt as one node per day with entries before the session start, each
             // tagged with that day's DateTime. The session node goes in at index 0 with no tag.
-            // AddLogEntry and UpdateStatusLabel rely on that name and position.
+            // AddLogEntry and UpdateStatusLabel rely on that name and position. The entries of the
+            // old nodes go with them, as the checked nodes load theirs again.
             evtLogNavTreeView.Nodes.Clear();
+            dataItemList.Clear();
             // Expired entries are purged before the dates are read, so purged days get no node.
             ClearExpiredMessages();
             List<DateTime> dates = MainForm.DataAccess.GetDatesWithLogEntriesBefore(_sessionStart);

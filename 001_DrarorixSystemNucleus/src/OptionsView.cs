@@ -660,19 +660,6 @@ namespace Drarorix.SystemNucleus
             // Persists both the values assigned above and those the OnPropertyChanged bindings
             // have already written into Settings.Default.
             Drarorix.SystemNucleus.Properties.Settings.Default.Save();
-
-            // The copy runs when the option switched, or when the path changed while custom is in
-            // use.
-            if (dbOptionChanged || (dbUseCustom && dbPathChanged))
-                {
-                // Directory.Exists is false for a null path, so no copy happens unless a path was
-                // entered since the view loaded. The copy overwrites any systemNucleus.db already
-                // in that folder. Example: "D:\Data" receives "D:\Data\systemNucleus.db".
-                if (Directory.Exists(dbCustomPath))
-                    {
-                    File.Copy(MainForm.DatabasePath, dbCustomPath + @"\systemNucleus.db", true);
-                    }
-                }
             UnsavedChanges = false;
             }
 
@@ -707,10 +694,19 @@ namespace Drarorix.SystemNucleus
             MainForm.LogWriteActionEntryTypes = _logWriteActionEntryTypes;
             MainForm.InitialView = _initialView;
 
-            // Prompts whenever the location changed, using the path and flag as now stored in
-            // settings.
+            // The copy and the prompt run when the option switched, or when the path changed while
+            // custom is in use. The prompt uses the path and flag as now stored in settings.
             if (dbOptionChanged || (dbUseCustom && dbPathChanged))
                 {
+                // The copy comes after the run commands were written above, so the next start
+                // opens them. Directory.Exists is false for a null path, so no copy happens unless
+                // a path was entered since the view loaded. The copy overwrites any
+                // systemNucleus.db already in that folder. Example: "D:\Data" receives
+                // "D:\Data\systemNucleus.db".
+                if (Directory.Exists(dbCustomPath))
+                    {
+                    File.Copy(MainForm.DatabasePath, dbCustomPath + @"\systemNucleus.db", true);
+                    }
                 DialogResult dbdr = MessageBox.Show(String.Format("The database location has changed to{0} {1}.{0}UseCustomPath={2} {0}To start using the new database,{0}System Nucleus must be restarted.  If you continue to use{0}System Nucleus without restarting, any new information stored{0}in the database will be lost.{0}{0}Do you want to restart the software now?", Environment.NewLine, Drarorix.SystemNucleus.Properties.Settings.Default.dbPath, Drarorix.SystemNucleus.Properties.Settings.Default.dbCustomPath), "Application Restart Required", MessageBoxButtons.OKCancel, MessageBoxIcon.Warning);
                 if (dbdr == System.Windows.Forms.DialogResult.OK)
                     {

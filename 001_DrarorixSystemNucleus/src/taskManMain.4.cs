@@ -184,8 +184,8 @@ namespace Drarorix.SystemNucleus
             }
             else
             {
-                webInfoPanel.ActiveLink = infoLink;
                 webInfoPanel.LinkCollection = linkCollection;
+                webInfoPanel.ActiveLink = infoLink;
             }
             // The URL and site name are set on both paths, so a reused panel always shows the link
             // just requested.

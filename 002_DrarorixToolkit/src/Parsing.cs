@@ -54,11 +54,11 @@ namespace Drarorix.Toolkit
             string args = "";
             if (!string.IsNullOrEmpty(command))
             {
-                // Taken only when the closing quote is not the last character. Both branches keep
-                // the separating space: "\"a.exe\" x.txt" and "a.exe x.txt" each give " x.txt".
+                // A quoted command with nothing after its closing quote has no arguments. Both
+                // branches keep the separating space: "\"a.exe\" x.txt" and "a.exe x.txt" each give
+                // " x.txt".
                 if (command.StartsWith("\"") 
-                    && command.LastIndexOf("\"") > 0 
-                    && command.IndexOf("\"", 1) < command.Length - 1)
+                    && command.LastIndexOf("\"") > 0)
                 {
                     // Command in format: "C:\Program Files x86\Multi-Project.exe" c:\bar\foo.txt
                     args = command.Substring(command.IndexOf("\"", 1) + 1);

@@ -48,6 +48,7 @@ namespace Drarorix.Tests.Toolkit
             Assert.Equal("a.exe", Parsing.ExtractFileNameFromCommandLine("a.exe foo.txt"));
             Assert.Equal(" foo.txt", Parsing.ExtractArgumentsFromCommandLine("a.exe foo.txt"));
             Assert.Equal("", Parsing.ExtractArgumentsFromCommandLine("a.exe"));
+            Assert.Equal("", Parsing.ExtractArgumentsFromCommandLine("\"C:\\Program Files\\App\\app.exe\""));
         }
     }
 }
