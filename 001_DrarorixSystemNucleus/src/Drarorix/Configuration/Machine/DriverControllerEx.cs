@@ -26,12 +26,11 @@ namespace Drarorix.Configuration.Machine
         }
 
         /// <summary>
-        /// The drivers of a machine ("." or its name; another machine must answer WMI), in a list
-        /// the caller may change (the views' binding lists write into it).
+        /// The drivers of a machine ("." or its name; another machine must answer WMI).
         /// </summary>
-        public static new List<DriverControllerEx> GetDevices(string machineName)
+        public static new DriverControllerEx[] GetDevices(string machineName)
         {
-            return Query(machineName, "Win32_SystemDriver").Select(d => new DriverControllerEx(machineName, d)).ToList();
+            return Query(machineName, "Win32_SystemDriver").Select(d => new DriverControllerEx(machineName, d)).ToArray();
         }
 
         /// <summary>

@@ -48,12 +48,11 @@ namespace Drarorix.Configuration.Machine
         }
 
         /// <summary>
-        /// The services of a machine ("." or its name; another machine must answer WMI), in a list
-        /// the caller may change (the views' binding lists write into it).
+        /// The services of a machine ("." or its name; another machine must answer WMI).
         /// </summary>
-        public static new List<ServiceControllerEx> GetServices(string machineName)
+        public static new ServiceControllerEx[] GetServices(string machineName)
         {
-            return Query(machineName, "Win32_Service").Select(s => new ServiceControllerEx("Win32_Service", machineName, s)).ToList();
+            return Query(machineName, "Win32_Service").Select(s => new ServiceControllerEx("Win32_Service", machineName, s)).ToArray();
         }
 
         /// <summary>
