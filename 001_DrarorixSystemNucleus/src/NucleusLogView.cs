@@ -334,12 +334,29 @@ namespace Drarorix.SystemNucleus
         {
             if (_selectedNodes != null && _selectedNodes.Count > 0)
             {
+                // The session node's query is still running, so AfterCheck would drop these days.
+                // They are checked under the multi-query flag and loaded in bulk, as the Show box
+                // does; the load's completion handler clears the flag.
+                List<DateTime> logLoadList = new List<DateTime>();
+                _multiQueryInProgress = true;
                 foreach (TreeNode node in evtLogNavTreeView.Nodes)
                 {
                     if (_selectedNodes.Contains(node.Text))
                     {
                         node.Checked = true;
+                        if (node.Tag is DateTime)
+                        {
+                            logLoadList.Add((DateTime)node.Tag);
+                        }
                     }
+                }
+                if (logLoadList.Count > 0)
+                {
+                    LoadData(logLoadList);
+                }
+                else
+                {
+                    _multiQueryInProgress = false;
                 }
             }
         }
@@ -547,7 +564,7 @@ namespace Drarorix.SystemNucleus
                 // checked while _multiQueryInProgress is still true, which keeps AfterCheck from
                 // adding the same entries a second time. The flag must therefore be cleared only
                 // after this loop.
-                if (node.Text != "Current" && node.Tag.GetType() == typeof(DateTime) && logLoadDictionary.TryGetValue((DateTime)node.Tag, out entryList))
+                if (node.Text != SystemNucleusResource.Current && node.Tag.GetType() == typeof(DateTime) && logLoadDictionary.TryGetValue((DateTime)node.Tag, out entryList))
                 {
                     node.Tag = entryList;
                     node.Checked = true;
@@ -1512,7 +1529,7 @@ namespace Drarorix.SystemNucleus
         private void ReloadLogs()
         {
             // Checked days are remembered by node text. A day that survives the rebuild is checked
-            // again and reloaded through AfterCheck.
+            // again and reloaded by RestoreViewState.
             SaveViewState();
             PopulateLogList();
             RestoreViewState();

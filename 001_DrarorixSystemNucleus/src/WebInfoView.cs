@@ -383,6 +383,10 @@ namespace Drarorix.SystemNucleus {
                     LinksComboBox.Items.Add(link);
                 }
             }
+            // Both handlers are removed first, so only the one of the current link kind runs,
+            // once, also in a view reused for the other kind.
+            LinksComboBox.SelectedIndexChanged -= new EventHandler(infoLbl_Click);
+            LinksComboBox.SelectedIndexChanged -= new EventHandler(appInfoLbl_Click);
             LinksComboBox.SelectedIndexChanged += new EventHandler(appInfoLbl_Click);
             DataLoaded = true;
         }
@@ -404,6 +408,8 @@ namespace Drarorix.SystemNucleus {
                 LinksComboBox.Items.Add(newLink);
                 linkLabels.Add(newLink);
             }
+            LinksComboBox.SelectedIndexChanged -= new EventHandler(infoLbl_Click);
+            LinksComboBox.SelectedIndexChanged -= new EventHandler(appInfoLbl_Click);
             LinksComboBox.SelectedIndexChanged += new EventHandler(infoLbl_Click);
             DataLoaded = true;
         }
