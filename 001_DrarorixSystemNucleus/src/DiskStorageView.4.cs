@@ -229,7 +229,7 @@ namespace Drarorix.SystemNucleus
         private void dataGrid_CellDoubleClick(object sender, DataGridViewCellEventArgs e)
         {
             // A header row has index -1, so double-clicking a column header does not open details.
-            if (sender is DataGridView && e.RowIndex >= 0 && e.RowIndex != ((DataGridView)sender).Columns[e.ColumnIndex].HeaderCell.RowIndex)
+            if (sender is DataGridView && e.RowIndex >= 0 && (e.ColumnIndex < 0 || e.RowIndex != ((DataGridView)sender).Columns[e.ColumnIndex].HeaderCell.RowIndex))
             {
                 MainForm.ShowDetails();
             }
