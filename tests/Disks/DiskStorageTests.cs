@@ -106,5 +106,14 @@ namespace Drarorix.Tests.Disks
                 }
             }
         }
+
+        [Fact]
+        public void FirmwareSearchKeepsTheDriveModelInItsQuery()
+        {
+            // As the physical-drive menu's firmware check builds its search address.
+            Uri search = Internet.CleanseUrl(new Uri("http://www.firmwarehq.com/search.php?keywords=VBOX CD-ROM&chk=222"));
+
+            Assert.Equal("http://www.firmwarehq.com/search.php?keywords=VBOX%20CD-ROM&chk=222", search.AbsoluteUri);
+        }
     }
 }

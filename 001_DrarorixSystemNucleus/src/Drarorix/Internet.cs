@@ -1,4 +1,5 @@
 using System;
+using System.Text.RegularExpressions;
 
 namespace Drarorix
 {
@@ -42,8 +43,13 @@ namespace Drarorix
 			// InvalidOperationException.
 			string url = inputUrl.AbsoluteUri;
 
+			// Scheme, user info, host and port are kept as they are; only the remaining text is cleansed.
+			// A '#' is escaped too, so one in text put into a query (a drive model) stays in the query.
+			string authority = inputUrl.GetLeftPart(UriPartial.Authority);
+			url = url.Substring(authority.Length);
+
 			//Since '%' is used to replace the 'special' characters, it needs to be the first character that's replaced.
-			url = url.Replace("%", "%25");
+			url = Regex.Replace(url, @"%(?![0-9A-Fa-f]{2})", "%25");
 
 			url = url.Replace("<", "%3C");
 
@@ -82,7 +88,7 @@ namespace Drarorix
 			url = url.Replace("^", "%5E");
 
 			// The result is built from the replaced text. For example, "a(b)" becomes "a%28b%29".
-			return new Uri(url);
+			return new Uri(authority + url);
 		}
 	}
 }
