@@ -100,9 +100,9 @@ namespace Drarorix
 		/// </returns>
 		public static bool IsValidMacAddress(string macAddress)
 		{
-			// Accepts six pairs separated by '-' or ':', or twelve digits with no separators. The
-			// pattern has no ^ or $, so a match anywhere in the input is enough.
-			Regex macAddrValidator = new Regex(@"([0-9A-Fa-f]{2}[-:][0-9A-Fa-f]{2}[-:][0-9A-Fa-f]{2}[-:][0-9A-Fa-f]{2}[-:][0-9A-Fa-f]{2}[-:][0-9A-Fa-f]{2})|([0-9A-Fa-f]{12})");
+			// Accepts six pairs separated by '-' or ':', or twelve digits with no separators; the
+			// whole input must be the address.
+			Regex macAddrValidator = new Regex(@"^(([0-9A-Fa-f]{2}[-:][0-9A-Fa-f]{2}[-:][0-9A-Fa-f]{2}[-:][0-9A-Fa-f]{2}[-:][0-9A-Fa-f]{2}[-:][0-9A-Fa-f]{2})|([0-9A-Fa-f]{12}))$");
 			return macAddrValidator.IsMatch(macAddress);
 		}
 
@@ -115,7 +115,7 @@ namespace Drarorix
 		/// </returns>
 		public static bool IsValidIPv4Address(string ipAddress)
 		{
-			Regex ipAddrValidator = new Regex(@"([01]?[0-9]{1,2}|2[0-4][0-9]|25[0-5])[.]([01]?[0-9]{1,2}|2[0-4][0-9]|25[0-5])[.]([01]?[0-9]{1,2}|2[0-4][0-9]|25[0-5])[.]([01]?[0-9]{1,2}|2[0-4][0-9]|25[0-5])");
+			Regex ipAddrValidator = new Regex(@"^([01]?[0-9]{1,2}|2[0-4][0-9]|25[0-5])[.]([01]?[0-9]{1,2}|2[0-4][0-9]|25[0-5])[.]([01]?[0-9]{1,2}|2[0-4][0-9]|25[0-5])[.]([01]?[0-9]{1,2}|2[0-4][0-9]|25[0-5])$");
 			return ipAddrValidator.IsMatch(ipAddress);
 		}
 
@@ -130,7 +130,7 @@ namespace Drarorix
 		{
 			// Only the full eight-group form, each group four hex digits, fits. Shortened forms
 			// such as "::1" or "fe80::1" do not match.
-			Regex ipAddrValidator = new Regex("[0-9A-Fa-f]{4}:[0-9A-Fa-f]{4}:[0-9A-Fa-f]{4}:[0-9A-Fa-f]{4}:[0-9A-Fa-f]{4}:[0-9A-Fa-f]{4}:[0-9A-Fa-f]{4}:[0-9A-Fa-f]{4}");
+			Regex ipAddrValidator = new Regex("^[0-9A-Fa-f]{4}:[0-9A-Fa-f]{4}:[0-9A-Fa-f]{4}:[0-9A-Fa-f]{4}:[0-9A-Fa-f]{4}:[0-9A-Fa-f]{4}:[0-9A-Fa-f]{4}:[0-9A-Fa-f]{4}$");
 			return ipAddrValidator.IsMatch(ipAddress);
 		}
 
@@ -158,7 +158,7 @@ namespace Drarorix
 		/// </returns>
 		public static bool IsValidSubnetMask(string subnetMask)
 		{
-			Regex subnetMaskValidator = new Regex(@"(255\.((255\.(255\.(0|128|192|224|240|254|255)|(0|128|192|224|240|254)\.0))|((0|128|192|224|240|254)\.0\.0)))");
+			Regex subnetMaskValidator = new Regex(@"^(255\.((255\.(255\.(0|128|192|224|240|248|252|254|255)|(0|128|192|224|240|248|252|254)\.0))|((0|128|192|224|240|248|252|254)\.0\.0)))$");
 			return subnetMaskValidator.IsMatch(subnetMask);
 		}
 	}
