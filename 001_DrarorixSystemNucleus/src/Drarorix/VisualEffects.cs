@@ -52,9 +52,10 @@ namespace Drarorix
 			else
 				divideBy = franchiseY;
 
-			// speed / divideBy is integer division, done before the decimal conversion. For
-			// example, speed 500 over a 100 px X move gives 5 ms.
-			int interval = Convert.ToInt32(Math.Round(Convert.ToDecimal(speed / divideBy), 0));
+			// speed / |divideBy| is integer division, done before the decimal conversion. For
+			// example, speed 500 over a 100 px X move gives 5 ms; no move, or a step under 1 ms,
+			// gives at least 1 ms.
+			int interval = divideBy == 0 ? Math.Max(1, speed) : Math.Max(1, Convert.ToInt32(Math.Round(Convert.ToDecimal(speed / Math.Abs(divideBy)), 0)));
 
 			Timer slideTimer = new Timer();
 			slideTimer.Interval = interval;
