@@ -601,6 +601,7 @@ namespace Drarorix.SystemNucleus {
 			this.backupBtn.Click += new System.EventHandler(this.backupBtn_Click);
 
 			this.autoRefreshTmr.Interval = 5000;
+			this.autoRefreshTmr.Tick += new System.EventHandler(this.autoRefreshTmr_Tick);
 
 			resources.ApplyResources(this, "$this");
 			this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
@@ -770,6 +771,19 @@ namespace Drarorix.SystemNucleus {
 		}
 		
 		private void loadWorker_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e) {
+			if (e.Error != null) {
+				if (_driverWorker == null || !_driverWorker.IsBusy) {
+					_progress.Dispose();
+				}
+				this.MainForm.WriteLogEntry(DateTime.Now, LogEntryCategory.Drivers, LogEntryType.Error, e.Error.Message, SystemNucleusResource.Status);
+				this.filterToolStrip.Enabled = true;
+				this.DataLoaded = true;
+				this._isRefresh = false;
+				if (this._refreshInterval > 0) {
+					this.RefreshEnabled = true;
+				}
+				return;
+			}
 			// Must run before the grid is rebound. It reads the selected rows and scroll position
 			// while they still belong to the previous list.
 			SaveCurrentViewState(_machineChange);
@@ -785,10 +799,15 @@ namespace Drarorix.SystemNucleus {
 			this.dataBindingSource.DataSource = dataItemList;
 			base.ApplySortToGrid();
 
+			// A refresh during a start/stop batch leaves the batch's panel and its Cancel button.
+			if (_driverWorker == null || !_driverWorker.IsBusy) {
+				_progress.Dispose();
+			}
+
 			// When ConfirmMissing is off, the remembered answer is replayed without a dialog.
 			// Cancel deletes the drivers, Edit asks for input, and OK (ignore) does nothing.
 			if (_firstLoad) {
-				_progress.Dispose();
+				_firstLoad = false;
 				if (missingDrivers != null && missingDrivers.Count > 0) {
 					if (!ConfirmMissing) {
 						switch (_missingSvcAction) {
@@ -1140,6 +1159,7 @@ namespace Drarorix.SystemNucleus {
 					_cmdDialog = CommandDialog.Create(SystemNucleusResource.errDeleteMsg, SystemNucleusResource.errDeleteTitle,
 						CommandDialogButtons.OK, CommandDialogIcon.Exclamation_Red, this, true, errMsg);
 					_cmdDialog.OkButton.Click += new EventHandler(OkButton_Click);
+					_cmdDialog.ShowOptimized();
 				}
 				
 				LoadData(false);
@@ -1567,7 +1587,7 @@ namespace Drarorix.SystemNucleus {
 				intToolBarLocation = 3;
 			}
 			Drarorix.SystemNucleus.Properties.Settings.Default.drvrSet = string.Format("{0},{1},{2},{3},{4}", base.ShowMainToolStrip, 
-				intToolBarLocation, toolbarStyle, this._refreshInterval, this._filterIndex);
+				intToolBarLocation, (int)toolbarStyle, this._refreshInterval, this._filterIndex);
 			Drarorix.SystemNucleus.Properties.Settings.Default.Save();
 		}
 		
@@ -1913,7 +1933,7 @@ namespace Drarorix.SystemNucleus {
 					sortIndex = base.Grid.SortedColumn.Index;
 				}
 				foreach (DataGridViewRow row in mainDataGrid.Rows) {
-					if (row.Cells[sortIndex].Value.ToString().ToUpperInvariant().StartsWith(e.KeyChar.ToString().ToUpperInvariant())) {
+					if (row.Cells[sortIndex].Value != null && row.Cells[sortIndex].Value.ToString().ToUpperInvariant().StartsWith(e.KeyChar.ToString().ToUpperInvariant())) {
 						mainDataGrid.FirstDisplayedScrollingRowIndex = row.Index;
 						base.Grid.ClearSelection();
 						base.Grid.Rows[row.Index].Selected = true;
