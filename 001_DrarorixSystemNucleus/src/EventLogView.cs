@@ -155,6 +155,14 @@ namespace Drarorix.SystemNucleus
             {
                 TreeNode newNode = new TreeNode(log.Log);
                 log.EntryWritten += new EntryWrittenEventHandler(currentLog_EntryWritten);
+                log.SynchronizingObject = this;
+                try
+                {
+                    log.EnableRaisingEvents = true;
+                }
+                catch (InvalidOperationException)
+                {
+                }
                 newNode.Tag = log;
                 evtLogTreeView.Nodes.Add(newNode);
             }
@@ -255,6 +263,15 @@ namespace Drarorix.SystemNucleus
         /// </summary>
         void loadWorker_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
         {
+            if (e.Error != null)
+            {
+                progress.Dispose();
+                mainSplitContainer.Panel1.Enabled = true;
+                DataLoaded = true;
+                MessageBox.Show(this, e.Error.Message);
+                return;
+            }
+
             UpdateEventLogFilter(false);
 
             if (databaseModeValue)
@@ -443,9 +460,11 @@ namespace Drarorix.SystemNucleus
                 int entryCount;
 
                 // In regular mode evtLogTreeView_AfterCheck keeps at most one log checked, so this
-                // reads a single log's entries.
+                // reads a single log's entries. Its key lets currentLog_EntryWritten list new entries.
+                selectedLogNames.Clear();
                 foreach (EventLog log in this.checkedLogs)
                 {
+                    selectedLogNames.Add(log.MachineName + log.Log);
                     entryCount = log.Entries.Count;
 
                     if (entryCount > 0)
@@ -1225,6 +1244,13 @@ namespace Drarorix.SystemNucleus
         /// </summary>
         void currentLog_EntryWritten(object sender, EntryWrittenEventArgs e)
         {
+            // Mono raises this on its watcher thread and ignores SynchronizingObject.
+            if (InvokeRequired)
+            {
+                BeginInvoke(new EntryWrittenEventHandler(currentLog_EntryWritten), sender, e);
+                return;
+            }
+
             if (sender.GetType() == typeof(EventLog))
             {
                 EventLog currentLog = (EventLog)sender;
@@ -1244,6 +1270,9 @@ namespace Drarorix.SystemNucleus
                         {
                             dataBindingSource.Add(e.Entry);
                         }
+                        // The list raises no ListChanged, so the grid is told of the new row.
+                        dataBindingSource.ResetBindings(false);
+                        UpdateStatusLabel();
                     }
                 }
             }
@@ -1611,6 +1640,11 @@ namespace Drarorix.SystemNucleus
         /// </summary>
         private void dataView_FormClosing(object sender, FormClosingEventArgs e)
         {
+            foreach (TreeNode node in evtLogTreeView.Nodes)
+            {
+                ((EventLog)node.Tag).EnableRaisingEvents = false;
+            }
+
             if (!MainForm.IsClosing)
             {
                 MainForm.SaveConfirmationSettings(DataCategory.EventLogs);
@@ -2096,7 +2130,8 @@ namespace Drarorix.SystemNucleus
         {
             if (char.IsLetterOrDigit(e.KeyChar))
             {
-                int columnInt = (int)this.Grid.Columns["entryTypeDataGridViewTextBoxColumn"].Index;
+                DataGridViewColumn defaultColumn = this.Grid.Columns["typeCol"];
+                int columnInt = defaultColumn != null ? defaultColumn.Index : 0;
 
                 if (this.Grid.SortedColumn != null)
                 {
