@@ -46,6 +46,7 @@ namespace Drarorix.SystemNucleus
         private bool showPrograms = true;
         private bool showUpdates = false;
         private string vendor = null;
+        private Dictionary<string, Icon> _iconCache = new Dictionary<string, Icon>();
 
         /// <summary>
         /// Default constructor.
@@ -187,8 +188,10 @@ namespace Drarorix.SystemNucleus
             progress.ProgressMessage = SystemNucleusResource.progressProgramsLoad;
 
 
-            // machineChange travels to the worker. When true, the saved selection and scroll
-            // position are reset instead of restored.
+            // Selection and scroll position are captured from the grid while it still shows the
+            // old list, before the completion handler binds the new one.
+            SaveCurrentViewState(machineChange);
+
             _loadWorker.RunWorkerAsync(machineChange);
         }
 
@@ -197,7 +200,6 @@ namespace Drarorix.SystemNucleus
             // Clearing DataLoaded first stops the SelectionChanged, Scroll and binding-source
             // handlers from acting while the list is replaced.
             DataLoaded = false;
-            Boolean machineChange = (Boolean)e.Argument;
 
             // Save the sort state.
             if (dataItemList != null)
@@ -240,10 +242,6 @@ namespace Drarorix.SystemNucleus
                     _updateCount++;
                 }
             }
-
-            // Selection and scroll position are captured from the grid while it still shows the
-            // old list, before the completion handler binds the new one.
-            SaveCurrentViewState(machineChange);
         }
 
         private void loadWorker_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
@@ -1134,6 +1132,11 @@ namespace Drarorix.SystemNucleus
                 _delItems.Add(((InstallInfo)row.DataBoundItem));
             }
 
+            if (_delItems.Count == 0)
+            {
+                return;
+            }
+
             PromptPending = true;
             // Drops the trailing newline after the last name so the dialog shows no blank line.
             appNames = appNames.Substring(0, appNames.LastIndexOf(Environment.NewLine));
@@ -1383,7 +1386,8 @@ namespace Drarorix.SystemNucleus
                 // the same row.
                 foreach (DataGridViewRow row in Grid.Rows)
                 {
-                    if (row.Cells[sortColIndex].Value.ToString().ToUpperInvariant().StartsWith(
+                    if (row.Cells[sortColIndex].Value != null
+                        && row.Cells[sortColIndex].Value.ToString().ToUpperInvariant().StartsWith(
                         e.KeyChar.ToString().ToUpperInvariant()))
                     {
                         Grid.FirstDisplayedScrollingRowIndex = row.Index;
@@ -1434,12 +1438,14 @@ namespace Drarorix.SystemNucleus
                 if (Grid.Rows[e.RowIndex].Cells[e.ColumnIndex].GetType() == typeof(DataGridViewLinkCell))
                 {
                     DataGridViewLinkCell cell = (DataGridViewLinkCell)Grid.Rows[e.RowIndex].Cells[e.ColumnIndex];
-                    if (cell.Value != null && !String.IsNullOrEmpty(cell.Value.ToString()))
+                    Uri link;
+                    if (cell.Value != null && !String.IsNullOrEmpty(cell.Value.ToString())
+                        && Uri.TryCreate(cell.Value.ToString(), UriKind.Absolute, out link))
                     {
                         // Link cells open in the web view, with the column header used as the page
                         // title.
                         MainForm.OpenUrlInWebInfoView((InstallInfo)Grid.Rows[e.RowIndex].DataBoundItem,
-                            new Uri(cell.Value.ToString()), Grid.Columns[e.ColumnIndex].HeaderText);
+                            link, Grid.Columns[e.ColumnIndex].HeaderText);
                     }
                 }
             }
@@ -1464,7 +1470,12 @@ namespace Drarorix.SystemNucleus
 
                             try
                             {
-                                Icon ico = IconExtractor.ExtractIconFromFile(icoPath);
+                                Icon ico;
+                                if (!_iconCache.TryGetValue(icoPath, out ico))
+                                {
+                                    ico = IconExtractor.ExtractIconFromFile(icoPath);
+                                    _iconCache[icoPath] = ico;
+                                }
                                 if (ico != null)
                                 {
                                     e.Value = ico;
@@ -1530,7 +1541,8 @@ namespace Drarorix.SystemNucleus
         {
             // The header cell's RowIndex is -1, so a double-click on a header does not open the
             // details.
-            if (e.RowIndex != mainDataGrid.Columns[e.ColumnIndex].HeaderCell.RowIndex)
+            if (e.RowIndex >= 0 && (e.ColumnIndex < 0
+                || e.RowIndex != mainDataGrid.Columns[e.ColumnIndex].HeaderCell.RowIndex))
             {
                 MainForm.ShowDetails();
             }
@@ -1649,11 +1661,11 @@ namespace Drarorix.SystemNucleus
                 {
                     System.Uri url = null;
 
-                    // A string Tag is parsed into a Uri, and an InfoLink Tag supplies its own
-                    // LinkUri. Other Tag types open nothing.
+                    // A string Tag is parsed into a Uri when it is an absolute address, and an InfoLink
+                    // Tag supplies its own LinkUri. Other Tags open nothing.
                     if (tagData.GetType() == typeof(String))
                     {
-                        url = new System.Uri(tagData.ToString());
+                        System.Uri.TryCreate(tagData.ToString(), UriKind.Absolute, out url);
                     }
                     else if (tagData.GetType() == typeof(InfoLink))
                     {
