@@ -43,13 +43,15 @@ namespace Drarorix.SystemNucleus
         }
 
         /// <summary>
-        /// Loads no menus and leaves _runCommandDisplayMax at 0 until LoadRunSettings runs. The
+        /// Loads no menus and gives _runCommandDisplayMax the same default as the other constructor
+        /// until LoadRunSettings runs. The
         /// field swaps must follow InitializeComponent, which would otherwise overwrite them. They
         /// change only the fields and the accessor properties, not the DropDown each tray item was
         /// given in InitializeComponent.
         /// </summary>
         public NotifyTray(taskManMain mainForm)
         {
+            _runCommandDisplayMax = 16;
             InitializeComponent();
             MainForm = mainForm;
             adminToolsContextMenu = MainForm.AdminToolMenu;
@@ -152,6 +154,7 @@ namespace Drarorix.SystemNucleus
             {
                 MainForm = new taskManMain(this);
                 MainForm.WindowState = FormWindowState.Normal;
+                MainForm.Show();
             }
             else
             {
@@ -212,6 +215,7 @@ namespace Drarorix.SystemNucleus
             if (MainForm == null || MainForm.IsDisposed)
             {
                 MainForm = new taskManMain();
+                MainForm.Show();
             }
             MainForm.ShowPanelById(DataCategory.Settings);
         } // preferencesToolStripMenuItem_Click        
