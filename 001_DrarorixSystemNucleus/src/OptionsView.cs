@@ -310,6 +310,7 @@ namespace Drarorix.SystemNucleus
         private void loadWorker_DoWork(object sender, DoWorkEventArgs e)
             {
             DataLoaded = false;
+            _autoStart = false;
             // Versions below 6.1 use the Run registry value; 6.1 and later use a scheduled task.
             // Example: 6.0 takes the registry branch, while 6.1 and 10.0 take the task branch.
             if ((Environment.OSVersion.Version.Major < 6) || ((Environment.OSVersion.Version.Major == 6) && (Environment.OSVersion.Version.Minor < 1)))
@@ -473,6 +474,8 @@ namespace Drarorix.SystemNucleus
                 {
                 editModeNormalBtn.Checked = true;
                 }
+            _editModeLast = editModeLastBtn.Checked;
+            _editModeAdvanced = editModeAdvBtn.Checked;
 
             switch (_logWriteAction)
                 {
@@ -498,6 +501,11 @@ namespace Drarorix.SystemNucleus
 
             // Each flag bit is tested on its own, so any combination loads. Example: a value
             // holding Error and Failure ticks just those two boxes.
+            logActionErrorChk.Checked = false;
+            logActionFailChk.Checked = false;
+            logActionInfoChk.Checked = false;
+            logActionSuccessChk.Checked = false;
+            logActionWarnChk.Checked = false;
             if ((_logWriteActionEntryTypes & LogEntryType.Error) == LogEntryType.Error)
                 {
                 logActionErrorChk.Checked = true;
@@ -665,6 +673,15 @@ namespace Drarorix.SystemNucleus
 
         private void saveWorker_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
             {
+            if (e.Error != null)
+                {
+                MessageBox.Show(String.Format("The settings could not be saved.{0}{0}{1}", Environment.NewLine, e.Error.Message), "Save Failed", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                _closeAfterSave = false;
+                progress.Dispose();
+                optionsSplitContainer.Show();
+                DataLoaded = true;
+                return;
+                }
             MainForm.RightClick = rightClick;
             MainForm.UpdateSettings();
 
