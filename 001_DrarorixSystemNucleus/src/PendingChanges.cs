@@ -239,6 +239,25 @@ namespace Drarorix.SystemNucleus
 
         void backupWorker_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
         {
+            if (e.Error != null)
+            {
+                this.Controls.Remove(progress);
+                progress.Dispose();
+                createRestorePointChk.Show();
+                backupRegistryBrowseBtn.Show();
+                backupRegistryChk.Show();
+                backupRegistryPathTxt.Show();
+                kryptonLabel1.Show();
+                changesClearBtn.Enabled = true;
+                changesCloseBtn.Enabled = true;
+                changesRemoveBtn.Enabled = true;
+                changesSaveBtn.Enabled = true;
+                this.ControlBox = true;
+                _changesToSave = null;
+                MessageBox.Show(e.Error.Message, "Backup Failed", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                return;
+            }
+
             DialogResult = System.Windows.Forms.DialogResult.OK;
         }
 
