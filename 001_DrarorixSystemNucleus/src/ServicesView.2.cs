@@ -509,8 +509,8 @@ namespace Drarorix.SystemNucleus
 		/// </summary>
 		public override void DeleteSelectedItems()
 		{
-			// PromptPending is set before the list is built, and it is reset only by the dialog
-			// buttons.
+			// PromptPending is set before the list is built, and it is reset by the dialog
+			// buttons, or at once when no service is selected.
 			this.PromptPending = true;
 
 			// Clear out any pending services to be deleted
@@ -527,6 +527,12 @@ namespace Drarorix.SystemNucleus
 				// Service names, not display names, are listed, since those are the names the
 				// delete acts on.
 				promptServices += string.Format("{0}{1}", service.ServiceName, Environment.NewLine);
+			}
+
+			if (this._delServices.Count == 0)
+			{
+				this.PromptPending = false;
+				return;
 			}
 
 			// Ask for confirmation to delete the services
@@ -759,8 +765,8 @@ namespace Drarorix.SystemNucleus
 				foreach (DataGridViewRow row in this.Grid.Rows)
 				{
 					// The first row whose value starts with the typed character wins, compared
-					// without regard to case; a null cell value would throw here.
-					if (row.Cells[col].Value.ToString().ToUpperInvariant().StartsWith(e.KeyChar.ToString().ToUpperInvariant()))
+					// without regard to case; a null cell value is treated as empty.
+					if (Convert.ToString(row.Cells[col].Value).ToUpperInvariant().StartsWith(e.KeyChar.ToString().ToUpperInvariant()))
 					{
 						this.Grid.FirstDisplayedScrollingRowIndex = row.Index;
 						this.Grid.ClearSelection();

@@ -159,7 +159,7 @@ namespace Drarorix.Tests.Services
         }
 
         [Fact]
-        public void AutomaticStartupFilterTakesDelayedAutomaticServicesAndTheOthersLeaveThem()
+        public void AutomaticStartupFilterTakesDelayedAutomaticServicesAndDeleteWithoutASelectionAsksNothing()
         {
             string manual = CreateService("svcqman");
             string delayed = CreateService("svcqdel", startMode: ServiceStartMode.Automatic);
@@ -190,11 +190,41 @@ namespace Drarorix.Tests.Services
                 quickFilter.SelectedIndex = 3; // Automatic
                 Assert.Contains(delayed, shown());
                 Assert.DoesNotContain(manual, shown());
+
+                // Delete with no service selected asks nothing, and the view's commands stay free.
+                view.Grid.ClearSelection();
+                view.DeleteSelectedItems();
+                Assert.False(view.PromptPending);
             }
             finally
             {
                 form.Close();
                 form.Dispose();
+                Environment.SetEnvironmentVariable("XDG_CONFIG_HOME", config);
+                Environment.SetEnvironmentVariable("XDG_DATA_HOME", data);
+            }
+        }
+
+        [Fact]
+        public void DriverViewStoresItsToolbarStyleAsTheNumberItsSettingsLoadReads()
+        {
+            var settings = Drarorix.SystemNucleus.Properties.Settings.Default;
+            string saved = settings.drvrSet;
+            string config = Environment.GetEnvironmentVariable("XDG_CONFIG_HOME");
+            string data = Environment.GetEnvironmentVariable("XDG_DATA_HOME");
+            Environment.SetEnvironmentVariable("XDG_CONFIG_HOME", TestEnvironment.NewFolder("config"));
+            Environment.SetEnvironmentVariable("XDG_DATA_HOME", TestEnvironment.NewFolder("data"));
+            try
+            {
+                using (var view = new DriverView(null))
+                {
+                    view.SaveSettings();
+                }
+                short.Parse(settings.drvrSet.Split(',')[2]);
+            }
+            finally
+            {
+                settings.drvrSet = saved;
                 Environment.SetEnvironmentVariable("XDG_CONFIG_HOME", config);
                 Environment.SetEnvironmentVariable("XDG_DATA_HOME", data);
             }
