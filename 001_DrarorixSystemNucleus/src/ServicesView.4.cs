@@ -423,7 +423,7 @@ namespace Drarorix.SystemNucleus
 			}
 
 			NewService service = new NewService();
-			service.DisplayName = addSvcDisplayNameTxt.Text;
+			service.DisplayName = addSvcDisplayNameTxt.Text != addSvcDisplayNameTxt.Tag.ToString() ? addSvcDisplayNameTxt.Text : null;
 			service.DesktopInteract = addSvcDesktopInteract.Checked;
 			service.ErrorControl = addSvcErrCtrl;
 			service.LoadOrderGroup = loadOrderGrp;
