@@ -514,15 +514,16 @@ namespace Drarorix.SystemNucleus
         }
 
         /// <summary>
-        /// Nothing happens unless the dialog exists and is not disposed. The chosen action and the
+        /// Dialog steps are skipped when no live dialog exists. The chosen action and the
         /// remember-response flag are stored so that later loads can reuse them.
         /// </summary>
         private void MissingServiceResponseAction(CommandDialogResult response)
         {
-            if (_cmdDialog != null && _cmdDialog.IsDisposed == false)
+            bool hasDialog = _cmdDialog != null && _cmdDialog.IsDisposed == false;
+            if (hasDialog || missingItems != null)
             {
                 _missingSvcAction = response;
-                _saveMissingSvcResponse = _cmdDialog.RememberResponse;
+                _saveMissingSvcResponse = hasDialog && _cmdDialog.RememberResponse;
                 switch (response)
                 {
                     case CommandDialogResult.Delete:
@@ -538,10 +539,16 @@ namespace Drarorix.SystemNucleus
                         }
                         break;
                     case CommandDialogResult.Edit:
-                        _cmdDialog.DialogState = CommandDialogState.Processing;
+                        if (hasDialog)
+                        {
+                            _cmdDialog.DialogState = CommandDialogState.Processing;
+                        }
                         break;
                 }
-                _cmdDialog.Close();
+                if (hasDialog)
+                {
+                    _cmdDialog.Close();
+                }
                 // The confirmation settings are saved only when the user ticked the remember
                 // option in the dialog.
                 if (_saveMissingSvcResponse)
