@@ -784,6 +784,7 @@ namespace Drarorix.SystemNucleus
 				case 8:
 					ShowAdvancedFilters(true);
 					_multiFilterInProgress = false;
+					if (disabled) autoRefreshTmr.Enabled = true;
 					return;
 			}
 
