@@ -33,6 +33,7 @@ namespace Drarorix.SystemNucleus
         private BindingListView3<StartupItem> dataItemList;
         private List<StartupItem> _selectedItems;
         private List<StartupItem> _changeItems;
+        private Dictionary<string, Icon> _iconCache = new Dictionary<string, Icon>();
         private bool _filtersLoaded;
         private int _filterIndex;
         private int _enabledCount;
@@ -201,6 +202,16 @@ namespace Drarorix.SystemNucleus
         /// </summary>
         void loadWorker_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
         {
+            if (e.Error != null) {
+                if (progress != null && !progress.IsDisposed) {
+                    progress.Dispose();
+                }
+                MainForm.WriteLogEntry(DateTime.Now, LogEntryCategory.Startup, LogEntryType.Error, string.Format("An error occurred loading the startup entries: {0}; Source: {1}", e.Error.Message, e.Error.Source), "Load Startup Entries");
+                filterToolStrip.Enabled = true;
+                mainDataGrid.Enabled = true;
+                this.DataLoaded = true;
+                return;
+            }
             quickFilterBox.SelectedIndex = _filterIndex;
             this.ApplyFilters();
             // Sort after filtering and before binding, so the grid's first paint is already
@@ -394,6 +405,9 @@ namespace Drarorix.SystemNucleus
                     _cmdDialog.ShowOptimized();
                 }
                 else {
+                    foreach (DataGridViewRow row in selectedRows) {
+                        _changeItems.Add((StartupItem)row.DataBoundItem);
+                    }
                     this.ContinueStateChange();
                 }
             }
@@ -1378,7 +1392,7 @@ namespace Drarorix.SystemNucleus
                 if (this.Grid.SortedColumn != null)
                     nameIndex = this.Grid.SortedColumn.Index;
                 foreach (DataGridViewRow row in this.Grid.Rows) {
-                    if (row.Cells[nameIndex].Value.ToString().ToUpperInvariant().StartsWith(e.KeyChar.ToString().ToUpperInvariant())) {
+                    if (row.Cells[nameIndex].Value != null && row.Cells[nameIndex].Value.ToString().ToUpperInvariant().StartsWith(e.KeyChar.ToString().ToUpperInvariant())) {
                         this.Grid.FirstDisplayedScrollingRowIndex = row.Index;
                         this.Grid.ClearSelection();
                         this.Grid.Rows[row.Index].Selected = true;
@@ -1400,7 +1414,12 @@ namespace Drarorix.SystemNucleus
                         // Extraction errors are swallowed so the type-based icon below is used
                         // instead.
                         try {
-                            e.Value = IconExtractor.ExtractIconFromFile((path));
+                            Icon ico;
+                            if (!_iconCache.TryGetValue(path, out ico)) {
+                                ico = IconExtractor.ExtractIconFromFile(path);
+                                _iconCache[path] = ico;
+                            }
+                            e.Value = ico;
                             if (e.Value != null) {
                                 found = true;
                             }
@@ -1495,7 +1514,7 @@ namespace Drarorix.SystemNucleus
         private void mainDataGrid_CellDoubleClick(object sender, DataGridViewCellEventArgs e)
         {
             // Header cells report row index -1, so header double-clicks do not open details.
-            if ((e.RowIndex >= 0 && e.RowIndex != mainDataGrid.Columns[e.ColumnIndex].HeaderCell.RowIndex)) {
+            if ((e.RowIndex >= 0 && (e.ColumnIndex < 0 || e.RowIndex != mainDataGrid.Columns[e.ColumnIndex].HeaderCell.RowIndex))) {
                 this.MainForm.ShowDetails();
             }
         }
