@@ -361,7 +361,8 @@ namespace Drarorix.SystemNucleus
             // Fonts is inserted between Explorer and Start Menu. The order of these calls is the
             // order of the subsections in _winAuditData, so moving a line reorders the exported
             // report.
-            LoadCollectionCategoryData("Fonts", systemConfig.Fonts, auditTreeView.Nodes["winNode"].Nodes["fontNode"], _winAuditData, false);
+            if (systemConfig != null)
+                LoadCollectionCategoryData("Fonts", systemConfig.Fonts, auditTreeView.Nodes["winNode"].Nodes["fontNode"], _winAuditData, false);
             _winAuditData.SubSections.Add(new AuditSection("Start Menu & Taskbar", startMenuEntries));
             _winAuditData.SubSections.Add(new AuditSection("Windows Updates", patchEntries));
 
