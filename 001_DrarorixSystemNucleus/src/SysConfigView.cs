@@ -268,6 +268,16 @@ namespace Drarorix.SystemNucleus
         /// </summary>
         void configWorker_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
         {
+            if (e.Error != null)
+            {
+                if (progress != null && progress.IsDisposed == false)
+                {
+                    progress.Dispose();
+                }
+                StatusText = e.Error.Message;
+                MainForm.StatusLabel = StatusText;
+                return;
+            }
             InitializeAuditWorker();
             if (this != null && this.IsDisposed == false && !auditBuilder.IsBusy)
             {
@@ -313,6 +323,16 @@ namespace Drarorix.SystemNucleus
         /// </summary>
         void auditBuilder_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
         {
+            if (e.Error != null)
+            {
+                if (progress != null && progress.IsDisposed == false)
+                {
+                    progress.Dispose();
+                }
+                StatusText = e.Error.Message;
+                MainForm.StatusLabel = StatusText;
+                return;
+            }
             LoadListViewGroups();
             auditTreeView.ExpandAll();
             CurrentView = SystemConfigurationViewType.Browser;
@@ -583,9 +603,10 @@ namespace Drarorix.SystemNucleus
                 // 8589934592 bytes shows as "8,589 MB RAM". If the total is an integer, the result
                 // is truncated.
                 overviewEntries.Add(new ReportEntry("Physical Memory", String.Format("{0:N0} MB RAM", (systemConfig.SystemInformation.PhysicalMemoryTotal / 1000000)), "Overview"));
-                // This reads only the first processor, and it assumes at least one processor is
+                // This reads only the first processor, and adds nothing when no processor is
                 // present.
-                overviewEntries.Add(new ReportEntry("Processor", String.Format("{0} {1}", systemConfig.Processors[0].Name, systemConfig.Processors[0].Architecture), "Overview"));
+                if (systemConfig.Processors.Count > 0)
+                    overviewEntries.Add(new ReportEntry("Processor", String.Format("{0} {1}", systemConfig.Processors[0].Name, systemConfig.Processors[0].Architecture), "Overview"));
                 overviewEntries.Add(new ReportEntry("System Type", systemConfig.SystemInformation.ComputerSystemType.ToString(), "Overview"));
                 overviewEntries.Add(new ReportEntry("Last Boot Up Time", String.Format("{0} {1}", systemConfig.OS.LastBootUpTime.ToShortDateString(), systemConfig.OS.LastBootUpTime.ToShortTimeString()), "Overview"));
                 overviewEntries.Add(new ReportEntry("Local Date & Time", String.Format("{0} {1}", systemConfig.Region.CurrentDateTime.ToShortDateString(), systemConfig.Region.CurrentDateTime.ToShortTimeString()), "Overview"));
