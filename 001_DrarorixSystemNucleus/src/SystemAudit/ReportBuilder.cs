@@ -138,7 +138,7 @@ namespace Drarorix.SystemNucleus.SystemAudit
                 rowText = "";
                 foreach (string rowColumn in row.Value)
                 {
-                    rowText += string.Format("\"{0}\",", rowColumn);
+                    rowText += string.Format("\"{0}\",", (rowColumn ?? "").Replace("\"", "\"\""));
                 }
 
                 // trim off the trailing comma.
