@@ -565,6 +565,7 @@ namespace Drarorix.SystemNucleus.Views {
             // through OK.
             this._cmdDialog.OkButton.Click += new EventHandler(this.DeleteOkButton_Click);
             this._cmdDialog.CancelButton.Click += new EventHandler(this.CancelButton_Click);
+            this._cmdDialog.ShowOptimized();
         }   // DeleteSelectedItems
 
         private void CancelButton_Click(object sender, EventArgs e){
@@ -660,7 +661,7 @@ namespace Drarorix.SystemNucleus.Views {
         }   // appItem_Click
 
         private void appSelectList_SelectedValueChanged(object sender, EventArgs e) {
-            if (sender == this.appSelectList){
+            if (sender == this.appSelectList && this.appSelectList.SelectedItem != null){
                 // The cast relies on every list item being the KryptonLinkLabel added in
                 // appTypeSelectBox_SelectedIndexChanged.
                 ApplicationInfo appInfo = (ApplicationInfo)((ComponentFactory.Krypton.Toolkit.KryptonLinkLabel)(this.appSelectList.SelectedItem)).Tag;
