@@ -511,7 +511,7 @@ namespace Drarorix.SystemNucleus.Views
                 // starts from the top again.
                 foreach (DataGridViewRow gridRow in Grid.Rows)
                 {
-                    if (gridRow.Cells[index].Value.ToString().ToUpperInvariant().StartsWith(e.KeyChar.ToString().ToUpperInvariant()))
+                    if (gridRow.Cells[index].Value != null && gridRow.Cells[index].Value.ToString().ToUpperInvariant().StartsWith(e.KeyChar.ToString().ToUpperInvariant()))
                     {
                         Grid.FirstDisplayedScrollingRowIndex = gridRow.Index;
                         Grid.ClearSelection();
@@ -536,7 +536,7 @@ namespace Drarorix.SystemNucleus.Views
 
         private void mainDataGrid_CellDoubleClick(object sender, DataGridViewCellEventArgs e)
         {
-            if (e.RowIndex >= 0 && e.RowIndex != mainDataGrid.Columns[e.ColumnIndex].HeaderCell.RowIndex)
+            if (e.RowIndex >= 0 && (e.ColumnIndex < 0 || e.RowIndex != mainDataGrid.Columns[e.ColumnIndex].HeaderCell.RowIndex))
             {
                 MainForm.ShowDetails();
             }
