@@ -250,8 +250,8 @@ namespace Drarorix.SystemNucleus
         }
 
         /// <summary>
-        /// Opens Explorer on Path. Failures, including a Path with no backslash, are logged under
-        /// category and not thrown.
+        /// Opens Explorer on Path, on a remote machine through its admin share. Failures, including a
+        /// remote Path with no backslash, are logged under category and not thrown.
         /// </summary>
         public void BrowseSelectedPath(string Path, LogEntryCategory category)
         {
@@ -261,7 +261,7 @@ namespace Drarorix.SystemNucleus
 
                 p.StartInfo.FileName = "explorer.exe";
 
-                if (SystemConfiguration.IsRemoteMachine(this._machineName))
+                if (!SystemConfiguration.IsRemoteMachine(this._machineName))
                 {
                     p.StartInfo.Arguments = Path;
                 }
