@@ -542,8 +542,9 @@ namespace Drarorix.SystemNucleus
 						// instead of waiting.
 						if (dr == DialogResult.Yes && CheckReportWorkerIsBusy())
 						{
-							// Returning here leaves the close uncancelled, so the form closes with
-							// the flag set; the tray icon is not hidden on this path.
+							// Cancelling here keeps the hidden form alive with the flag set until
+							// the report finishes; the tray icon is not hidden on this path.
+							e.Cancel = true;
 							_closePending = true;
 							return;
 						}
