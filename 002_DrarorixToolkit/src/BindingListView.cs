@@ -140,8 +140,8 @@ namespace Drarorix.Toolkit
                 if (_filter != null && _filter == value)
                     return;
                 // Null and NoFilter both remove filtering: items are restored from the snapshot,
-                // which is then cleared so the next filter takes a fresh one. _filter itself is
-                // left unchanged in this branch.
+                // which is then cleared so the next filter takes a fresh one, and a Reset refreshes
+                // sourceListValue and bound controls. _filter itself is reset to NoFilter here.
                 if (value == null || value == (IItemFilter<T>)NoFilter<T>.Instance)
                 {
                     if (unfilteredListValue != null && unfilteredListValue.Count > 0)
@@ -150,7 +150,9 @@ namespace Drarorix.Toolkit
                         foreach (T item in unfilteredListValue)
                             this.Items.Add(item);
                         unfilteredListValue.Clear();
+                        this.OnListChanged(new ListChangedEventArgs(ListChangedType.Reset, -1));
                     }
+                    this._filter = NoFilter<T>.Instance;
                 }
                 else
                 {
@@ -287,16 +289,16 @@ namespace Drarorix.Toolkit
         {
             get
             {
-                return raiseListChangedEventsValue;
+                return base.RaiseListChangedEvents;
             }
             set
             {
                 // While isFiltering is true writes are ignored. This property hides
-                // BindingList<T>.RaiseListChangedEvents, so it changes only this field; code typed
-                // as the base class sees the base value.
+                // BindingList<T>.RaiseListChangedEvents and passes the value on to it.
                 if (isFiltering)
                     return;
                 raiseListChangedEventsValue = value;
+                base.RaiseListChangedEvents = value;
             }
         }
         #endregion
@@ -374,8 +376,6 @@ namespace Drarorix.Toolkit
                 // string does not re-filter.
                 if (!(this.filterValue != value))
                     return;
-                RaiseListChangedEvents = false;
-                this.isFiltering = true;
                 // Checks only the shape: an optional bracketed name, an operator, then the value.
                 // IsMatch is unanchored, so a match anywhere in the string passes; "[LastName] =
                 // 'Smith'" and "Age>30" both pass.
@@ -384,19 +384,33 @@ namespace Drarorix.Toolkit
                 // nor filterValue.
                 if (!string.IsNullOrEmpty(value) && !regex.IsMatch(value, 0))
                     throw new ArgumentException("Filter is not in proper format (PropertyName[=<>]'value').");
+                RaiseListChangedEvents = false;
+                this.isFiltering = true;
                 // Null restores the snapshot taken by ApplyFilter.
                 if (value == null)
                 {
                     this.ClearItems();
                     foreach (T obj in this.unfilteredListValue)
                         this.Items.Add(obj);
+                    this.unfilteredListValue.Clear();
                     this.filterValue = value;
                 }
                 else if (!(value == ""))
                 {
                     // filterValue is stored first because GetFilterParts reads it through Filter.
+                    string previousFilter = this.filterValue;
                     this.filterValue = value;
-                    this.GetFilterParts();
+                    try
+                    {
+                        this.GetFilterParts();
+                    }
+                    catch
+                    {
+                        this.filterValue = previousFilter;
+                        this.isFiltering = false;
+                        RaiseListChangedEvents = true;
+                        throw;
+                    }
                     this.ApplyFilter();
                 }
                 this.isFiltering = false;
@@ -480,8 +494,9 @@ namespace Drarorix.Toolkit
         /// <param name="itemIndex"></param>
         public override void EndNew(int itemIndex)
         {
-            // Only a valid index adds the committed item to sourceListValue.
-            if (itemIndex >= 0 && itemIndex < this.Count)
+            // Only a valid index adds the committed item to sourceListValue, and only when it is
+            // not already there.
+            if (itemIndex >= 0 && itemIndex < this.Count && !sourceListValue.Contains(this.Items[itemIndex]))
                 sourceListValue.Add(this.Items[itemIndex]);
             // Re-sorts only when the committed item is the last row and no sort is already
             // running.
@@ -878,9 +893,14 @@ namespace Drarorix.Toolkit
         protected override void OnListChanged(ListChangedEventArgs e)
         {
             // Outside filtering, every reported change replaces sourceListValue with a fresh copy
-            // of the visible items. The base handler is not called from here.
+            // of the visible items. The change is then passed to the base handler and to
+            // ListChanged subscribers.
             if (!isFiltering && !isFiltered)
                 sourceListValue = Items.ToList();
+            base.OnListChanged(e);
+            ListChangedEventHandler handler = ListChanged;
+            if (handler != null)
+                handler(this, e);
         }
         #endregion
     }
