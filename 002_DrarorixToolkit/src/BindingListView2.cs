@@ -130,16 +130,18 @@ namespace Drarorix.Toolkit
 			get { return this.filterValue; }
 			set
 			{
-				// Matching uses the sort property, so SortPropertyName must be set before Filter.
+				// Matching uses the sort property, so SortPropertyName must be set before Filter; the
+				// property value's text is compared with the filter string.
 				var filteredList = 
 					DataSource.Cast<T>()
-						.Where(item => sortPropertyValue.GetValue(item) == value);
+						.Where(item => Convert.ToString(sortPropertyValue.GetValue(item)) == value);
 				
 				// Items is the inner list, so clearing and adding here bypasses ClearItems and
 				// InsertItem and raises no per-item events.
 				this.Items.Clear();
 				foreach(var result in filteredList)
 					this.Items.Add(result);
+				isFiltered = true;
 				
 				filterValue = value;	
 			}
@@ -156,15 +158,13 @@ namespace Drarorix.Toolkit
 				{
 					if(value == null)
 					{
-						// Remove the filter and restore items.
+						// Remove the filter and restore items. ResetItems raises the per-item events, and
+						// the list it reads is not replaced when the OnListChanged override renews the field.
 						if(sourceListValue.Count > 0)
-						{
-							ClearItems();
-							foreach(var item in sourceListValue)
-								Items.Add(item);
-						}
+							ResetItems(sourceListValue);
 						
 						isFiltered = false;
+						advancedFilterValue = null;
 					}
 					
 					else
@@ -228,9 +228,8 @@ namespace Drarorix.Toolkit
 		{
 			this.sortPropertyValue = prop;
 			
-			// The stored direction is used here, not the direction argument. It flips after every
-			// sort, so the first call sorts ascending and the second descending.
-			string orderByMethodName = this.sortDirectionValue == ListSortDirection.Ascending ? "OrderBy" : "OrderByDescending";
+			// The direction argument chooses the order and is stored as the reported direction.
+			string orderByMethodName = direction == ListSortDirection.Ascending ? "OrderBy" : "OrderByDescending";
 			string cacheKey = typeof(T).GUID + prop.Name + orderByMethodName;
 			
 			if(!BindingListView2<T>.cachedOrderByExpressions.ContainsKey(cacheKey))
@@ -238,12 +237,13 @@ namespace Drarorix.Toolkit
 				CreateOrderByMethod(prop, orderByMethodName, cacheKey);
 			}
 			
-			// Sorting always starts from the full source list, not from the visible items.
-			var source = BindingListView2<T>.cachedOrderByExpressions[cacheKey](sourceListValue).ToList();
+			// Sorting starts from the full source list, or from the visible items while filtered.
+			var source = BindingListView2<T>.cachedOrderByExpressions[cacheKey](isFiltered || isFiltering ? this.Items.ToList() : sourceListValue).ToList();
+			bool wasFiltered = isFiltered;
 			ResetItems(source);
+			isFiltered = wasFiltered;
 			ResetBindings();
-			this.sortDirectionValue = this.sortDirectionValue == ListSortDirection.Ascending 
-				? ListSortDirection.Descending : ListSortDirection.Ascending;
+			this.sortDirectionValue = direction;
 		}
 		
 		private void CreateOrderByMethod(PropertyDescriptor prop, string orderByMethodName, string cacheKey)
@@ -351,6 +351,7 @@ namespace Drarorix.Toolkit
 		{
 			if(filterValue != null)
 			{
+				ResetItems(sourceListValue);
 				filterValue = null;
 				isFiltered = false;
 			}
@@ -365,6 +366,10 @@ namespace Drarorix.Toolkit
 				// Refresh the DataSource.
 				this.sourceListValue = this.Items.ToList();
 			}
+			base.OnListChanged(e);
+			var handler = ListChanged;
+			if(handler != null)
+				handler(this, e);
 		}
 		
 		protected override object AddNewCore()
@@ -376,10 +381,7 @@ namespace Drarorix.Toolkit
 		{
 			base.OnAddingNew(e);
 			
-			// While filtered, the visible items are a subset, so additions are also written
-			// through to the full source list.
-			if(this.isFiltered && !isFiltering)
-				this.sourceListValue.Add((T)e.NewObject);
+			// While filtered, additions reach the full source list through InsertItem.
 		}
 		
 		protected override void RemoveItem(int index)
