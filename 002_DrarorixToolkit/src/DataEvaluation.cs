@@ -94,26 +94,26 @@ namespace Drarorix.Toolkit
 		{
 			// Six hex pairs separated by '-' or ':' (mixable), or twelve hex digits with no
 			// separators.
-			var regex = new Regex(@"([0-9A-Fa-f]{2}[-:][0-9A-Fa-f]{2}[-:][0-9A-Fa-f]{2}[-:][0-9A-Fa-f]{2}[-:][0-9A-Fa-f]{2}[-:][0-9A-Fa-f]{2})|([0-9A-Fa-f]{12})");
+			var regex = new Regex(@"^(([0-9A-Fa-f]{2}[-:][0-9A-Fa-f]{2}[-:][0-9A-Fa-f]{2}[-:][0-9A-Fa-f]{2}[-:][0-9A-Fa-f]{2}[-:][0-9A-Fa-f]{2})|([0-9A-Fa-f]{12}))$");
 			return regex.IsMatch(macAddress);
 		}
 		
 		public static bool IsValidIPv4Address(string ipAddress)
 		{	
-			var regex = new Regex(@"([01]?[0-9]{1,2}|2[0-4][0-9]|25[0-5])[.]([01]?[0-9]{1,2}|2[0-4][0-9]|25[0-5])[.]([01]?[0-9]{1,2}|2[0-4][0-9]|25[0-5])[.]([01]?[0-9]{1,2}|2[0-4][0-9]|25[0-5])");
+			var regex = new Regex(@"^([01]?[0-9]{1,2}|2[0-4][0-9]|25[0-5])[.]([01]?[0-9]{1,2}|2[0-4][0-9]|25[0-5])[.]([01]?[0-9]{1,2}|2[0-4][0-9]|25[0-5])[.]([01]?[0-9]{1,2}|2[0-4][0-9]|25[0-5])$");
 			return regex.IsMatch(ipAddress);
 		}
 		
 		public static bool IsValidIPv6Address(string ipAddress)
 		{
 			// Only the full form of eight four-digit groups matches; "::" shortening does not.
-			var regex = new Regex(@"[0-9A-Fa-f]{4}:[0-9A-Fa-f]{4}:[0-9A-Fa-f]{4}:[0-9A-Fa-f]{4}:[0-9A-Fa-f]{4}:[0-9A-Fa-f]{4}:[0-9A-Fa-f]{4}:[0-9A-Fa-f]{4}");
+			var regex = new Regex(@"^[0-9A-Fa-f]{4}:[0-9A-Fa-f]{4}:[0-9A-Fa-f]{4}:[0-9A-Fa-f]{4}:[0-9A-Fa-f]{4}:[0-9A-Fa-f]{4}:[0-9A-Fa-f]{4}:[0-9A-Fa-f]{4}$");
 			return regex.IsMatch(ipAddress);
 		}
 		
 		public static bool IsValidNetworkPort(int port)
 		{
-			var regex = new Regex(@"([0-9]{1,4}|[1-5][0-9]{4}|6[0-4][0-9]{3}|65[0-4][0-9]{2}|655[0-2][0-9]|6553[0-5])");
+			var regex = new Regex(@"^([0-9]{1,4}|[1-5][0-9]{4}|6[0-4][0-9]{3}|65[0-4][0-9]{2}|655[0-2][0-9]|6553[0-5])$");
 			// The port is tested as its invariant decimal string, so no culture formatting enters
 			// the match.
 			return regex.IsMatch(port.ToString(CultureInfo.InvariantCulture));
@@ -121,25 +121,25 @@ namespace Drarorix.Toolkit
 		
 		public static bool IsValidSubnetMask(string subnetMask)
 		{
-			var subnetMaskRegex = new Regex(@"(255\.((255\.(255\.(0|128|192|224|240|254|255)|(0|128|192|224|240|254)\.0))|((0|128|192|224|240|254)\.0\.0)))");
+			var subnetMaskRegex = new Regex(@"^(255\.((255\.(255\.(0|128|192|224|240|248|252|254|255)|(0|128|192|224|240|248|252|254)\.0))|((0|128|192|224|240|248|252|254)\.0\.0)))$");
 			return subnetMaskRegex.IsMatch(subnetMask);
 		}
 		
 		public static bool IsValidZipCodeUS(string zipCode)
 		{
-			var regex = new Regex(@"([0-9]{1,4}|[1-5][0-9]{4}|6[0-4][0-9]{3}|65[0-4][0-9]{2}|655[0-2][0-9]|6553[0-5])");
+			var regex = new Regex(@"^[0-9]{5}(-[0-9]{4})?$");
 			return regex.IsMatch(zipCode);
 		}
 		
 		public static bool IsValidZipCodeUK(string zipCode)
 		{
-			var regex = new Regex(@"[A-Z](([0-9][0-9A-Z]?)|([A-Z][0-9][0-9A-Z]?))\s[0-9][A-Z]{2}");
+			var regex = new Regex(@"^[A-Z](([0-9][0-9A-Z]?)|([A-Z][0-9][0-9A-Z]?))\s[0-9][A-Z]{2}$");
 			return regex.IsMatch(zipCode);
 		}
 		
 		public static bool IsValidZipCodeCA(string zipCode)
 		{
-			var regex = new Regex(@"[A-Z][0-9][A-Z]\s?[0-9][A-Z][0-9]");
+			var regex = new Regex(@"^[A-Z][0-9][A-Z]\s?[0-9][A-Z][0-9]$");
 			return regex.IsMatch(zipCode);
 		}
 		
@@ -147,7 +147,7 @@ namespace Drarorix.Toolkit
 		{
 			// The first digit is never 1, and a middle digit of 1 cannot be followed by 1: "212"
 			// matches, "211" does not.
-			var regex = new Regex(@"[02-9](([1][02-9])|([02-9][0-9]))");
+			var regex = new Regex(@"^[02-9](([1][02-9])|([02-9][0-9]))$");
 			return regex.IsMatch(areaCode);
 		}
 		
