@@ -3,6 +3,7 @@ using System.Windows.Forms;
 using System.IO;
 using Microsoft.Win32;
 using System.Diagnostics;
+using System.Security;
 
 namespace Drarorix.Toolkit
 {
@@ -46,11 +47,10 @@ namespace Drarorix.Toolkit
                 foreach (DataGridViewColumn column in grid.Columns)
                 {
                     header +=
-                        string.Format("{0},", column.HeaderText);
+                        string.Format("{0},", CsvField(column.HeaderText));
                 }
-                // Trimming ',' removes the trailing separator, and also any commas at either end
-                // of the first or last header text.
-                f.WriteLine(header.Trim(ch));
+                // Only the trailing separator is removed.
+                f.WriteLine(RemoveTrailingSeparator(header));
             }
 
             // create data lines
@@ -61,11 +61,11 @@ namespace Drarorix.Toolkit
                 foreach (DataGridViewCell cell in gridRow.Cells)
                 {
                     if (cell.Value != null)
-                        row += string.Format("{0},", cell.Value);
+                        row += string.Format("{0},", CsvField(cell.Value));
                     else
                         row += " ,";
                 }
-                f.WriteLine(row.Trim(ch));
+                f.WriteLine(RemoveTrailingSeparator(row));
             }
 
             // write
@@ -82,8 +82,8 @@ namespace Drarorix.Toolkit
         public static void DataGridToCsv(DataGridView grid, int[] columnsToExport,
                     bool includeHeaderRecord, string fileName, FileMode mode)
         {
-            // '\0' is passed as the field delimiter, so each field is wrapped in NUL characters,
-            // not left unquoted.
+            // '\0' is passed as the field delimiter, so a field is quoted only where it holds a
+            // comma, quote or line break.
             DataGridToCsv(grid, columnsToExport, includeHeaderRecord,
               fileName, '\0', mode, false);
         }
@@ -121,6 +121,7 @@ namespace Drarorix.Toolkit
 
             // Create blank file
             char[] ch = new Char[] { ',' };
+            string delimiter = fieldDelimiter == '\0' ? "" : fieldDelimiter.ToString();
             if (!File.Exists(fileName) || mode == FileMode.CreateNew)
             {
                 f = new StreamWriter(fileName);
@@ -140,12 +141,12 @@ namespace Drarorix.Toolkit
                 foreach (int column in columnsToExport)
                 {
                     // Each field becomes delimiter + value + delimiter + ','; for example, with
-                    // '"' the value Smith becomes "Smith",.
+                    // '"' the value Smith becomes "Smith",. A delimiter inside the value is doubled.
                     header += string.Format(
-                      "{1}{0}{1},", grid.Columns[column].HeaderText, fieldDelimiter);
+                      "{1}{0}{1},", DelimitedField(grid.Columns[column].HeaderText, delimiter), delimiter);
                 }
 
-                f.WriteLine(header.Trim(ch));
+                f.WriteLine(RemoveTrailingSeparator(header));
             }
 
             // conditionally create data lines from submitted rows
@@ -164,10 +165,10 @@ namespace Drarorix.Toolkit
                         foreach (int column in columnsToExport)
                         {
                             row += string.Format(
-                              "{1}{0}{1},", gridRow.Cells[column].Value, fieldDelimiter);
+                              "{1}{0}{1},", DelimitedField(gridRow.Cells[column].Value, delimiter), delimiter);
                         }
 
-                        f.WriteLine(row.Trim(ch));
+                        f.WriteLine(RemoveTrailingSeparator(row));
                     }
                 }
             }
@@ -179,10 +180,10 @@ namespace Drarorix.Toolkit
                     foreach (int column in columnsToExport)
                     {
                         row += string.Format(
-                          "{1}{0}{1},", gridRow.Cells[column].Value, fieldDelimiter);
+                          "{1}{0}{1},", DelimitedField(gridRow.Cells[column].Value, delimiter), delimiter);
                     }
 
-                    f.WriteLine(row.Trim(ch));
+                    f.WriteLine(RemoveTrailingSeparator(row));
                 }
             }
 
@@ -233,21 +234,41 @@ namespace Drarorix.Toolkit
             // create data lines
             foreach (EventLogEntry entry in log.Entries)
             {
-                // Date and time are joined by a space in one field; fields are not quoted, so
-                // commas or line breaks inside a message split the record.
+                // Date and time are joined by a space in one field; text fields holding commas,
+                // quotes or line breaks are quoted.
                 f.WriteLine(
                     string.Format("{0},{1} {2},{3},{4},{5},{6}",
                     entry.EntryType,
                     entry.TimeGenerated.ToShortDateString(),
                     entry.TimeGenerated.ToShortTimeString(),
-                    entry.Source,
+                    CsvField(entry.Source),
                     entry.InstanceId,
-                    entry.Category,
-                    entry.Message));
+                    CsvField(entry.Category),
+                    CsvField(entry.Message)));
             }
 
             f.Flush();
             f.Close();
+        }
+
+        private static string RemoveTrailingSeparator(string line)
+        {
+            return line.EndsWith(",") ? line.Remove(line.Length - 1) : line;
+        }
+
+        private static string CsvField(object value)
+        {
+            string text = Convert.ToString(value);
+            if (text.IndexOfAny(new char[] { ',', '"', '\r', '\n' }) < 0)
+                return text;
+            return "\"" + text.Replace("\"", "\"\"") + "\"";
+        }
+
+        private static string DelimitedField(object value, string delimiter)
+        {
+            if (delimiter.Length == 0)
+                return CsvField(value);
+            return Convert.ToString(value).Replace(delimiter, delimiter + delimiter);
         }
         #endregion
 
@@ -283,7 +304,7 @@ namespace Drarorix.Toolkit
             foreach (string subKeyName in key.GetSubKeyNames())
             {
                 // Top-level keys are indented one tab and their contents two.
-                f.WriteLine("{0}<key name=\"{1}\">", '\t', subKeyName);
+                f.WriteLine("{0}<key name=\"{1}\">", '\t', SecurityElement.Escape(subKeyName));
                 f.Write(GetSubKeyXml(key, subKeyName, 2));
                 f.WriteLine(string.Format("{0}</key>", '\t'));
             }
@@ -323,12 +344,12 @@ namespace Drarorix.Toolkit
                 { xmlValueName = valueName; }
 
                 // add start value tag
-                stringContent += string.Format("{0}<value name=\"{1}\", type=\"{2}\">",
-                    tabs, xmlValueName, subKey.GetValueKind(valueName));
+                stringContent += string.Format("{0}<value name=\"{1}\" type=\"{2}\">",
+                    tabs, SecurityElement.Escape(xmlValueName), subKey.GetValueKind(valueName));
 
                 // add actual value
                 stringContent += string.Format("{0}{1}{2}", tabs, '\t',
-                  subKey.GetValue(valueName, ""));
+                  RegistryValueText(subKey.GetValue(valueName, "")));
 
                 // add end value tag
                 stringContent += string.Format("{0}</value>{1}", tabs, Environment.NewLine);
@@ -337,12 +358,25 @@ namespace Drarorix.Toolkit
             // Recursively evaluate sub keys
             foreach (string subKeyNode in subKey.GetSubKeyNames())
             {
-                // Child keys are written only as their values, one level deeper, with no key
-                // element of their own.
+                // Each child key gets its own key element, with its contents one level deeper.
+                stringContent += string.Format("{0}<key name=\"{1}\">{2}", tabs,
+                    SecurityElement.Escape(subKeyNode), Environment.NewLine);
                 stringContent += GetSubKeyXml(subKey, subKeyNode, indentLevel + 1);
+                stringContent += string.Format("{0}</key>{1}", tabs, Environment.NewLine);
             }
 
             return stringContent;
+        }
+
+        private static string RegistryValueText(object value)
+        {
+            byte[] bytes = value as byte[];
+            if (bytes != null)
+                return BitConverter.ToString(bytes);
+            string[] lines = value as string[];
+            if (lines != null)
+                return SecurityElement.Escape(string.Join(Environment.NewLine, lines));
+            return SecurityElement.Escape(Convert.ToString(value));
         }
         #endregion
     }

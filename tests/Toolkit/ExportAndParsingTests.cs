@@ -30,6 +30,12 @@ namespace Drarorix.Tests.Toolkit
             Assert.Contains("," + logName + "Src,42,", lines[1]);
             Assert.EndsWith(",disk checked", lines[1]);
             Assert.Throws<UnauthorizedAccessException>(() => ExportData.EventLogToCsv(new EventLog(logName), true, file, FileMode.Create));
+
+            // A message holding a comma stays one quoted field.
+            EventLog.WriteEntry(logName + "Src", "disk checked, 2 errors", EventLogEntryType.Warning, 42);
+            file = Path.Combine(TestEnvironment.NewFolder("csv"), "log.csv");
+            ExportData.EventLogToCsv(new EventLog(logName), true, file, FileMode.CreateNew);
+            Assert.EndsWith(",\"disk checked, 2 errors\"", File.ReadAllLines(file)[2]);
         }
 
         [Fact]
