@@ -180,9 +180,6 @@ namespace Drarorix.Toolkit
             {
                 if (filterValue != value)
                 {
-                    this.RaiseListChangedEvents = false;
-                    isFiltering = true;
-
                     // Accepts forms such as "[Name] = 'Smith'" or "Age>5"; the comparison is
                     // always an equality test, because GetFilterParts splits only on '='.
                     Regex r = new Regex(@"\[?[\w\s]+\]?\s?[=<>]\s?'?.+'?");
@@ -190,7 +187,11 @@ namespace Drarorix.Toolkit
                     {
                         throw new ArgumentException("Filter is not in proper format (PropertyName[=<>]'value').");
                     }
-                    else if (value == null)
+
+                    this.RaiseListChangedEvents = false;
+                    isFiltering = true;
+
+                    if (value == null)
                     {
                         this.ClearItems();
                         foreach (T item in sourceListValue)
@@ -201,8 +202,19 @@ namespace Drarorix.Toolkit
                     }
                     else if (!string.IsNullOrEmpty(value))
                     {
+                        string previousFilter = filterValue;
                         filterValue = value;
-                        GetFilterParts();
+                        try
+                        {
+                            GetFilterParts();
+                        }
+                        catch
+                        {
+                            filterValue = previousFilter;
+                            isFiltering = false;
+                            this.RaiseListChangedEvents = true;
+                            throw;
+                        }
                         ApplyFilter();
                     }
                     isFiltering = false;
@@ -428,11 +440,7 @@ namespace Drarorix.Toolkit
         {
             base.OnAddingNew(e);
 
-            // Skipped during filter and sort rebuilds, whose items are already in the source list.
-            if (!isFiltering && !isSorting)
-            {
-                sourceListValue.Add((T)e.NewObject);
-            }
+            // The new item reaches the source list through InsertItem when it is added.
         }
 
         protected override void InsertItem(int index, T item)
