@@ -687,7 +687,7 @@ namespace Drarorix.SystemNucleus
                 }
                 foreach (DataGridViewRow gridRow in Grid.Rows)
                 {
-                    if ((gridRow.Cells[index].Value.ToString().ToUpperInvariant().StartsWith(e.KeyChar.ToString().ToUpperInvariant())))
+                    if ((gridRow.Cells[index].Value != null && gridRow.Cells[index].Value.ToString().ToUpperInvariant().StartsWith(e.KeyChar.ToString().ToUpperInvariant())))
                     {
                         Grid.FirstDisplayedScrollingRowIndex = gridRow.Index;
                         Grid.ClearSelection();
@@ -2597,6 +2597,7 @@ namespace Drarorix.SystemNucleus
             // autoRefreshTmr
             // 
             this.autoRefreshTmr.Interval = 5000;
+            this.autoRefreshTmr.Tick += new System.EventHandler(this.autoRefreshTmr_Tick);
             // 
             // COMView
             // 

@@ -202,7 +202,7 @@ namespace Drarorix.SystemNucleus
                 foreach (DataGridViewRow row in mainDataGrid.Rows)
                 {
                     // The comparison ignores case, so "c" and "C" both find "C:\".
-                    if (row.Cells[index].Value.ToString().ToUpperInvariant().StartsWith(e.KeyChar.ToString().ToUpperInvariant()))
+                    if (row.Cells[index].Value != null && row.Cells[index].Value.ToString().ToUpperInvariant().StartsWith(e.KeyChar.ToString().ToUpperInvariant()))
                     {
                         mainDataGrid.FirstDisplayedScrollingRowIndex = row.Index;
                         mainDataGrid.ClearSelection();
@@ -321,7 +321,7 @@ namespace Drarorix.SystemNucleus
 
                 foreach (DataGridViewRow row in volumeDataGrid.Rows)
                 {
-                    if (row.Cells[index].Value.ToString().ToUpperInvariant().StartsWith(e.KeyChar.ToString().ToUpperInvariant()))
+                    if (row.Cells[index].Value != null && row.Cells[index].Value.ToString().ToUpperInvariant().StartsWith(e.KeyChar.ToString().ToUpperInvariant()))
                     {
                         volumeDataGrid.FirstDisplayedScrollingRowIndex = row.Index;
                         volumeDataGrid.ClearSelection();
@@ -422,7 +422,7 @@ namespace Drarorix.SystemNucleus
 
                 foreach (DataGridViewRow row in physicalDriveDataGrid.Rows)
                 {
-                    if (row.Cells[index].Value.ToString().ToUpperInvariant().StartsWith(e.KeyChar.ToString().ToUpperInvariant()))
+                    if (row.Cells[index].Value != null && row.Cells[index].Value.ToString().ToUpperInvariant().StartsWith(e.KeyChar.ToString().ToUpperInvariant()))
                     {
                         physicalDriveDataGrid.FirstDisplayedScrollingRowIndex = row.Index;
                         physicalDriveDataGrid.ClearSelection();

@@ -737,6 +737,7 @@ namespace Drarorix.SystemNucleus
             // autoRefreshTmr
             // 
             this.autoRefreshTmr.Interval = 5000;
+            this.autoRefreshTmr.Tick += new System.EventHandler(this.autoRefreshTmr_Tick);
             // 
             // InstallView
             // 

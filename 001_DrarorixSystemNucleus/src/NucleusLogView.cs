@@ -1050,7 +1050,7 @@ namespace Drarorix.SystemNucleus
                 }
                 foreach (DataGridViewRow row in Grid.Rows)
                 {
-                    if (row.Cells[colIndex].Value.ToString().ToUpperInvariant().StartsWith(e.KeyChar.ToString().ToUpperInvariant()))
+                    if (row.Cells[colIndex].Value != null && row.Cells[colIndex].Value.ToString().ToUpperInvariant().StartsWith(e.KeyChar.ToString().ToUpperInvariant()))
                     {
                         Grid.FirstDisplayedScrollingRowIndex = row.Index;
                         Grid.ClearSelection();
