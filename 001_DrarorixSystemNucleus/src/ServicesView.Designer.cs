@@ -257,7 +257,7 @@ namespace Drarorix.SystemNucleus
             this.svcSplitContainer.Panel2.Controls.Add(this.editTaskGrp);
             this.svcSplitContainer.Panel2.Controls.Add(this.svsTaskHeader);
             this.svcSplitContainer.VisibleChanged += new System.EventHandler(this.svcSplitContainer_VisibleChanged);
-            this.svcSplitContainer.Resize += new System.EventHandler(this.ServicesView2_Resize);
+            this.svcSplitContainer.Resize += new System.EventHandler(this.svcSplitContainer_Resize);
             // 
             // mainDataGrid
             // 

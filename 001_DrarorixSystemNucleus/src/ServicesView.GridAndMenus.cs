@@ -262,7 +262,7 @@ namespace Drarorix.SystemNucleus
 			// first LoadData(true).
 			PopulateFilterLists();
 			LoadSettings();
-			ServicesView2_Resize(svcSplitContainer, EventArgs.Empty);
+			svcSplitContainer_Resize(svcSplitContainer, EventArgs.Empty);
 			LoadToolTips();
 			LoadData(true);
 
@@ -270,7 +270,7 @@ namespace Drarorix.SystemNucleus
 			DataShown = true;
 		}
 
-		private void ServicesView2_Resize(object sender, EventArgs e)
+		private void svcSplitContainer_Resize(object sender, EventArgs e)
 		{
 			if (!MainForm.IsRestoring)
 			{
