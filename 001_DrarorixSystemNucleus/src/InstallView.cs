@@ -1457,7 +1457,7 @@ namespace Drarorix.SystemNucleus
             // supplied here for each row.
             if (e.ColumnIndex == Grid.Columns.IndexOf(iconColumn))
             {
-                bool useStockIcon = false;
+                bool extractedIconShown = false;
 
                 try
                 {
@@ -1479,10 +1479,10 @@ namespace Drarorix.SystemNucleus
                                 if (ico != null)
                                 {
                                     e.Value = ico;
-                                    // useStockIcon becomes true once an extracted icon has been
-                                    // supplied. While it stays false, the built-in install icon is
-                                    // used.
-                                    useStockIcon = true;
+                                    // extractedIconShown becomes true once an extracted icon has
+                                    // been supplied. While it stays false, the built-in install icon
+                                    // is used.
+                                    extractedIconShown = true;
                                 }
                             }
                             catch
@@ -1493,7 +1493,7 @@ namespace Drarorix.SystemNucleus
 
                     }
 
-                    if (!useStockIcon)
+                    if (!extractedIconShown)
                     {
                         e.Value = Resources.install32;
                     }
