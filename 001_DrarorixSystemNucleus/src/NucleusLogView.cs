@@ -1646,7 +1646,7 @@ namespace Drarorix.SystemNucleus
         private void logSelectionBox_SelectedIndexChanged(object sender, EventArgs e)
         {
             logSelectionBox.Enabled = false;
-            bool usebackgroundworker = false;
+            bool showProgressPanel = false;
             _selectionBoundaryDate = default(DateTime);
             switch (logSelectionBox.SelectedIndex)
             {
@@ -1663,7 +1663,7 @@ namespace Drarorix.SystemNucleus
                 break;
                 case 3:
                     _selectionBoundaryDate = DateTime.Now.Subtract(new TimeSpan(30, 0, 0, 0));
-                    usebackgroundworker = true;
+                    showProgressPanel = true;
                 break;
                 case 4:
                     string lastNode = evtLogNavTreeView.Nodes[evtLogNavTreeView.Nodes.Count - 1].Text;
@@ -1673,7 +1673,7 @@ namespace Drarorix.SystemNucleus
                     // is parsed in the current culture, which is the same format ToShortDateString
                     // wrote it in.
                     _selectionBoundaryDate = _selectionBoundaryDate.Subtract(new TimeSpan(24, 0, 0));
-                    usebackgroundworker = true;
+                    showProgressPanel = true;
                 break;
                 case 5:
                     ClearMessagesConfirmed();
@@ -1748,7 +1748,7 @@ namespace Drarorix.SystemNucleus
                     BackgroundWorker tmpWorker = new BackgroundWorker();
                     tmpWorker.DoWork += new DoWorkEventHandler(_addEntriesWorker_DoWork);
                     tmpWorker.RunWorkerCompleted += new RunWorkerCompletedEventHandler(_addEntriesWorker_RunWorkerCompleted);
-                    if (usebackgroundworker)
+                    if (showProgressPanel)
                     {
                         ShowProgressPanel();
                     }
@@ -1763,7 +1763,7 @@ namespace Drarorix.SystemNucleus
                     BackgroundWorker tmpWorker = new BackgroundWorker();
                     tmpWorker.DoWork += new DoWorkEventHandler(_removeEntriesWorker_DoWork);
                     tmpWorker.RunWorkerCompleted += new RunWorkerCompletedEventHandler(_addEntriesWorker_RunWorkerCompleted);
-                    if (usebackgroundworker)
+                    if (showProgressPanel)
                     {
                         ShowProgressPanel();
                     }
