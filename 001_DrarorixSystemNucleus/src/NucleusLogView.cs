@@ -424,12 +424,12 @@ namespace Drarorix.SystemNucleus
             if (DataShown)
             {
                 _selectedItems.Clear();
-                bool offset = false;
-                int closestIndex = 10000;
+                bool scrollSearchDone = false;
+                int maxAnchorIdDistance = 10000;
                 // An id of 0 means no anchor row was saved, so the scroll search is skipped.
                 if (_verticalScrollItemId == 0)
                 {
-                    offset = true;
+                    scrollSearchDone = true;
                 }
                 foreach (DataGridViewRow rw in mainDataGrid.Rows)
                 {
@@ -443,16 +443,16 @@ namespace Drarorix.SystemNucleus
                     {
                         rw.Selected = false;
                     }
-                    if (!offset)
+                    if (!scrollSearchDone)
                     {
                         // An exact id match ends the search. Before that, any row whose id lies
                         // within 10000 of the saved id becomes the fallback scroll target.
                         if (entry.EntryId == _verticalScrollItemId)
                         {
                             firstRow = rw.Index;
-                            offset = true;
+                            scrollSearchDone = true;
                         }
-                        else if (Math.Abs(entry.EntryId - _verticalScrollItemId) < closestIndex)
+                        else if (Math.Abs(entry.EntryId - _verticalScrollItemId) < maxAnchorIdDistance)
                         {
                             firstRow = rw.Index;
                         }
