@@ -207,33 +207,33 @@ namespace Drarorix.SystemNucleus
                     DataGridViewRow rowToAdd = new DataGridViewRow();
                     rowToAdd.Height = 16;
                     
-                    DataGridViewLinkCell nameColumn = new DataGridViewLinkCell();
-                    nameColumn.Value = rowValues[0].Trim(trimChars);
+                    DataGridViewLinkCell nameCell = new DataGridViewLinkCell();
+                    nameCell.Value = rowValues[0].Trim(trimChars);
                     // The link target is kept in the cell's Tag, where the click handler reads it.
-                    nameColumn.Tag = rowValues[2].Trim(trimChars);
-                    rowToAdd.Cells.Add(nameColumn);
+                    nameCell.Tag = rowValues[2].Trim(trimChars);
+                    rowToAdd.Cells.Add(nameCell);
 
-                    DataGridViewTextBoxCell ownerColumn = new DataGridViewTextBoxCell();
-                    ownerColumn.Value = rowValues[1].Trim(trimChars);
-                    rowToAdd.Cells.Add(ownerColumn);
+                    DataGridViewTextBoxCell ownerCell = new DataGridViewTextBoxCell();
+                    ownerCell.Value = rowValues[1].Trim(trimChars);
+                    rowToAdd.Cells.Add(ownerCell);
 
                     // build the specialized license url link.
-                    DataGridViewLinkCell licenseColumn = new DataGridViewLinkCell();
-                    licenseColumn.Value = rowValues[3].Trim(trimChars);
+                    DataGridViewLinkCell licenseCell = new DataGridViewLinkCell();
+                    licenseCell.Value = rowValues[3].Trim(trimChars);
                     string urlFragment = rowValues[4].Trim(trimChars);
                     // If a quote is still left inside the link after trimming, only the text
                     // before the first quote is kept.
                     if (urlFragment.Contains("\""))
                     {
-                        licenseColumn.Tag = urlFragment.Substring(0, urlFragment.IndexOf('"'));
+                        licenseCell.Tag = urlFragment.Substring(0, urlFragment.IndexOf('"'));
                     }
                     else
                     {
-                        licenseColumn.Tag = urlFragment;
+                        licenseCell.Tag = urlFragment;
                     }
                     // Cells are added in column order. The click handler relies on indexes 0 and 2
                     // being the link cells.
-                    rowToAdd.Cells.Add(licenseColumn);
+                    rowToAdd.Cells.Add(licenseCell);
                     creditsDataGrid.Rows.Add(rowToAdd);
                 }
             }
