@@ -640,9 +640,9 @@ namespace Drarorix.SystemNucleus
 			
 			foreach (string info in sysInfo) 
 			{
-				ToolStripMenuItem Info = new ToolStripMenuItem();
-				Info.Text = info;
-				systemInformationToolStripMenuItem.DropDownItems.Insert(0, Info);
+				ToolStripMenuItem infoItem = new ToolStripMenuItem();
+				infoItem.Text = info;
+				systemInformationToolStripMenuItem.DropDownItems.Insert(0, infoItem);
 			}
 		}
 
