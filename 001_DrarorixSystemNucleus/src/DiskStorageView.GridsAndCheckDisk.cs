@@ -678,7 +678,7 @@ namespace Drarorix.SystemNucleus
                         MainForm.WriteLogEntry(DateTime.Now, LogEntryCategory.Volumes, LogEntryType.Information, "CheckDisk started...", volumeName);
 
                         // Run check disk on these volumes...
-                        RunCheckDisk2(chkDskVolumes);
+                        RunVolumeCheckDisk(chkDskVolumes);
                     }
                     else
                     {
@@ -732,7 +732,7 @@ namespace Drarorix.SystemNucleus
             chkDiskWorker.RunWorkerAsync(disks);
         }
 
-        private void RunCheckDisk2(List<StorageVolume> volumes)
+        private void RunVolumeCheckDisk(List<StorageVolume> volumes)
         {
             if (chkDiskWorker == null || !chkDiskWorker.IsBusy)
             {
@@ -740,8 +740,8 @@ namespace Drarorix.SystemNucleus
                 chkDiskWorker.WorkerReportsProgress = true;
                 chkDiskWorker.WorkerSupportsCancellation = true;
 
-                chkDiskWorker.DoWork += new DoWorkEventHandler(chkDiskWorker2_DoWork);
-                chkDiskWorker.RunWorkerCompleted += new RunWorkerCompletedEventHandler(chkDiskWorker2_RunWorkerCompleted);
+                chkDiskWorker.DoWork += new DoWorkEventHandler(volumeCheckDisk_DoWork);
+                chkDiskWorker.RunWorkerCompleted += new RunWorkerCompletedEventHandler(volumeCheckDisk_RunWorkerCompleted);
                 chkDiskWorker.ProgressChanged += new ProgressChangedEventHandler(chkDiskWorker_ProgressChanged);
             }
 
@@ -809,7 +809,7 @@ namespace Drarorix.SystemNucleus
             chkDiskRunning = false;
         }
 
-        private void chkDiskWorker2_DoWork(object sender, DoWorkEventArgs e)
+        private void volumeCheckDisk_DoWork(object sender, DoWorkEventArgs e)
         {
             List<StorageVolume> volumes = (List<StorageVolume>)e.Argument;
 
@@ -866,7 +866,7 @@ namespace Drarorix.SystemNucleus
             }
         }
 
-        private void chkDiskWorker2_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
+        private void volumeCheckDisk_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
         {
             // Restore run button
             chkDiskRunTaskBtn.Visible = true;
