@@ -387,7 +387,7 @@ namespace Drarorix.SystemNucleus
 
         }
 
-        private void ShowAnalysisReport2(KeyValuePair<StorageVolume, DefragAnalysis> analysisKeyValuePair)
+        private void ShowAnalysisReport(KeyValuePair<StorageVolume, DefragAnalysis> analysisKeyValuePair)
         {
             //select and show the report in the winform and activate the report pane
             if (_analysisReport == null || _analysisReport.IsDisposed)
@@ -447,7 +447,7 @@ namespace Drarorix.SystemNucleus
             {
                 ComponentFactory.Krypton.Toolkit.KryptonListItem item = (ComponentFactory.Krypton.Toolkit.KryptonListItem)analysisRptList.SelectedItem;
                 KeyValuePair<StorageVolume, DefragAnalysis> keyValue = (KeyValuePair<StorageVolume, DefragAnalysis>)item.Tag;
-                ShowAnalysisReport2(keyValue);
+                ShowAnalysisReport(keyValue);
             }
         }
 
