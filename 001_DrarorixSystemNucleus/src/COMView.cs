@@ -1485,7 +1485,7 @@ namespace Drarorix.SystemNucleus
         /// 32 when the panel is under 64. Example: a pre-resize height of 140 in a 160 px panel
         /// gives 124.
         /// </summary>
-        private void COMView_Resize(object sender, EventArgs e)
+        private void COMView_ResizeEnd(object sender, EventArgs e)
         {
             if (MainForm.IsRestoring != true)
             {
@@ -2613,7 +2613,7 @@ namespace Drarorix.SystemNucleus
             this.ResizeBegin += new System.EventHandler(this.COMView_ResizeBegin);
             this.Shown += new System.EventHandler(this.dataView_Shown);
             this.FormClosing += new FormClosingEventHandler(this.dataView_FormClosing);
-            this.ResizeEnd += new System.EventHandler(this.COMView_Resize);
+            this.ResizeEnd += new System.EventHandler(this.COMView_ResizeEnd);
             ((System.ComponentModel.ISupportInitialize)(this.comSplitContainer.Panel1)).EndInit();
             this.comSplitContainer.Panel1.ResumeLayout(false);
             ((System.ComponentModel.ISupportInitialize)(this.comSplitContainer.Panel2)).EndInit();
