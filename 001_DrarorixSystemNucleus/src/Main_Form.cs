@@ -98,17 +98,17 @@ namespace Drarorix.SystemNucleus
 			}
 		}
 
-		private void rowHieghtDefaultMenuItem_Click(object sender, System.EventArgs e)
+		private void rowHeightDefaultMenuItem_Click(object sender, System.EventArgs e)
 		{
 			SetDataGridRowHeight(19);
 		}
 
-		private void rowHieghtIncreaseMenuItem_Click(object sender, System.EventArgs e)
+		private void rowHeightIncreaseMenuItem_Click(object sender, System.EventArgs e)
 		{
 			SetDataGridRowHeight(_rowHeight + 1);
 		}
 
-		private void rowHieghtDecreaseMenuItem_Click(object sender, System.EventArgs e)
+		private void rowHeightDecreaseMenuItem_Click(object sender, System.EventArgs e)
 		{
 			SetDataGridRowHeight(_rowHeight - 1);
 		}

@@ -621,19 +621,19 @@ namespace Drarorix.SystemNucleus
             // 
             this.rowHeightIncreaseMenuItem.Name = "rowHeightIncreaseMenuItem";
             resources.ApplyResources(this.rowHeightIncreaseMenuItem, "rowHeightIncreaseMenuItem");
-            this.rowHeightIncreaseMenuItem.Click += new System.EventHandler(this.rowHieghtIncreaseMenuItem_Click);
+            this.rowHeightIncreaseMenuItem.Click += new System.EventHandler(this.rowHeightIncreaseMenuItem_Click);
             // 
             // rowHeightDecreaseMenuItem
             // 
             this.rowHeightDecreaseMenuItem.Name = "rowHeightDecreaseMenuItem";
             resources.ApplyResources(this.rowHeightDecreaseMenuItem, "rowHeightDecreaseMenuItem");
-            this.rowHeightDecreaseMenuItem.Click += new System.EventHandler(this.rowHieghtDecreaseMenuItem_Click);
+            this.rowHeightDecreaseMenuItem.Click += new System.EventHandler(this.rowHeightDecreaseMenuItem_Click);
             // 
             // rowHeightDefaultMenuItem
             // 
             this.rowHeightDefaultMenuItem.Name = "rowHeightDefaultMenuItem";
             resources.ApplyResources(this.rowHeightDefaultMenuItem, "rowHeightDefaultMenuItem");
-            this.rowHeightDefaultMenuItem.Click += new System.EventHandler(this.rowHieghtDefaultMenuItem_Click);
+            this.rowHeightDefaultMenuItem.Click += new System.EventHandler(this.rowHeightDefaultMenuItem_Click);
             // 
             // showGridMenuItem
             // 
