@@ -310,9 +310,9 @@ namespace Drarorix.SystemNucleus
             this.Name = "MachineListView";
             this.ShowIcon = false;
             this.ShowInTaskbar = false;
-            this.Load += new System.EventHandler(this.DriverView_Load);
-            this.Shown += new System.EventHandler(this.DriverView_Shown);
-            this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.DriversView_FormClosing);
+            this.Load += new System.EventHandler(this.MachineListView_Load);
+            this.Shown += new System.EventHandler(this.MachineListView_Shown);
+            this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.MachineListView_FormClosing);
             this.DockStateChanged += new System.EventHandler(this.MachineListView_DockStateChanged);
             this.gridContextMenu.ResumeLayout(false);
             ((System.ComponentModel.ISupportInitialize)(this.machineSplitContainer.Panel1)).EndInit();

@@ -154,11 +154,11 @@ namespace Drarorix.SystemNucleus
             
         }
 
-        private void DriverView_Load(object sender, EventArgs e)
+        private void MachineListView_Load(object sender, EventArgs e)
         {
         }
 
-        private void DriverView_Shown(object sender, EventArgs e)
+        private void MachineListView_Shown(object sender, EventArgs e)
         {
             _dataShown = true;
         }
@@ -188,7 +188,7 @@ namespace Drarorix.SystemNucleus
 
         }
 
-        private void DriversView_FormClosing(object sender, FormClosingEventArgs e)
+        private void MachineListView_FormClosing(object sender, FormClosingEventArgs e)
         {
             if (_settingsChanged)
             {
