@@ -2083,9 +2083,9 @@ namespace Drarorix.SystemNucleus
             this.Name = "DiskStorageView";
             this.ShowIcon = false;
             this.ShowInTaskbar = false;
-            this.Load += new System.EventHandler(this.LogicalDriveView_Load);
-            this.Shown += new System.EventHandler(this.DriveView_Shown);
-            this.FormClosing += new FormClosingEventHandler(this.LogicalDriveView_FormClosing);
+            this.Load += new System.EventHandler(this.DiskStorageView_Load);
+            this.Shown += new System.EventHandler(this.DiskStorageView_Shown);
+            this.FormClosing += new FormClosingEventHandler(this.DiskStorageView_FormClosing);
             this.mainToolStripContainer.ContentPanel.ResumeLayout(false);
             this.mainToolStripContainer.TopToolStripPanel.ResumeLayout(false);
             this.mainToolStripContainer.TopToolStripPanel.PerformLayout();

@@ -99,14 +99,14 @@ namespace Drarorix.SystemNucleus
             MainForm.UpdateColumnsByType(DataCategory.Volume);
         }
 
-        private void LogicalDriveView_Load(object sender, EventArgs e)
+        private void DiskStorageView_Load(object sender, EventArgs e)
         {
         }
 
         /// <summary>
-        /// Loads the data when LogicalDriveView form is shown
+        /// Loads the data when the disk storage form is shown
         /// </summary>
-        private void DriveView_Shown(object sender, EventArgs e)
+        private void DiskStorageView_Shown(object sender, EventArgs e)
         {
             // Force event processing
             Application.DoEvents();
@@ -175,7 +175,7 @@ namespace Drarorix.SystemNucleus
         /// <summary>
         /// Saves settings when the main window is closing (app is shutting down)
         /// </summary>
-        private void LogicalDriveView_FormClosing(object sender, FormClosingEventArgs e)
+        private void DiskStorageView_FormClosing(object sender, FormClosingEventArgs e)
         {
             // Settings are saved only if something changed, and not while the main form is itself
             // shutting down.
