@@ -22,7 +22,7 @@ namespace Drarorix.SystemNucleus {
 		private BindingListView3<DriverControllerEx> dataItemList;
 		private List<string> _selectedDriverNames;
 		private Control filterStripParent;
-		private ServiceControllerStatus[] _pendingChanges;
+		private ServiceControllerStatus[] _pendingStatuses;
 		private int _runningCount;
 		private int _autoCount;
 		private int _bootCount;
@@ -1724,7 +1724,7 @@ namespace Drarorix.SystemNucleus {
 				ToolStripMenuItem menu = (ToolStripMenuItem)sender;
 				// Tag holds the numeric ServiceControllerStatus value: Running is 4 and Stopped is
 				// 1. An item without a Tag adds or removes all four pending states in
-				// _pendingChanges together, then filters once.
+				// _pendingStatuses together, then filters once.
 				if (menu.Tag != null) {
 					ServiceControllerStatus tag = (ServiceControllerStatus)Convert.ToInt32(menu.Tag);
 					if (menu.Checked) {
@@ -1740,13 +1740,13 @@ namespace Drarorix.SystemNucleus {
 					}
 				} else {
 					if (menu.Checked) {
-						foreach (ServiceControllerStatus status in _pendingChanges) {
+						foreach (ServiceControllerStatus status in _pendingStatuses) {
 							if (!_statusFilter.Contains(status)) {
 								this._statusFilter.Add(status);
 							}
 						}
 					} else {
-						foreach (ServiceControllerStatus status in _pendingChanges) {
+						foreach (ServiceControllerStatus status in _pendingStatuses) {
 							if (_statusFilter.Contains(status)) {
 								this._statusFilter.Remove(status);
 							}
@@ -1777,7 +1777,7 @@ namespace Drarorix.SystemNucleus {
 			this.DefaultSortPropertyName = "DisplayName";
 			this._selectedDrivers = new List<DriverControllerEx>();
 			this._selectedDriverNames = new List<string>();
-			this._pendingChanges = new ServiceControllerStatus[] {ServiceControllerStatus.ContinuePending, ServiceControllerStatus.PausePending,
+			this._pendingStatuses = new ServiceControllerStatus[] {ServiceControllerStatus.ContinuePending, ServiceControllerStatus.PausePending,
 				ServiceControllerStatus.StartPending, ServiceControllerStatus.StopPending};
 			this._operator1 = FilterOperator.And;
 			base.RowHeight = Drarorix.SystemNucleus.Properties.Settings.Default.rowHeight;
