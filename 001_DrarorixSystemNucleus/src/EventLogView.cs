@@ -707,15 +707,15 @@ namespace Drarorix.SystemNucleus
             {
                 if (ctl.GetType() == typeof(ComponentFactory.Krypton.Toolkit.KryptonHeaderGroup))
                 {
-                    ((ComponentFactory.Krypton.Toolkit.KryptonHeaderGroup)(object)ctl).Collapsed = true;
-                    ((ComponentFactory.Krypton.Toolkit.ButtonSpecHeaderGroup)(((ComponentFactory.Krypton.Toolkit.KryptonHeaderGroup)(object)ctl).ButtonSpecs[0])).Type = ComponentFactory.Krypton.Toolkit.PaletteButtonSpecStyle.ArrowDown;
+                    ((ComponentFactory.Krypton.Toolkit.KryptonHeaderGroup)ctl).Collapsed = true;
+                    ((ComponentFactory.Krypton.Toolkit.KryptonHeaderGroup)ctl).ButtonSpecs[0].Type = ComponentFactory.Krypton.Toolkit.PaletteButtonSpecStyle.ArrowDown;
                 }
             }
 
             if (activeGroup != null)
             {
                 activeGroup.Collapsed = false;
-                ((ComponentFactory.Krypton.Toolkit.ButtonSpecHeaderGroup)(activeGroup.ButtonSpecs[0])).Type = ComponentFactory.Krypton.Toolkit.PaletteButtonSpecStyle.ArrowUp;
+                activeGroup.ButtonSpecs[0].Type = ComponentFactory.Krypton.Toolkit.PaletteButtonSpecStyle.ArrowUp;
             }
 
             AdjustTaskGroupHeight();
@@ -730,7 +730,7 @@ namespace Drarorix.SystemNucleus
             {
                 if (ctl.GetType() == typeof(ComponentFactory.Krypton.Toolkit.KryptonHeaderGroup))
                 {
-                    ComponentFactory.Krypton.Toolkit.KryptonHeaderGroup group = (ComponentFactory.Krypton.Toolkit.KryptonHeaderGroup)(object)ctl;
+                    ComponentFactory.Krypton.Toolkit.KryptonHeaderGroup group = (ComponentFactory.Krypton.Toolkit.KryptonHeaderGroup)ctl;
 
                     if (group.Collapsed)
                     {
@@ -1939,11 +1939,11 @@ namespace Drarorix.SystemNucleus
             if (DataLoaded && sender.GetType() == typeof(ToolStripMenuItem) && !((ToolStripMenuItem)sender).Checked)
             {
                 ToolStripItemDisplayStyle style = (ToolStripItemDisplayStyle)Convert.ToInt32(((ToolStripMenuItem)sender).Tag);
-                evtLogErrBtn.DisplayStyle = (ToolStripItemDisplayStyle)style;
-                evtLogFailBtn.DisplayStyle = (ToolStripItemDisplayStyle)style;
-                evtLogInfoBtn.DisplayStyle = (ToolStripItemDisplayStyle)style;
-                evtLogSuccessBtn.DisplayStyle = (ToolStripItemDisplayStyle)style;
-                evtLogWarnBtn.DisplayStyle = (ToolStripItemDisplayStyle)style;
+                evtLogErrBtn.DisplayStyle = style;
+                evtLogFailBtn.DisplayStyle = style;
+                evtLogInfoBtn.DisplayStyle = style;
+                evtLogSuccessBtn.DisplayStyle = style;
+                evtLogWarnBtn.DisplayStyle = style;
                 UnsavedChanges = true;
                 UpdateFilterContextMenu();
             }
