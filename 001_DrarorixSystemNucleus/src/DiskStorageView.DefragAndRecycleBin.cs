@@ -677,12 +677,12 @@ namespace Drarorix.SystemNucleus
                 //check if sender's owner is a KryptonHeaderGroup
                 if (((ButtonSpecHeaderGroup)sender).Owner.GetType() == typeof(ComponentFactory.Krypton.Toolkit.KryptonHeaderGroup))
                 {
-                    ButtonSpecHeaderGroup bsh = (ButtonSpecHeaderGroup)sender;
+                    ButtonSpecHeaderGroup buttonSpec = (ButtonSpecHeaderGroup)sender;
 
                     //if type is ArrowUp then open this header group
                     //else collapse all header groups
-                    if (((ButtonSpecAny)bsh).Type == PaletteButtonSpecStyle.ArrowUp)
-                        ActivateTaskGroup((KryptonHeaderGroup)((ButtonSpecHeaderGroup)sender).Owner);
+                    if (buttonSpec.Type == PaletteButtonSpecStyle.ArrowUp)
+                        ActivateTaskGroup((KryptonHeaderGroup)buttonSpec.Owner);
                     else
                         ActivateTaskGroup(null);
                 }

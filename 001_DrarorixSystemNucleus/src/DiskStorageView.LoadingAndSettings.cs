@@ -499,7 +499,7 @@ namespace Drarorix.SystemNucleus
 						default:
 							break;
 					}
-					dDispStyle = (ToolStripItemDisplayStyle)((Int16)short.Parse(settings[2]));
+					dDispStyle = (ToolStripItemDisplayStyle)short.Parse(settings[2]);
 					foreach (ToolStripItem item in this.logicalDrvBindingNavigator.Items)
 					{
 						if (item.GetType() == typeof(ToolStripButton))
@@ -525,13 +525,13 @@ namespace Drarorix.SystemNucleus
 						default:
 							break;
 					}
-					dDispStyle = (ToolStripItemDisplayStyle)((Int16)short.Parse(settings[4]));
+					dDispStyle = (ToolStripItemDisplayStyle)short.Parse(settings[4]);
 
 					if (settings.GetUpperBound(0) >= 5)
 					{
 						_volTasksShown = bool.Parse(settings[5]);
 					}
-					_sizeScaling = (DataStorageScalingFactor)((Int16)short.Parse(settings[6]));
+					_sizeScaling = (DataStorageScalingFactor)short.Parse(settings[6]);
 					showVolumeToolbar = bool.Parse(settings[7]);
 				}
 				catch
