@@ -1714,7 +1714,7 @@ namespace Drarorix.SystemNucleus
                             List<SystemNucleusLogEntry> data = (List<SystemNucleusLogEntry>)node.Tag;
                             // A cached day no longer carries its date in the tag, so it is
                             // compared by the date of its first entry.
-                            DateTime nodeDate = (DateTime)data[0].EventTime;
+                            DateTime nodeDate = data[0].EventTime;
                             if (nodeDate.Date.CompareTo(_selectionBoundaryDate) > 0)
                             {
                                 addNode = true;
