@@ -1385,7 +1385,7 @@ namespace Drarorix.SystemNucleus
         private void kryptonSeparator1_Click(object sender, EventArgs e)
         {
             comSplitContainer.Panel2Collapsed = !comSplitContainer.Panel2Collapsed;
-            comSplitContainer.SplitterDistance = Convert.ToInt32(comSplitContainer.Width - _taskPaneWidth);
+            comSplitContainer.SplitterDistance = comSplitContainer.Width - _taskPaneWidth;
             showHideTaskPaneToolStripMenuItem.Checked = !comSplitContainer.Panel2Collapsed;
         }
 
@@ -1493,7 +1493,7 @@ namespace Drarorix.SystemNucleus
                 {
                     // Keeps the task pane at _taskPaneWidth by measuring the splitter from the
                     // right edge.
-                    comSplitContainer.SplitterDistance = Convert.ToInt32(comSplitContainer.Width - _taskPaneWidth);
+                    comSplitContainer.SplitterDistance = comSplitContainer.Width - _taskPaneWidth;
                 }
                 if (comDataPanel.Height >= _preResizeComponentHeight + 36)
                 {
@@ -1556,7 +1556,7 @@ namespace Drarorix.SystemNucleus
         private void showHideTaskPaneToolStripMenuItem_CheckedChanged(object sender, EventArgs e)
         {
             comSplitContainer.Panel2Collapsed = !showHideTaskPaneToolStripMenuItem.Checked;
-            comSplitContainer.SplitterDistance = Convert.ToInt32(comSplitContainer.Width - _taskPaneWidth);
+            comSplitContainer.SplitterDistance = comSplitContainer.Width - _taskPaneWidth;
             _tasksCollapsed = comSplitContainer.Panel2Collapsed;
             if (SettingsLoaded == true)
             {
