@@ -1359,9 +1359,7 @@ namespace Drarorix.SystemNucleus {
 			}
 			ShowProgressPanel(_actionProgress);
 			// Makes the progress panel's cancel button stop the batch.
-			Button cancelButton = this._progress.CancelButton;
-			cancelButton.Click += new EventHandler(CancelDriverChange);
-			this._progress.CancelButton = cancelButton;
+			this._progress.CancelButton.Click += new EventHandler(CancelDriverChange);
 
 			this._driverWorker.RunWorkerAsync(_pendingSvcChanges);
 		}

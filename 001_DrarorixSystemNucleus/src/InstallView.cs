@@ -745,9 +745,7 @@ namespace Drarorix.SystemNucleus
             progress.ProgressMessage = String.Format("{0} %L", msg);
 
             progress.ShowCancelButton = true;
-            Button btn = progress.CancelButton;
-            btn.Click += new EventHandler(cancel_Click);
-            progress.CancelButton = btn;
+            progress.CancelButton.Click += new EventHandler(cancel_Click);
 
             // The worker receives _appList itself, not a copy. It must stay unchanged until
             // RunWorkerCompleted.
