@@ -898,9 +898,9 @@ namespace Drarorix.SystemNucleus
             {
                 PromptPending = true;
                 string selectionList = "";
-                foreach (ComApplication component in _selectedItems)
+                foreach (ComApplication comApp in _selectedItems)
                 {
-                    selectionList = selectionList + component.Name + System.Environment.NewLine;
+                    selectionList = selectionList + comApp.Name + System.Environment.NewLine;
                 }
                 _cmdDialog = Drarorix.SystemNucleus.Controls.CommandDialog.Create(SystemNucleusResource.confirmIdentityMsg, SystemNucleusResource.confirmActionTitle, Drarorix.SystemNucleus.Controls.CommandDialogButtons.OkCancel, Drarorix.SystemNucleus.Controls.CommandDialogIcon.Question, true, this, true, selectionList, SystemNucleusResource.confirmContinueMsg);
                 _cmdDialog.UseRememberResponseMessage = true;
@@ -959,22 +959,22 @@ namespace Drarorix.SystemNucleus
                         identityString = identityBuiltinBox.SelectedItem.ToString();
                         if (!string.IsNullOrEmpty(targetIdentity))
                         {
-                            foreach (ComApplication component in _selectedItems)
+                            foreach (ComApplication comApp in _selectedItems)
                             {
                                 logEntry = "";
                                 try
                                 {
                                     // Built-in accounts are set with an empty password.
-                                    component.ChangeIdentity(targetIdentity, "");
+                                    comApp.ChangeIdentity(targetIdentity, "");
                                     // For built-in accounts the log entry adds the account name in
                                     // brackets after the combo text.
-                                    logEntry = string.Format(SystemNucleusResource.logIdentityChange + " ({2})", component.Name, identityString, targetIdentity);
-                                    MainForm.WriteLogEntry(DateTime.Now, Drarorix.SystemNucleus.LogEntryCategory.Com, Drarorix.SystemNucleus.LogEntryType.Information, logEntry, component.Name);
+                                    logEntry = string.Format(SystemNucleusResource.logIdentityChange + " ({2})", comApp.Name, identityString, targetIdentity);
+                                    MainForm.WriteLogEntry(DateTime.Now, Drarorix.SystemNucleus.LogEntryCategory.Com, Drarorix.SystemNucleus.LogEntryType.Information, logEntry, comApp.Name);
                                 }
                                 catch (Exception ex)
                                 {
-                                    logEntry = string.Format(SystemNucleusResource.errIdentityChange, component.Name, ex.Message);
-                                    MainForm.WriteLogEntry(DateTime.Now, Drarorix.SystemNucleus.LogEntryCategory.Com, Drarorix.SystemNucleus.LogEntryType.Error, logEntry, component.Name);
+                                    logEntry = string.Format(SystemNucleusResource.errIdentityChange, comApp.Name, ex.Message);
+                                    MainForm.WriteLogEntry(DateTime.Now, Drarorix.SystemNucleus.LogEntryCategory.Com, Drarorix.SystemNucleus.LogEntryType.Error, logEntry, comApp.Name);
                                 }
                             }
                         }
@@ -1015,19 +1015,19 @@ namespace Drarorix.SystemNucleus
                     {
                         if (_selectedItems.Count > 0)
                         {
-                            foreach (ComApplication component in _selectedItems)
+                            foreach (ComApplication comApp in _selectedItems)
                             {
                                 logEntry = "";
                                 try
                                 {
-                                    component.ChangeIdentity(targetIdentity, password);
-                                    logEntry = string.Format(SystemNucleusResource.logIdentityChange, component.Name, targetIdentity);
-                                    MainForm.WriteLogEntry(DateTime.Now, Drarorix.SystemNucleus.LogEntryCategory.Com, Drarorix.SystemNucleus.LogEntryType.Information, logEntry, component.Name);
+                                    comApp.ChangeIdentity(targetIdentity, password);
+                                    logEntry = string.Format(SystemNucleusResource.logIdentityChange, comApp.Name, targetIdentity);
+                                    MainForm.WriteLogEntry(DateTime.Now, Drarorix.SystemNucleus.LogEntryCategory.Com, Drarorix.SystemNucleus.LogEntryType.Information, logEntry, comApp.Name);
                                 }
                                 catch (Exception ex)
                                 {
-                                    logEntry = string.Format(SystemNucleusResource.errIdentityChange, component.Name, ex.Message);
-                                    MainForm.WriteLogEntry(DateTime.Now, Drarorix.SystemNucleus.LogEntryCategory.Com, Drarorix.SystemNucleus.LogEntryType.Error, logEntry, component.Name);
+                                    logEntry = string.Format(SystemNucleusResource.errIdentityChange, comApp.Name, ex.Message);
+                                    MainForm.WriteLogEntry(DateTime.Now, Drarorix.SystemNucleus.LogEntryCategory.Com, Drarorix.SystemNucleus.LogEntryType.Error, logEntry, comApp.Name);
                                 }
                             }
                             ResetIdentityFields();
@@ -1168,11 +1168,11 @@ namespace Drarorix.SystemNucleus
                         {
                             doConfirm = ConfirmDelete;
                             confirmMessage = SystemNucleusResource.confirmDeleteMsg;
-                            foreach (ComApplication component in _changeItems)
+                            foreach (ComApplication comApp in _changeItems)
                             {
-                                if (component.Deleteable == true)
+                                if (comApp.Deleteable == true)
                                 {
-                                    selectionList = selectionList + string.Format("{0}{1}", component.Name, System.Environment.NewLine);
+                                    selectionList = selectionList + string.Format("{0}{1}", comApp.Name, System.Environment.NewLine);
                                 }
                             }
                             selectedActionString = SystemNucleusResource.Delete;
@@ -1185,12 +1185,12 @@ namespace Drarorix.SystemNucleus
                 if (action != ItemAction.Delete)
                 {
                     _changeItems = new List<ComApplication>();
-                    foreach (ComApplication component in _selectedItems)
+                    foreach (ComApplication comApp in _selectedItems)
                     {
-                        if (component.Changeable == true && component.IsSystem != true)
+                        if (comApp.Changeable == true && comApp.IsSystem != true)
                         {
-                            _changeItems.Add(component);
-                            selectionList = selectionList + string.Format("{0}{1}", component.Name, System.Environment.NewLine);
+                            _changeItems.Add(comApp);
+                            selectionList = selectionList + string.Format("{0}{1}", comApp.Name, System.Environment.NewLine);
                         }
                     }
                 }
@@ -1297,16 +1297,16 @@ namespace Drarorix.SystemNucleus
             {
                 case ItemAction.Start:
                     {
-                        foreach (ComApplication component in _changeItems)
+                        foreach (ComApplication comApp in _changeItems)
                         {
                             try
                             {
-                                component.Start();
-                                MainForm.WriteLogEntry(DateTime.Now, Drarorix.SystemNucleus.LogEntryCategory.Com, Drarorix.SystemNucleus.LogEntryType.Information, string.Format("Sent start command to {0}", component.Name), component.Name);
+                                comApp.Start();
+                                MainForm.WriteLogEntry(DateTime.Now, Drarorix.SystemNucleus.LogEntryCategory.Com, Drarorix.SystemNucleus.LogEntryType.Information, string.Format("Sent start command to {0}", comApp.Name), comApp.Name);
                             }
                             catch (Exception ex)
                             {
-                                MainForm.WriteLogEntry(DateTime.Now, Drarorix.SystemNucleus.LogEntryCategory.Com, Drarorix.SystemNucleus.LogEntryType.Error, string.Format("An error occurred starting {0}: {1}", component.Name, ex.Message), component.Name);
+                                MainForm.WriteLogEntry(DateTime.Now, Drarorix.SystemNucleus.LogEntryCategory.Com, Drarorix.SystemNucleus.LogEntryType.Error, string.Format("An error occurred starting {0}: {1}", comApp.Name, ex.Message), comApp.Name);
                             }
                         }
                         break;
@@ -1314,16 +1314,16 @@ namespace Drarorix.SystemNucleus
 
                 case ItemAction.Stop:
                     {
-                        foreach (ComApplication component in _changeItems)
+                        foreach (ComApplication comApp in _changeItems)
                         {
                             try
                             {
-                                component.Stop();
-                                MainForm.WriteLogEntry(DateTime.Now, Drarorix.SystemNucleus.LogEntryCategory.Com, Drarorix.SystemNucleus.LogEntryType.Information, string.Format("Sent stop command to {0}", component.Name), component.Name);
+                                comApp.Stop();
+                                MainForm.WriteLogEntry(DateTime.Now, Drarorix.SystemNucleus.LogEntryCategory.Com, Drarorix.SystemNucleus.LogEntryType.Information, string.Format("Sent stop command to {0}", comApp.Name), comApp.Name);
                             }
                             catch (Exception ex)
                             {
-                                MainForm.WriteLogEntry(DateTime.Now, Drarorix.SystemNucleus.LogEntryCategory.Com, Drarorix.SystemNucleus.LogEntryType.Error, string.Format("An error occurred stopping {0}: {1}", component.Name, ex.Message), component.Name);
+                                MainForm.WriteLogEntry(DateTime.Now, Drarorix.SystemNucleus.LogEntryCategory.Com, Drarorix.SystemNucleus.LogEntryType.Error, string.Format("An error occurred stopping {0}: {1}", comApp.Name, ex.Message), comApp.Name);
                             }
                         }
                         break;
@@ -1331,19 +1331,19 @@ namespace Drarorix.SystemNucleus
 
                 case ItemAction.Restart:
                     {
-                        foreach (ComApplication component in _changeItems)
+                        foreach (ComApplication comApp in _changeItems)
                         {
                             try
                             {
                                 // If Stop throws, Start is skipped and one error is logged for
                                 // that item.
-                                component.Stop();
-                                component.Start();
-                                MainForm.WriteLogEntry(DateTime.Now, Drarorix.SystemNucleus.LogEntryCategory.Com, Drarorix.SystemNucleus.LogEntryType.Information, string.Format("Sent restart command to {0}", component.Name), component.Name);
+                                comApp.Stop();
+                                comApp.Start();
+                                MainForm.WriteLogEntry(DateTime.Now, Drarorix.SystemNucleus.LogEntryCategory.Com, Drarorix.SystemNucleus.LogEntryType.Information, string.Format("Sent restart command to {0}", comApp.Name), comApp.Name);
                             }
                             catch (Exception ex)
                             {
-                                MainForm.WriteLogEntry(DateTime.Now, Drarorix.SystemNucleus.LogEntryCategory.Com, Drarorix.SystemNucleus.LogEntryType.Error, string.Format("An error occurred restarting {0}: {1}; Source: {2}", component.Name, ex.Message, ex.Source), component.Name);
+                                MainForm.WriteLogEntry(DateTime.Now, Drarorix.SystemNucleus.LogEntryCategory.Com, Drarorix.SystemNucleus.LogEntryType.Error, string.Format("An error occurred restarting {0}: {1}; Source: {2}", comApp.Name, ex.Message, ex.Source), comApp.Name);
                             }
                         }
                         break;
@@ -1351,25 +1351,25 @@ namespace Drarorix.SystemNucleus
 
                 case ItemAction.Delete:
                     {
-                        foreach (ComApplication component in _changeItems)
+                        foreach (ComApplication comApp in _changeItems)
                         {
                             try
                             {
                                 // Deleteable is checked again per item. Entries that fail it are
                                 // logged as warnings instead of being deleted.
-                                if (component.Deleteable == true)
+                                if (comApp.Deleteable == true)
                                 {
-                                    component.Delete();
-                                    MainForm.WriteLogEntry(DateTime.Now, Drarorix.SystemNucleus.LogEntryCategory.Com, Drarorix.SystemNucleus.LogEntryType.Information, string.Format("Deleted {0}", component.Name), component.Name);
+                                    comApp.Delete();
+                                    MainForm.WriteLogEntry(DateTime.Now, Drarorix.SystemNucleus.LogEntryCategory.Com, Drarorix.SystemNucleus.LogEntryType.Information, string.Format("Deleted {0}", comApp.Name), comApp.Name);
                                 }
                                 else
                                 {
-                                    MainForm.WriteLogEntry(DateTime.Now, Drarorix.SystemNucleus.LogEntryCategory.Com, Drarorix.SystemNucleus.LogEntryType.Warning, string.Format("Cannot delete {0}", component.Name), component.Name);
+                                    MainForm.WriteLogEntry(DateTime.Now, Drarorix.SystemNucleus.LogEntryCategory.Com, Drarorix.SystemNucleus.LogEntryType.Warning, string.Format("Cannot delete {0}", comApp.Name), comApp.Name);
                                 }
                             }
                             catch (Exception ex)
                             {
-                                MainForm.WriteLogEntry(DateTime.Now, Drarorix.SystemNucleus.LogEntryCategory.Com, Drarorix.SystemNucleus.LogEntryType.Error, string.Format("An error occurred deleting {0}: {1}; Source: {2}", component.Name, ex.Message, ex.Source), component.Name);
+                                MainForm.WriteLogEntry(DateTime.Now, Drarorix.SystemNucleus.LogEntryCategory.Com, Drarorix.SystemNucleus.LogEntryType.Error, string.Format("An error occurred deleting {0}: {1}; Source: {2}", comApp.Name, ex.Message, ex.Source), comApp.Name);
                             }
                         }
                         break;
