@@ -35,14 +35,14 @@ namespace Drarorix.SystemNucleus {
 		private BackgroundWorker _driverWorker, _loadWorker;
 		private List<DriverControllerEx> missingDrivers;
 		private List<DriverControllerEx> _stateChangeList;
-		private List<DriverChange> _pendingSvcChanges;
+		private List<DriverChange> _pendingDriverChanges;
 		private ToolTip _activeFilterToolTip;
 		private string _activeFilterMsg;
 		private CommandDialog _cmdDialog;
-		private bool _saveMissingSvcResponse;
+		private bool _saveMissingDriverResponse;
 		private DriverState _lastDesiredState;
 		private ServiceControllerStatus _lastDesiredStatus;
-		private CommandDialogResult _missingSvcAction;
+		private CommandDialogResult _missingDriverAction;
 		private int _firstCol;
 		private int _firstRow;
 		private bool _machineChange;
@@ -810,12 +810,12 @@ namespace Drarorix.SystemNucleus {
 				_firstLoad = false;
 				if (missingDrivers != null && missingDrivers.Count > 0) {
 					if (!ConfirmMissing) {
-						switch (_missingSvcAction) {
+						switch (_missingDriverAction) {
 							case CommandDialogResult.Cancel:
-								MissingDriverResponseAction(_missingSvcAction);
+								MissingDriverResponseAction(_missingDriverAction);
 								break;
 							case CommandDialogResult.Edit:
-								MissingDriverResponseAction(_missingSvcAction);
+								MissingDriverResponseAction(_missingDriverAction);
 								break;
 						}
 					} else {
@@ -835,7 +835,7 @@ namespace Drarorix.SystemNucleus {
 
 		#endregion
 
-		#region Missing Services
+		#region Missing Drivers
 		
 		private void PromptOnMissingDriver() {
 			this.PromptPending = true;
@@ -870,13 +870,13 @@ namespace Drarorix.SystemNucleus {
 		
 		/// <summary>
 		/// Acts only while the dialog that holds RememberResponse is still open. The response is
-		/// stored in _missingSvcAction so that later loads can replay it when ConfirmMissing is
+		/// stored in _missingDriverAction so that later loads can replay it when ConfirmMissing is
 		/// off.
 		/// </summary>
 		private void MissingDriverResponseAction(CommandDialogResult response) {
 			if (this._cmdDialog != null && !this._cmdDialog.IsDisposed) {
-				this._missingSvcAction = response;
-				this._saveMissingSvcResponse = _cmdDialog.RememberResponse;
+				this._missingDriverAction = response;
+				this._saveMissingDriverResponse = _cmdDialog.RememberResponse;
 				List<string> errMsg = new List<string>();
 
 				switch (response) {
@@ -913,7 +913,7 @@ namespace Drarorix.SystemNucleus {
 					_cmdDialog.ShowSaveResponseCheckBox = false;
 				} else {
 					_cmdDialog.Close();
-					if (_saveMissingSvcResponse) {
+					if (_saveMissingDriverResponse) {
 						this.MainForm.SaveConfirmationSettings(SystemNucleus.DataCategory.Drivers);
 					}
 				}
@@ -1243,10 +1243,10 @@ namespace Drarorix.SystemNucleus {
 			} else {
 				DataGridViewSelectedRowCollection selectedRows = this.mainDataGrid.SelectedRows;
 
-				if (_pendingSvcChanges == null) {
-					this._pendingSvcChanges = new List<DriverChange>();
+				if (_pendingDriverChanges == null) {
+					this._pendingDriverChanges = new List<DriverChange>();
 				} else {
-					this._pendingSvcChanges.Clear();
+					this._pendingDriverChanges.Clear();
 				}
 				string driverNames = "";
 				foreach (DataGridViewRow row in selectedRows) {
@@ -1258,18 +1258,18 @@ namespace Drarorix.SystemNucleus {
 					if (driver.StartupMode != DriverStartupType.Disabled) {
 						if (desiredStatus != ServiceControllerStatus.ContinuePending) {
 							if (driver.Status != desiredStatus) {
-								this._pendingSvcChanges.Add(new DriverChange(driver, desiredStatus));
+								this._pendingDriverChanges.Add(new DriverChange(driver, desiredStatus));
 								driverNames += driver.DisplayName + Environment.NewLine;
 							}
 						} else {
-							this._pendingSvcChanges.Add(new DriverChange(driver, desiredStatus));
+							this._pendingDriverChanges.Add(new DriverChange(driver, desiredStatus));
 							driverNames += driver.DisplayName + Environment.NewLine;
 						}
 					}
 				}
 
 				// If nothing qualifies, no dialog is shown and nothing runs.
-				if (_pendingSvcChanges.Count > 0) {
+				if (_pendingDriverChanges.Count > 0) {
 					this._action = "";
 					bool confirm = true;
 					switch (desiredStatus) {
@@ -1346,7 +1346,7 @@ namespace Drarorix.SystemNucleus {
 		}
 
 		/// <summary>
-		/// The worker is created once and reused. _pendingSvcChanges is passed in and cleared only
+		/// The worker is created once and reused. _pendingDriverChanges is passed in and cleared only
 		/// in driverWorker_RunWorkerCompleted, after the loop over it has ended.
 		/// </summary>
 		private void DriverStatusChangeConfirmed() {
@@ -1361,7 +1361,7 @@ namespace Drarorix.SystemNucleus {
 			// Makes the progress panel's cancel button stop the batch.
 			this._progress.CancelButton.Click += new EventHandler(CancelDriverChange);
 
-			this._driverWorker.RunWorkerAsync(_pendingSvcChanges);
+			this._driverWorker.RunWorkerAsync(_pendingDriverChanges);
 		}
 
 		/// <summary>
@@ -1498,8 +1498,8 @@ namespace Drarorix.SystemNucleus {
 		/// the new states.
 		/// </summary>
 		private void driverWorker_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e) {
-			if (this._pendingSvcChanges != null) {
-				this._pendingSvcChanges.Clear();
+			if (this._pendingDriverChanges != null) {
+				this._pendingDriverChanges.Clear();
 			}
 			if (this._logEntryList != null && this._logEntryList.Count > 0) {
 				foreach (SystemNucleusLogEntry entry in _logEntryList) {
