@@ -877,7 +877,7 @@ namespace Drarorix.SystemNucleus {
 			if (this._cmdDialog != null && !this._cmdDialog.IsDisposed) {
 				this._missingDriverAction = response;
 				this._saveMissingDriverResponse = _cmdDialog.RememberResponse;
-				List<string> errMsg = new List<string>();
+				List<string> failedDriverNames = new List<string>();
 
 				switch (response) {
 					case CommandDialogResult.Cancel:
@@ -886,7 +886,7 @@ namespace Drarorix.SystemNucleus {
 								try {
 									driver.Delete();
 								} catch {
-									errMsg.Add(driver.DisplayName);
+									failedDriverNames.Add(driver.DisplayName);
 								}
 							}
 							// The list is dropped after one attempt, even if some deletions
@@ -902,10 +902,10 @@ namespace Drarorix.SystemNucleus {
 				// On failure the same dialog stays open and turns into an error list, with its
 				// Cancel and OK buttons removed. Otherwise it closes and the confirmation settings
 				// are saved if "remember" was checked.
-				if (errMsg.Count > 0) {
+				if (failedDriverNames.Count > 0) {
 					_cmdDialog.MessageTextHeader = SystemNucleusResource.errDeleteMsg;
 					_cmdDialog.MessageTextList = "";
-					foreach (string name in errMsg) {
+					foreach (string name in failedDriverNames) {
 						_cmdDialog.MessageTextList += string.Format("{0}{1}", name, Environment.NewLine);
 					}
 					_cmdDialog.RemoveButton(CommandDialogResult.Cancel);
@@ -1124,7 +1124,7 @@ namespace Drarorix.SystemNucleus {
 		}
 
 		private void ContinueStateChange() {
-			string errMsg = "";
+			string failedDriverNames = "";
 			if (_stateChangeList != null) {
 				int result;
 				foreach (DriverControllerEx driver in _stateChangeList) {
@@ -1134,7 +1134,7 @@ namespace Drarorix.SystemNucleus {
 							// dialog and logged as an error.
 							result = driver.Delete();
 							if (result != 0) {
-								errMsg += driver.ServiceName + Environment.NewLine;
+								failedDriverNames += driver.ServiceName + Environment.NewLine;
 								this.MainForm.WriteLogEntry(DateTime.Now, LogEntryCategory.Drivers, LogEntryType.Error, string.Format(SystemNucleusResource.errDeleteSvc, driver.DisplayName, driver.ServiceName), SystemNucleusResource.Delete);
 							} else {
 								this.MainForm.WriteLogEntry(DateTime.Now, LogEntryCategory.Drivers, LogEntryType.Information, string.Format(SystemNucleusResource.logDeleteSvc, driver.DisplayName, driver.ServiceName), SystemNucleusResource.Delete);
@@ -1154,10 +1154,10 @@ namespace Drarorix.SystemNucleus {
 				}
 				_stateChangeList.Clear();
 
-				if (!string.IsNullOrEmpty(errMsg)) {
+				if (!string.IsNullOrEmpty(failedDriverNames)) {
 					base.PromptPending = true;
 					_cmdDialog = CommandDialog.Create(SystemNucleusResource.errDeleteMsg, SystemNucleusResource.errDeleteTitle,
-						CommandDialogButtons.OK, CommandDialogIcon.Exclamation_Red, this, true, errMsg);
+						CommandDialogButtons.OK, CommandDialogIcon.Exclamation_Red, this, true, failedDriverNames);
 					_cmdDialog.OkButton.Click += new EventHandler(OkButton_Click);
 					_cmdDialog.ShowOptimized();
 				}
