@@ -190,10 +190,10 @@ namespace Drarorix.SystemNucleus
                 {
                     string[] settingArray = logSettings.Split(',');
                     ShowMainToolStrip = bool.Parse(settingArray[0]);
-                    int orientation = int.Parse(settingArray[1]);
+                    int toolStripLocation = int.Parse(settingArray[1]);
                     // Any value other than 0 to 3 leaves the strip in the top panel where the
                     // designer placed it.
-                    switch (orientation)
+                    switch (toolStripLocation)
                     {
                         case 0:
                             mainToolStripContainer.TopToolStripPanel.Controls.Add(filterToolStrip);
@@ -279,18 +279,18 @@ namespace Drarorix.SystemNucleus
                 cols.Add(string.Format("{0},{1},{2},{3}", col.DisplayIndex.ToString("D2"), col.Width, col.Visible, idx++));
             }
             Properties.Settings.Default.logCols = cols;
-            int logOrientation = 0;  // 0=Top, 1=Right, 2=Bottom, 3=Left
+            int toolStripLocation = 0;  // 0=Top, 1=Right, 2=Bottom, 3=Left
             if (filterToolStrip.Parent == mainToolStripContainer.RightToolStripPanel)
             {
-                logOrientation = 1;
+                toolStripLocation = 1;
             }
             else if (filterToolStrip.Parent == mainToolStripContainer.BottomToolStripPanel)
             {
-                logOrientation = 2;
+                toolStripLocation = 2;
             }
             else if (filterToolStrip.Parent == mainToolStripContainer.LeftToolStripPanel)
             {
-                logOrientation = 3;
+                toolStripLocation = 3;
             }
             // Field order must match the indexes LoadSettings parses. The order is toolbar shown,
             // dock side 0 to 3, button display style, nav width, nav collapsed, auto clear,
@@ -298,7 +298,7 @@ namespace Drarorix.SystemNucleus
             // "True,0,3,140,False,False,30,True".
             Properties.Settings.Default.logSet = string.Format("{0},{1},{2},{3},{4},{5},{6},{7}",
                 ShowMainToolStrip,
-                logOrientation,
+                toolStripLocation,
                 Convert.ToInt16(successLogFilterBtn.DisplayStyle),
                 _navPanelWidth,
                 _navPanelCollapsed,
@@ -1537,18 +1537,18 @@ namespace Drarorix.SystemNucleus
 
         private void UpdateStatusLabel()
         {
-            int entriesToday = 0;
+            int sessionEntryCount = 0;
             // Node 0 is always the session node, so this counts the cached entries of the current
             // session, not of the calendar day.
             if (evtLogNavTreeView.Nodes[0].Tag != null && evtLogNavTreeView.Nodes[0].Tag.GetType() == typeof(List<SystemNucleusLogEntry>))
             {
-                entriesToday = ((List<SystemNucleusLogEntry>)evtLogNavTreeView.Nodes[0].Tag).Count;
+                sessionEntryCount = ((List<SystemNucleusLogEntry>)evtLogNavTreeView.Nodes[0].Tag).Count;
             }
             // Example with 42 rows shown and 7 session entries: "lblEntries - labelShown: 42 |
             // lblToday: 7", with the resource texts in place of the names.
             StatusText = string.Format("{4} - {2}: {0} | {3}: {1}",
                 mainDataGrid.RowCount,
-                entriesToday,
+                sessionEntryCount,
                 SystemNucleusResource.labelShown,
                 SystemNucleusResource.lblToday,
                 SystemNucleusResource.lblEntries);
