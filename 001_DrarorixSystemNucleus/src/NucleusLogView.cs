@@ -1577,7 +1577,7 @@ namespace Drarorix.SystemNucleus
             }
         }
 
-        private void errMessageOkBtn_Click(object sender, EventArgs e)
+        private void confirmMessageOkBtn_Click(object sender, EventArgs e)
         {
             DeleteLogsConfirmed();
             confirmMessageGrp.Hide();
@@ -1586,7 +1586,7 @@ namespace Drarorix.SystemNucleus
             logRetentionGrp.Show();
         }
 
-        private void errMessageCancelBtn_Click(object sender, EventArgs e)
+        private void confirmMessageCancelBtn_Click(object sender, EventArgs e)
         {
             confirmMessageGrp.Hide();
             kryptonLabel1.Show();
@@ -2396,7 +2396,7 @@ namespace Drarorix.SystemNucleus
             this.confirmMessageCancelBtn.Name = "confirmMessageCancelBtn";
             this.confirmMessageCancelBtn.Tag = "0";
             this.confirmMessageCancelBtn.Values.Text = resources.GetString("confirmMessageCancelBtn.Values.Text");
-            this.confirmMessageCancelBtn.Click += new System.EventHandler(this.errMessageCancelBtn_Click);
+            this.confirmMessageCancelBtn.Click += new System.EventHandler(this.confirmMessageCancelBtn_Click);
             // 
             // confirmMessageOkBtn
             // 
@@ -2404,7 +2404,7 @@ namespace Drarorix.SystemNucleus
             this.confirmMessageOkBtn.Name = "confirmMessageOkBtn";
             this.confirmMessageOkBtn.Tag = "0";
             this.confirmMessageOkBtn.Values.Text = resources.GetString("confirmMessageOkBtn.Values.Text");
-            this.confirmMessageOkBtn.Click += new System.EventHandler(this.errMessageOkBtn_Click);
+            this.confirmMessageOkBtn.Click += new System.EventHandler(this.confirmMessageOkBtn_Click);
             // 
             // errMessageBox
             // 
