@@ -1071,7 +1071,7 @@ namespace Drarorix.SystemNucleus
         /// <summary>
         /// Handles both message buttons, told apart by Tag: "1" for Yes, "0" for No.
         /// </summary>
-        private void identityMessageYesBtn_Click(object sender, EventArgs e)
+        private void identityMessageBtn_Click(object sender, EventArgs e)
         {
             if (sender.GetType() == typeof(KryptonButton) && ((KryptonButton)sender).Tag != null)
             {
@@ -2467,7 +2467,7 @@ namespace Drarorix.SystemNucleus
             this.identityMessageYesBtn.Name = "identityMessageYesBtn";
             this.identityMessageYesBtn.Tag = "1";
             this.identityMessageYesBtn.Values.Text = resources.GetString("identityMessageYesBtn.Values.Text");
-            this.identityMessageYesBtn.Click += new System.EventHandler(this.identityMessageYesBtn_Click);
+            this.identityMessageYesBtn.Click += new System.EventHandler(this.identityMessageBtn_Click);
             // 
             // identityMessageNoBtn
             // 
@@ -2475,7 +2475,7 @@ namespace Drarorix.SystemNucleus
             this.identityMessageNoBtn.Name = "identityMessageNoBtn";
             this.identityMessageNoBtn.Tag = "0";
             this.identityMessageNoBtn.Values.Text = resources.GetString("identityMessageNoBtn.Values.Text");
-            this.identityMessageNoBtn.Click += new System.EventHandler(this.identityMessageYesBtn_Click);
+            this.identityMessageNoBtn.Click += new System.EventHandler(this.identityMessageBtn_Click);
             // 
             // identityMessageBox
             // 
