@@ -313,43 +313,41 @@ namespace Drarorix.SystemNucleus
             Char[] trims = new Char[] { ',', ' ', '.' };
             if (dataItemList != null)
             {
-                // This local shadows the vendor field only inside the if block. Below the block,
-                // vendor again means the field that holds the active publisher filter.
-                String vendor;
+                String publisher;
                 foreach (InstallInfo info in dataItemList)
                 {
                     try
                     {
-                        vendor = info.Publisher;
-                        if (!String.IsNullOrEmpty(vendor))
+                        publisher = info.Publisher;
+                        if (!String.IsNullOrEmpty(publisher))
                         {
-                            vendor = vendor.Trim();
+                            publisher = publisher.Trim();
                             // Company suffixes are stripped so that variants group under one
                             // publisher. Example: "Contoso Corp." loses its last 6 characters and
                             // becomes "Contoso".
-                            if (vendor.ToUpperInvariant().EndsWith(" INC.")
-                                || vendor.ToUpperInvariant().EndsWith(" INC"))
+                            if (publisher.ToUpperInvariant().EndsWith(" INC.")
+                                || publisher.ToUpperInvariant().EndsWith(" INC"))
                             {
-                                vendor = vendor.Substring(0, vendor.Length - 5);
+                                publisher = publisher.Substring(0, publisher.Length - 5);
                             }
-                            if (vendor.ToUpperInvariant().EndsWith(" CORP.")
-                                || vendor.ToUpperInvariant().EndsWith(" CORP"))
+                            if (publisher.ToUpperInvariant().EndsWith(" CORP.")
+                                || publisher.ToUpperInvariant().EndsWith(" CORP"))
                             {
-                                vendor = vendor.Substring(0, vendor.Length - 6);
+                                publisher = publisher.Substring(0, publisher.Length - 6);
                             }
                             // Whole words are replaced with a space rather than removed, and the
                             // Trim below clears the leftovers. Example: "Contoso Corporation"
                             // becomes "Contoso " and then "Contoso".
-                            vendor = vendor.Replace("Corporation", " ");
-                            vendor = vendor.Replace("Incorporated", " ");
+                            publisher = publisher.Replace("Corporation", " ");
+                            publisher = publisher.Replace("Incorporated", " ");
 
-                            vendor = vendor.Trim(trims);
+                            publisher = publisher.Trim(trims);
 
                             // Names that are equal after normalizing appear once. The comparison
                             // is case-sensitive, so "contoso" and "Contoso" stay separate.
-                            if (!vendorList.Contains(vendor))
+                            if (!vendorList.Contains(publisher))
                             {
-                                vendorList.Add(vendor);
+                                vendorList.Add(publisher);
                             }
                         }
                     }
