@@ -531,7 +531,7 @@ namespace Drarorix.SystemNucleus
 
             List<string> removedMachineLogs = new List<string>();
             EventLog checkedLog;
-            string showLogName;
+            string logKey;
             bool logsRemoved = false;
 
             if (this.checkedLogs == null || this.checkedLogs.Count == 0)
@@ -549,14 +549,14 @@ namespace Drarorix.SystemNucleus
                         // The key is machine name plus log name with no separator, e.g. "PC1" +
                         // "System" gives "PC1System". The same key form is used in
                         // currentLog_EntryWritten.
-                        showLogName = uncheckedLog.MachineName + uncheckedLog.Log;
+                        logKey = uncheckedLog.MachineName + uncheckedLog.Log;
 
-                        if (selectedLogNames.Contains(showLogName))
+                        if (selectedLogNames.Contains(logKey))
                         {
-                            selectedLogNames.Remove(showLogName);
+                            selectedLogNames.Remove(logKey);
 
                             logsRemoved = true;
-                            removedMachineLogs.Add(showLogName.ToUpperInvariant());
+                            removedMachineLogs.Add(logKey.ToUpperInvariant());
                         }
                     }
                 }
@@ -582,11 +582,11 @@ namespace Drarorix.SystemNucleus
                 {
                     checkedLog = log;
 
-                    showLogName = checkedLog.MachineName + checkedLog.Log;
+                    logKey = checkedLog.MachineName + checkedLog.Log;
 
-                    if (!selectedLogNames.Contains(showLogName))
+                    if (!selectedLogNames.Contains(logKey))
                     {
-                        selectedLogNames.Add(showLogName);
+                        selectedLogNames.Add(logKey);
                         int entryCount = checkedLog.Entries.Count;
 
                         if (entryCount > 0)
@@ -1055,22 +1055,22 @@ namespace Drarorix.SystemNucleus
                 Font font = new Font(FontFamily.GenericMonospace, detailDataGrid.Font.Size, FontStyle.Regular);
 
                 string data = "";
-                int x = 0;
+                int bytesOnLine = 0;
 
                 // Builds a hex dump of the entry's binary data with 16 bytes per line, no zero
                 // padding and lowercase digits. For example, bytes 0x00 to 0x10 give "0 1 2 ... e
                 // f", a line break, then "10 ".
                 foreach (byte dataByte in logEntry.Data)
                 {
-                    if (x == 15)
+                    if (bytesOnLine == 15)
                     {
                         data += string.Format("{0}{1}", Convert.ToString(dataByte, 16), Environment.NewLine);
-                        x = 0;
+                        bytesOnLine = 0;
                     }
                     else
                     {
                         data += string.Format("{0} ", Convert.ToString(dataByte, 16));
-                        x++;
+                        bytesOnLine++;
                     }
                 }
 
@@ -1788,9 +1788,9 @@ namespace Drarorix.SystemNucleus
             {
                 if (((ToolStripMenuItem)sender).Tag != null)
                 {
-                    short menuItem = Convert.ToInt16(((ToolStripMenuItem)sender).Tag.ToString());
+                    short command = Convert.ToInt16(((ToolStripMenuItem)sender).Tag.ToString());
 
-                    switch (menuItem)
+                    switch (command)
                     {
                         // Save
                         case 1:
@@ -2131,16 +2131,16 @@ namespace Drarorix.SystemNucleus
             if (char.IsLetterOrDigit(e.KeyChar))
             {
                 DataGridViewColumn defaultColumn = this.Grid.Columns["typeCol"];
-                int columnInt = defaultColumn != null ? defaultColumn.Index : 0;
+                int columnIndex = defaultColumn != null ? defaultColumn.Index : 0;
 
                 if (this.Grid.SortedColumn != null)
                 {
-                    columnInt = this.Grid.SortedColumn.Index;
+                    columnIndex = this.Grid.SortedColumn.Index;
                 }
 
                 foreach (DataGridViewRow row in base.Grid.Rows)
                 {
-                    if (row.Cells[columnInt].Value != null && row.Cells[columnInt].Value.ToString().ToUpperInvariant().StartsWith(e.KeyChar.ToString().ToUpperInvariant()))
+                    if (row.Cells[columnIndex].Value != null && row.Cells[columnIndex].Value.ToString().ToUpperInvariant().StartsWith(e.KeyChar.ToString().ToUpperInvariant()))
                     {
                         base.Grid.FirstDisplayedScrollingRowIndex = row.Index;
                         this.Grid.ClearSelection();
@@ -2223,9 +2223,9 @@ namespace Drarorix.SystemNucleus
         /// </summary>
         private void mainDataGrid_ColumnHeaderMouseClick(object sender, DataGridViewCellMouseEventArgs e)
         {
-            string colName = mainDataGrid.Columns[e.ColumnIndex].DataPropertyName;
+            string propertyName = mainDataGrid.Columns[e.ColumnIndex].DataPropertyName;
 
-            if (DataSortPropertyName == colName)
+            if (DataSortPropertyName == propertyName)
             {
                 if (DataSortDirection == ListSortDirection.Ascending)
                 {
@@ -2236,9 +2236,9 @@ namespace Drarorix.SystemNucleus
                     DataSortDirection = ListSortDirection.Ascending;
                 }
             }
-            else if (!string.IsNullOrEmpty(colName))
+            else if (!string.IsNullOrEmpty(propertyName))
             {
-                DataSortPropertyName = colName;
+                DataSortPropertyName = propertyName;
             }
             else
             {
