@@ -796,14 +796,14 @@ namespace Drarorix.SystemNucleus
             if (!linkHeaderGrp.Collapsed && linkFlowPanel.Controls.Count > 0)
             {
                 int lowest = 0;
-                int temp;
+                int groupBottom;
                 foreach (Control ctl in linkFlowPanel.Controls)
                 {
                     // Bottom edge of a group including the panel's bottom padding and the group's
                     // bottom margin. For example, Y 40, height 60, padding 0 and margin 3 give
                     // 103, and the header group then gets a minimum of 131 (lowest plus 28).
-                    temp = ctl.Location.Y + ctl.Size.Height + linkFlowPanel.Padding.Bottom + ctl.Margin.Bottom;
-                    if(temp > lowest) lowest = temp;
+                    groupBottom = ctl.Location.Y + ctl.Size.Height + linkFlowPanel.Padding.Bottom + ctl.Margin.Bottom;
+                    if(groupBottom > lowest) lowest = groupBottom;
                 }
                 linkFlowPanel.MinimumSize = new Size(0, lowest);
                 linkHeaderGrp.MinimumSize = new Size(0, lowest + 28);
