@@ -288,17 +288,17 @@ namespace Drarorix.SystemNucleus
 
         private void LogDefragAnalysis(string title, DefragAnalysis analysis, string category)
         {
-            string op = string.Format("{0}{1}{1}", title, Environment.NewLine);
+            string report = string.Format("{0}{1}{1}", title, Environment.NewLine);
             // Sizes are divided by 1,000,000 for MB and 1000 for KB, which are decimal units. If
             // these properties are integer types, the fractions are truncated before the N2 format
             // is applied.
-            op += string.Format("Volume Size: {0:N2} MB{1}Cluster Size: {2} bytes{1}Total Fragmentation: {3}%{1}{1}",
+            report += string.Format("Volume Size: {0:N2} MB{1}Cluster Size: {2} bytes{1}Total Fragmentation: {3}%{1}{1}",
                 analysis.VolumeSize / 1000000,
                 Environment.NewLine,
                 analysis.ClusterSize,
                 analysis.TotalPercentFragmentation);
 
-            op += string.Format("Total Folders: {0:N0}{1}Fragmented Folders: {2:N0}{1} Excess Folder Fragments: {3:N0}{1}{1}",
+            report += string.Format("Total Folders: {0:N0}{1}Fragmented Folders: {2:N0}{1} Excess Folder Fragments: {3:N0}{1}{1}",
                 analysis.TotalFolders,
                 Environment.NewLine,
                 analysis.FragmentedFolders,
@@ -306,38 +306,38 @@ namespace Drarorix.SystemNucleus
 
             // The format arguments are out of order: {4} is the unmoveable file count, and {2} and
             // {3} are the average file size and the fragment count.
-            op += string.Format("Total Files: {0:N0}{1}Unmoveable Files: {4:N0}{1}Avg. File Size: {2:N2} KB{1}Avg. Fragments per File: {3:N0}{1}{1}",
+            report += string.Format("Total Files: {0:N0}{1}Unmoveable Files: {4:N0}{1}Avg. File Size: {2:N2} KB{1}Avg. Fragments per File: {3:N0}{1}{1}",
                 analysis.TotalFiles,
                 Environment.NewLine,
                 analysis.AverageFileSize / 1000,
                 analysis.AverageFragmentsPerFile,
                 analysis.TotalUnmoveableFiles);
 
-            op += string.Format("Used Space: {0:N2} MB{1}Free Space: {2:N2} MB ({3}%){1}Free Space Fragmented: {4}%{1}{1}",
+            report += string.Format("Used Space: {0:N2} MB{1}Free Space: {2:N2} MB ({3}%){1}Free Space Fragmented: {4}%{1}{1}",
                 analysis.UsedSpace / 1000000,
                 Environment.NewLine,
                 analysis.FreeSpace / 1000000,
                 analysis.FreeSpacePercent,
                 analysis.FreeSpacePercentFragmentation);
 
-            op += string.Format("Page File Size: {0:N2} MB{1}Page File Fragments: {2}{1}{1}",
+            report += string.Format("Page File Size: {0:N2} MB{1}Page File Fragments: {2}{1}{1}",
                 analysis.PageFileSize / 1000000,
                 Environment.NewLine,
                 analysis.TotalPageFileFragments);
 
-            op += string.Format("Total Free Space Extents: {0:N0}{1}Avg. Free Space per Extent: {2:N0} bytes{1}Largest Free Space Extent: {3:N0} bytes{1}{1}",
+            report += string.Format("Total Free Space Extents: {0:N0}{1}Avg. Free Space per Extent: {2:N0} bytes{1}Largest Free Space Extent: {3:N0} bytes{1}{1}",
                 analysis.TotalFreeSpaceExtents,
                 Environment.NewLine,
                 analysis.AverageFreeSpacePerExtent,
                 analysis.LargestFreeSpaceExtent);
 
-            op += string.Format("Total MFT Fragments: {0:N0}{1}MFT Record Count: {2:N0}{1}MFT Percent In Use: {3}%",
+            report += string.Format("Total MFT Fragments: {0:N0}{1}MFT Record Count: {2:N0}{1}MFT Percent In Use: {3}%",
               analysis.TotalMFTFragments,
               Environment.NewLine,
               analysis.MFTRecordCount,
               analysis.MFTPercentInUse);
 
-            MainForm.WriteLogEntry(DateTime.Now, LogEntryCategory.Volumes, LogEntryType.Information, op, category);
+            MainForm.WriteLogEntry(DateTime.Now, LogEntryCategory.Volumes, LogEntryType.Information, report, category);
 
         }
 
