@@ -91,9 +91,9 @@ namespace Drarorix.SystemNucleus
 				Properties.Settings.Default.rowHeight = height;
 				// The new height is pushed to every open document so all views stay consistent
 				// with the saved setting.
-				foreach (Controls.SystemNucleusViewBase active in dockPanel1.Documents)
+				foreach (Controls.SystemNucleusViewBase view in dockPanel1.Documents)
 				{
-					active.RowHeight = height;
+					view.RowHeight = height;
 				}
 			}
 		}
