@@ -228,18 +228,18 @@ namespace Drarorix.SystemNucleus
         /// </summary>
         void LoadSystemStateMenu()
         {
-            List<SystemState> sstates = new List<SystemState>(windowsApps.SystemStates);
-            List<SystemPowerState> pstates = new List<SystemPowerState>(windowsApps.SystemPowerStates);
+            List<SystemState> systemStates = new List<SystemState>(windowsApps.SystemStates);
+            List<SystemPowerState> powerStates = new List<SystemPowerState>(windowsApps.SystemPowerStates);
 
             ToolStripMenuItem item;
 
-            foreach (var powerState in pstates)
+            foreach (var powerState in powerStates)
             {
                 item = new ToolStripMenuItem(powerState.Name, powerState.Icon) { Tag = powerState };
                 item.Click += systemPowerState_Click;
                 systemStateContextMenu.Items.Add(item);
             }
-            foreach (var systemState in sstates)
+            foreach (var systemState in systemStates)
             {
                 item = new ToolStripMenuItem(systemState.Name, systemState.Icon) { Tag = systemState };
                 item.Click += systemState_Click;
