@@ -1816,7 +1816,7 @@ namespace Drarorix.SystemNucleus {
 		/// front so that it covers the grid. Its cancel button stays hidden unless a status change
 		/// uses it.
 		/// </summary>
-		private void ShowProgressPanel(string progressMesssage) {
+		private void ShowProgressPanel(string progressMessage) {
 			if (this._progress == null || this._progress.IsDisposed) {
 				this._progress = new ProgressPanel();
 				this._progress.CancelButton.Visible = false;
@@ -1824,7 +1824,7 @@ namespace Drarorix.SystemNucleus {
 				this.Controls.Add(this._progress);
 				this._progress.Dock = DockStyle.Fill;
 			}
-			this._progress.ProgressMessage = progressMesssage;
+			this._progress.ProgressMessage = progressMessage;
 			this._progress.BringToFront();
 		}
 		
