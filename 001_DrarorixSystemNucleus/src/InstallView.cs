@@ -13,7 +13,7 @@ using Drarorix.SystemNucleus.Controls;
 using Drarorix.SystemNucleus.Properties;
 using Drarorix.SystemNucleus.Resource;
 using Drarorix.Toolkit;
-using Drarorix.Toolkit.  Visual;
+using Drarorix.Toolkit.Visual;
 
 namespace Drarorix.SystemNucleus
 {
