@@ -412,7 +412,7 @@ namespace Drarorix.SystemNucleus
         }
         #endregion
 
-        #region "Juice"
+        #region "Event Handlers and Actions"
 
         private void dataView_Load(object sender, EventArgs e)
         {
