@@ -64,9 +64,8 @@ namespace Drarorix.SystemNucleus
         }
 
         /// <summary>
-        /// When showing this form and it contains other applications, wew ant to know if the form is going to shut down.
-        /// This is a helper property so that any other application that might be called e.g. the form showThreadControllerMenu the MainForm can
-        /// replace it.
+        /// True once Exit has been chosen from the tray menu, so the main form's closing code can
+        /// tell a real exit apart from a close that only sends the window to the tray.
         /// </summary>
         public bool ClosePending {
             get { return _formClosing; }
