@@ -267,10 +267,7 @@ namespace Drarorix.SystemNucleus
             // The dock state is stored as its integer value and saved on every change, so the last
             // layout survives a restart.
             Drarorix.SystemNucleus.Properties.Settings.Default.dockColSelect = (int)this.DockState;
-            // Invoke runs synchronously on this thread, so this is the same as calling Save
-            // directly.
-            MethodInvoker mi = new MethodInvoker(Drarorix.SystemNucleus.Properties.Settings.Default.Save);
-            mi.Invoke();
+            Drarorix.SystemNucleus.Properties.Settings.Default.Save();
         }
 
         /// <summary>
