@@ -42,20 +42,20 @@ namespace Drarorix
 
 			// With checked arithmetic, a difference that overflows throws OverflowException
 			// instead of wrapping around.
-			int franchiseX = checked(destination.X - origin.X);
-			int franchiseY = checked(destination.Y - origin.Y);
-			int divideBy = 0;
+			int deltaX = checked(destination.X - origin.X);
+			int deltaY = checked(destination.Y - origin.Y);
+			int largerDelta = 0;
 
 			// The axis with the larger move sets the step count. When both are equal, Y is used.
-			if (Math.Abs(franchiseX) > Math.Abs(franchiseY))
-				divideBy = franchiseX;
+			if (Math.Abs(deltaX) > Math.Abs(deltaY))
+				largerDelta = deltaX;
 			else
-				divideBy = franchiseY;
+				largerDelta = deltaY;
 
-			// speed / |divideBy| is integer division, done before the decimal conversion. For
+			// speed / |largerDelta| is integer division, done before the decimal conversion. For
 			// example, speed 500 over a 100 px X move gives 5 ms; no move, or a step under 1 ms,
 			// gives at least 1 ms.
-			int interval = divideBy == 0 ? Math.Max(1, speed) : Math.Max(1, Convert.ToInt32(Math.Round(Convert.ToDecimal(speed / Math.Abs(divideBy)), 0)));
+			int interval = largerDelta == 0 ? Math.Max(1, speed) : Math.Max(1, Convert.ToInt32(Math.Round(Convert.ToDecimal(speed / Math.Abs(largerDelta)), 0)));
 
 			Timer slideTimer = new Timer();
 			slideTimer.Interval = interval;
