@@ -425,8 +425,8 @@ namespace Drarorix.Toolkit
         {
             // Splits on '=' only, and sections after the second are ignored. "[LastName] =
             // 'Smith'" gives the name "LastName" and the value "Smith".
-            string[] strArray = this.Filter.Split(new char[1] { '=' }, StringSplitOptions.RemoveEmptyEntries);
-            this.filterPropertyNameValue = strArray[0].Replace("[", "").Replace("]", "").Trim();
+            string[] filterParts = this.Filter.Split(new char[1] { '=' }, StringSplitOptions.RemoveEmptyEntries);
+            this.filterPropertyNameValue = filterParts[0].Replace("[", "").Replace("]", "").Trim();
             // The collection's indexer matches the name case-sensitively; an unknown name throws
             // ArgumentException below.
             PropertyDescriptor propertyDescriptor = TypeDescriptor.GetProperties(typeof(T))[this.filterPropertyNameValue.ToString()];
@@ -438,7 +438,7 @@ namespace Drarorix.Toolkit
                     // The text is converted to the property's type because FindCore compares with
                     // object.Equals: for an int property "42" becomes 42, while the string "42"
                     // would never equal a boxed 42.
-                    filterCompareValue = converter.ConvertFromString(strArray[1].Replace("'", "").Trim());
+                    filterCompareValue = converter.ConvertFromString(filterParts[1].Replace("'", "").Trim());
                 }
                 catch (NotSupportedException)
                 {
@@ -680,20 +680,20 @@ namespace Drarorix.Toolkit
             // Cache key example: the type GUID, then "LastName", then "OrderBy". The dictionary is
             // static per T, so all lists of the same T share it, and it has no locking.
             string method = sortDirection == ListSortDirection.Ascending ? "OrderBy" : "OrderByDescending";
-            string str1 = typeof(T).GUID.ToString() + prop.Name + method;
+            string cacheKey = typeof(T).GUID.ToString() + prop.Name + method;
             // Check the dictionary
-            if (!BindingListView<T>.cachedOrderByExpressions.ContainsKey(str1))
-                this.CreateOrderByMethod(prop, method, str1);
+            if (!BindingListView<T>.cachedOrderByExpressions.ContainsKey(cacheKey))
+                this.CreateOrderByMethod(prop, method, cacheKey);
             // isSorting keeps EndNew from starting a nested sort while the items are replaced.
             this.isSorting = true;
             // The compiled delegate takes List<T>, and Items is typed IList<T>, so the items are
             // copied.
-            List<T> list1 = new List<T>();
+            List<T> baseList = new List<T>();
             foreach (T obj in this.Items)
-                list1.Add(obj);
+                baseList.Add(obj);
             // OrderBy is a stable sort, so items with equal keys keep their current relative
             // order. ToList runs before ResetItems clears Items.
-            this.ResetItems(BindingListView<T>.cachedOrderByExpressions[str1](list1).ToList<T>());
+            this.ResetItems(BindingListView<T>.cachedOrderByExpressions[cacheKey](baseList).ToList<T>());
             this.ResetBindings();
             // sortPropertyValue was set on entry; the direction is stored only after the sort
             // completes.
@@ -751,19 +751,19 @@ namespace Drarorix.Toolkit
         {
             // Builds source => Enumerable.OrderBy<T, TKey>(source, x => x.Prop); for a string
             // property LastName, TKey is string.
-            ParameterExpression parameterExpression = Expression.Parameter(typeof(List<T>), "source");
-            ParameterExpression right = Expression.Parameter(typeof(T), "lambdaParameter");
+            ParameterExpression sourceParameter = Expression.Parameter(typeof(List<T>), "source");
+            ParameterExpression lambdaParameter = Expression.Parameter(typeof(T), "lambdaParameter");
             // Reflection, not the descriptor: prop must name a public property of T, since
             // properties known only to TypeDescriptor have no PropertyInfo.
             PropertyInfo member = typeof(T).GetProperty(prop.Name);
-            LambdaExpression keySelector = Expression.Lambda((Expression)Expression.MakeMemberAccess((Expression)right, (MemberInfo)member), new ParameterExpression[1] { right });
+            LambdaExpression keySelector = Expression.Lambda((Expression)Expression.MakeMemberAccess((Expression)lambdaParameter, (MemberInfo)member), new ParameterExpression[1] { lambdaParameter });
             // Requiring two parameters picks the overload without an IComparer, which Single needs
             // to be unique.
             MethodInfo genericMethod = ((IEnumerable<MethodInfo>)typeof(Enumerable).GetMethods())
                 .Where(a => a.Name == orderByMethodName && a.GetParameters().Length == 2)
                 .Single().MakeGenericMethod(typeof(T), prop.PropertyType);
-            Expression body = (Expression)Expression.Call((Expression)null, genericMethod, (Expression)parameterExpression, (Expression)keySelector);
-            Expression<Func<List<T>, IEnumerable<T>>> expression = Expression.Lambda<Func<List<T>, IEnumerable<T>>>(body, new ParameterExpression[1] { parameterExpression });
+            Expression body = (Expression)Expression.Call((Expression)null, genericMethod, (Expression)sourceParameter, (Expression)keySelector);
+            Expression<Func<List<T>, IEnumerable<T>>> expression = Expression.Lambda<Func<List<T>, IEnumerable<T>>>(body, new ParameterExpression[1] { sourceParameter });
             // Add throws on a duplicate key; the caller checks ContainsKey first.
             BindingListView<T>.cachedOrderByExpressions.Add(cacheKey, expression.Compile());
         }
@@ -809,10 +809,10 @@ namespace Drarorix.Toolkit
                     if (this.Items[i] != null)
                     {
                         T item = this.Items[i];
-                        object cvalue = memberProperty.GetValue(item, null);
+                        object value = memberProperty.GetValue(item, null);
                         // object.Equals needs matching types as well as values: a boxed int 42
                         // does not equal a boxed long 42.
-                        if (object.Equals(cvalue, key))
+                        if (object.Equals(value, key))
                         {
                             // Find the propertyDescriptor we are looking for and return.
                             return i;
