@@ -255,9 +255,9 @@ namespace Drarorix.Toolkit
 			var sourceExp = Expression.Parameter(typeof(List<T>), "source");
 			var lambdaParam = Expression.Parameter(typeof(T), "lambdaParameter");
 			
-			var prop2 = typeof(T).GetProperty(prop.Name);
+			var propertyInfo = typeof(T).GetProperty(prop.Name);
 			var lambdaExp = Expression.Lambda(
-				                Expression.MakeMemberAccess(lambdaParam, prop2),
+				                Expression.MakeMemberAccess(lambdaParam, propertyInfo),
 				                lambdaParam
 			                );
 			
