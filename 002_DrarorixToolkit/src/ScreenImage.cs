@@ -54,13 +54,13 @@ namespace Drarorix.Toolkit.ScreenCapture
 			// Create a bitmap to store image data.
 			var newImage = new Bitmap(selection.Width, selection.Height, PixelFormat.Format32bppArgb); 
 			
-			using(Graphics gh = Graphics.FromImage(newImage))
+			using(Graphics graphics = Graphics.FromImage(newImage))
 			{	
 				// Use CopyFromScreen to draw into the above bitmap.
-				gh.CopyFromScreen(origin, 
-				                  new Point(0, 0),
-				                  selection.Size,
-				                  CopyPixelOperation.SourceCopy);
+				graphics.CopyFromScreen(origin, 
+				                        new Point(0, 0),
+				                        selection.Size,
+				                        CopyPixelOperation.SourceCopy);
 			}
 			return newImage;
 		}
