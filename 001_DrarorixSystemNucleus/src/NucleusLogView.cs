@@ -2361,7 +2361,7 @@ namespace Drarorix.SystemNucleus
             this.logMgmtGrp.ButtonSpecs.AddRange(new ButtonSpecHeaderGroup[] {
             this.logMgmtToggleBtn});
             this.logMgmtGrp.Collapsed = true;
-            this.logMgmtGrp.HeaderStylePrimary = HeaderStyle.HeaderSecondary;
+            this.logMgmtGrp.HeaderStylePrimary = HeaderStyle.Secondary;
             this.logMgmtGrp.HeaderVisibleSecondary = false;
             this.logMgmtGrp.Name = "logMgmtGrp";
             this.logMgmtGrp.Panel.Controls.Add(this.confirmMessageGrp);
@@ -2381,7 +2381,7 @@ namespace Drarorix.SystemNucleus
             // confirmMessageGrp
             // 
             resources.ApplyResources(this.confirmMessageGrp, "confirmMessageGrp");
-            this.confirmMessageGrp.HeaderStylePrimary = HeaderStyle.HeaderSecondary;
+            this.confirmMessageGrp.HeaderStylePrimary = HeaderStyle.Secondary;
             this.confirmMessageGrp.HeaderVisibleSecondary = false;
             this.confirmMessageGrp.Name = "confirmMessageGrp";
             this.confirmMessageGrp.Panel.Controls.Add(this.confirmMessageCancelBtn);

@@ -5,7 +5,7 @@ namespace ComponentFactory.Krypton.Toolkit
 {
     public enum ButtonStyle { Alternate }
 
-    public enum HeaderStyle { Primary, Secondary, HeaderSecondary }
+    public enum HeaderStyle { Primary, Secondary }
 
     public enum InheritBool { True, False }
 
