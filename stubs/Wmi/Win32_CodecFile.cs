@@ -38,9 +38,9 @@ namespace System.Management
                     codec["System"] = (file.Attributes & FileAttributes.System) != 0;
                     codec["Readable"] = true;
                     codec["Writeable"] = !file.IsReadOnly;
-                    codec["CreationDate"] = codec["InstallDate"] = WmiDateTime.ToDmtf(file.CreationTime);
-                    codec["LastAccessed"] = WmiDateTime.ToDmtf(file.LastAccessTime);
-                    codec["LastModified"] = WmiDateTime.ToDmtf(file.LastWriteTime);
+                    codec["CreationDate"] = codec["InstallDate"] = ManagementDateTimeConverter.ToDmtfDateTime(file.CreationTime);
+                    codec["LastAccessed"] = ManagementDateTimeConverter.ToDmtfDateTime(file.LastAccessTime);
+                    codec["LastModified"] = ManagementDateTimeConverter.ToDmtfDateTime(file.LastWriteTime);
                     yield return codec;
                 }
             }

@@ -38,7 +38,7 @@ namespace System.Management
                 {
                     Func<int, int, string> text = (offset, length) => Encoding.UTF8.GetString(data, at + offset, length).TrimEnd('\0');
                     yield return new[] { BitConverter.ToInt32(data, at + 4).ToString(), text(44, 32), text(76, 256),
-                        WmiDateTime.ToDmtf(new DateTime(1970, 1, 1, 0, 0, 0, DateTimeKind.Utc).AddSeconds(BitConverter.ToInt32(data, at + 340))) };
+                        ManagementDateTimeConverter.ToDmtfDateTime(new DateTime(1970, 1, 1, 0, 0, 0, DateTimeKind.Utc).AddSeconds(BitConverter.ToInt32(data, at + 340))) };
                 }
             }
         }
