@@ -25,7 +25,6 @@ namespace Drarorix.Toolkit
             if (File.Exists(fileName) && mode != FileMode.CreateNew && mode != FileMode.Append)
             { return; }
 
-            char[] ch = new Char[] { ',' };
             // CreateNew with an existing file overwrites it here, because StreamWriter(path)
             // truncates the file.
             if (!File.Exists(fileName) || mode == FileMode.CreateNew)
@@ -120,7 +119,6 @@ namespace Drarorix.Toolkit
             { return; }
 
             // Create blank file
-            char[] ch = new Char[] { ',' };
             string delimiter = fieldDelimiter == '\0' ? "" : fieldDelimiter.ToString();
             if (!File.Exists(fileName) || mode == FileMode.CreateNew)
             {
