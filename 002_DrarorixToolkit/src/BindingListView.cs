@@ -142,7 +142,7 @@ namespace Drarorix.Toolkit
                 // Null and NoFilter both remove filtering: items are restored from the snapshot,
                 // which is then cleared so the next filter takes a fresh one, and a Reset refreshes
                 // sourceListValue and bound controls. _filter itself is reset to NoFilter here.
-                if (value == null || value == (IItemFilter<T>)NoFilter<T>.Instance)
+                if (value == null || value == NoFilter<T>.Instance)
                 {
                     if (unfilteredListValue != null && unfilteredListValue.Count > 0)
                     {
@@ -176,7 +176,7 @@ namespace Drarorix.Toolkit
         {
             // Clearing first restores the unfiltered snapshot, so the new filter is evaluated
             // against every original item rather than the previous filter's result.
-            this.AdvancedFilter = (IItemFilter<T>)null;
+            this.AdvancedFilter = null;
             this.AdvancedFilter = filter;
         }
         /// <summary>
@@ -188,7 +188,7 @@ namespace Drarorix.Toolkit
             if (includeItem == null)
                 throw new ArgumentNullException("includeItem", "Item to test against filter(s) cannot be null.");
             // Same reset-then-apply order as the other overload.
-            this.AdvancedFilter = (IItemFilter<T>)NoFilter<T>.Instance;
+            this.AdvancedFilter = NoFilter<T>.Instance;
             this.AdvancedFilter = BindingListView<T>.CreateItemFilter(includeItem);
         }
         /// <summary>
@@ -202,7 +202,7 @@ namespace Drarorix.Toolkit
             if (unfilteredListValue == null)
                 unfilteredListValue = new List<T>();
             if (this.unfilteredListValue.Count == 0)
-                unfilteredListValue.AddRange((IEnumerable<T>)this.Items);
+                unfilteredListValue.AddRange(this.Items);
             List<T> list = new List<T>();
             foreach (T obj in this.Items)
             {
@@ -429,7 +429,7 @@ namespace Drarorix.Toolkit
             this.filterPropertyNameValue = filterParts[0].Replace("[", "").Replace("]", "").Trim();
             // The collection's indexer matches the name case-sensitively; an unknown name throws
             // ArgumentException below.
-            PropertyDescriptor propertyDescriptor = TypeDescriptor.GetProperties(typeof(T))[this.filterPropertyNameValue.ToString()];
+            PropertyDescriptor propertyDescriptor = TypeDescriptor.GetProperties(typeof(T))[this.filterPropertyNameValue];
             if (propertyDescriptor != null)
             {
                 try
@@ -464,7 +464,7 @@ namespace Drarorix.Toolkit
         {
             // The snapshot is retaken from the current Items on every quick filter.
             this.unfilteredListValue.Clear();
-            this.unfilteredListValue.AddRange((IEnumerable<T>)this.Items);
+            this.unfilteredListValue.AddRange(this.Items);
             List<T> list = new List<T>();
             PropertyDescriptor descriptor = TypeDescriptor.GetProperties(typeof(T))[filterPropertyNameValue];
             if (descriptor != null)
@@ -476,7 +476,7 @@ namespace Drarorix.Toolkit
                 {
                     index = this.FindCore(index + 1, descriptor, FilterCompare);
                     if (index != -1)
-                        list.Add((T)this[index]);
+                        list.Add(this[index]);
                 } while (index != -1);
             }
             // The caller has isFiltering set, so ClearItems keeps sourceListValue.
@@ -680,7 +680,7 @@ namespace Drarorix.Toolkit
             // Cache key example: the type GUID, then "LastName", then "OrderBy". The dictionary is
             // static per T, so all lists of the same T share it, and it has no locking.
             string method = sortDirection == ListSortDirection.Ascending ? "OrderBy" : "OrderByDescending";
-            string cacheKey = typeof(T).GUID.ToString() + prop.Name + method;
+            string cacheKey = typeof(T).GUID + prop.Name + method;
             // Check the dictionary
             if (!BindingListView<T>.cachedOrderByExpressions.ContainsKey(cacheKey))
                 this.CreateOrderByMethod(prop, method, cacheKey);
@@ -756,13 +756,13 @@ namespace Drarorix.Toolkit
             // Reflection, not the descriptor: prop must name a public property of T, since
             // properties known only to TypeDescriptor have no PropertyInfo.
             PropertyInfo member = typeof(T).GetProperty(prop.Name);
-            LambdaExpression keySelector = Expression.Lambda((Expression)Expression.MakeMemberAccess((Expression)lambdaParameter, (MemberInfo)member), new ParameterExpression[1] { lambdaParameter });
+            LambdaExpression keySelector = Expression.Lambda(Expression.MakeMemberAccess(lambdaParameter, member), new ParameterExpression[1] { lambdaParameter });
             // Requiring two parameters picks the overload without an IComparer, which Single needs
             // to be unique.
-            MethodInfo genericMethod = ((IEnumerable<MethodInfo>)typeof(Enumerable).GetMethods())
+            MethodInfo genericMethod = typeof(Enumerable).GetMethods()
                 .Where(a => a.Name == orderByMethodName && a.GetParameters().Length == 2)
                 .Single().MakeGenericMethod(typeof(T), prop.PropertyType);
-            Expression body = (Expression)Expression.Call((Expression)null, genericMethod, (Expression)sourceParameter, (Expression)keySelector);
+            Expression body = Expression.Call(null, genericMethod, sourceParameter, keySelector);
             Expression<Func<List<T>, IEnumerable<T>>> expression = Expression.Lambda<Func<List<T>, IEnumerable<T>>>(body, new ParameterExpression[1] { sourceParameter });
             // Add throws on a duplicate key; the caller checks ContainsKey first.
             BindingListView<T>.cachedOrderByExpressions.Add(cacheKey, expression.Compile());
@@ -952,7 +952,7 @@ namespace Drarorix.Toolkit
         /// [constructor] Creates a new <see cref="PredicateFilter{T}"/> instance, using the specified delegate as a filter.
         /// </summary>
         /// <param name="includeDelegate">The delegate this filter will use to evaluate a supplied item for a true condition.</param>
-        public PredicateFilter(Predicate<T> includeDelegate) : this(includeDelegate, (string)null) { }
+        public PredicateFilter(Predicate<T> includeDelegate) : this(includeDelegate, null) { }
 
         /// <summary>
         /// [constructor] Creates a new <see cref="PredicateFilter{T}"/> instance, utilizing the delegate and name specified by the caller.

@@ -38,7 +38,7 @@ namespace Drarorix.Toolkit
 		/// Clears the base items and re-inserts the given list in order. Through ResetItems this
 		/// also clears the sorted and filtered flags.
 		/// </summary>
-		private Action<BindingListView2<T>, List<T>> populateBaseList = new Action<BindingListView2<T>, List<T>>((a, b) => a.ResetItems(b));
+		private Action<BindingListView2<T>, List<T>> populateBaseList = (a, b) => a.ResetItems(b);
 
 		public BindingListView2() : base()
 		{

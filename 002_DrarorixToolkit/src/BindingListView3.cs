@@ -294,7 +294,7 @@ namespace Drarorix.Toolkit
             // IndexOutOfRangeException.
             string[] filters = this.Filter.Split(new char[] { '=' }, StringSplitOptions.RemoveEmptyEntries);
             filterPropertyNameValue = filters[0].Replace("[", "").Replace("]", "").Trim();
-            PropertyDescriptor pd = TypeDescriptor.GetProperties(typeof(T))[filterPropertyNameValue.ToString()];
+            PropertyDescriptor pd = TypeDescriptor.GetProperties(typeof(T))[filterPropertyNameValue];
 
             if (pd != null)
             {
