@@ -374,7 +374,7 @@ namespace Drarorix.Toolkit
             {
                 // An unchanged value returns before any work, so reassigning the same filter
                 // string does not re-filter.
-                if (!(this.filterValue != value))
+                if (this.filterValue == value)
                     return;
                 // Checks only the shape: an optional bracketed name, an operator, then the value.
                 // IsMatch is unanchored, so a match anywhere in the string passes; "[LastName] =
@@ -395,7 +395,7 @@ namespace Drarorix.Toolkit
                     this.unfilteredListValue.Clear();
                     this.filterValue = value;
                 }
-                else if (!(value == ""))
+                else if (value != "")
                 {
                     // filterValue is stored first because GetFilterParts reads it through Filter.
                     string previousFilter = this.filterValue;
