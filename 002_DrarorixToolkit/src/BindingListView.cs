@@ -419,7 +419,7 @@ namespace Drarorix.Toolkit
             }
         }
         /// <summary>
-        /// Tries to parse the filter string provided by the caller by the specker.
+        /// Tries to parse the filter string provided by the caller into a property name and a value to compare.
         /// </summary>
         public void GetFilterParts()
         {
