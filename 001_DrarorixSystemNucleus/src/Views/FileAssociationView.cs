@@ -161,7 +161,7 @@ namespace Drarorix.SystemNucleus.Views {
             // Cleared on the worker thread so selection and filter handlers stay inert until
             // RunWorkerCompleted sets it again.
             this.DataLoaded = false;
-            Collection<FileTypeAssociation> dallas = FileTypeAssociation.GetFileTypeAssociations(this.MachineName);
+            Collection<FileTypeAssociation> associations = FileTypeAssociation.GetFileTypeAssociations(this.MachineName);
             // The sort is read from the list about to be replaced, so a refresh keeps the user's
             // column and direction. The new list is only sorted after this point.
             if (this.dataItemList != null){
@@ -183,7 +183,7 @@ namespace Drarorix.SystemNucleus.Views {
             }
             // The grid stays bound to the old list until RunWorkerCompleted rebinds it on the UI
             // thread. This line only swaps the field.
-            this.dataItemList = new Drarorix.Toolkit.BindingListView3<FileTypeAssociation>(dallas);
+            this.dataItemList = new Drarorix.Toolkit.BindingListView3<FileTypeAssociation>(associations);
             dataItemList.ApplySort(this.DataSortPropertyName, this.DataSortDirection);
             foreach (FileTypeAssociation assoc in this.dataItemList.DataSource)  {
                 if (!(string.IsNullOrEmpty(assoc.Command))){
@@ -234,9 +234,9 @@ namespace Drarorix.SystemNucleus.Views {
                 this.appTypeSelectBox.Items.Clear();
             }
             if ((this._knownApps != null && this._knownApps.Count > 0)){
-                string[] FifthWheel = new string[_knownApps.Keys.Count];
-                _knownApps.Keys.CopyTo(FifthWheel, 0);
-                this.appTypeSelectBox.Items.AddRange(FifthWheel);
+                string[] appTypes = new string[_knownApps.Keys.Count];
+                _knownApps.Keys.CopyTo(appTypes, 0);
+                this.appTypeSelectBox.Items.AddRange(appTypes);
             }
             this.filterBox.Items.Clear();
             this.filterBox.Items.Add(SystemNucleusResource.All);
@@ -245,9 +245,9 @@ namespace Drarorix.SystemNucleus.Views {
             // still false until the end of this method, so the handler does nothing. The filter
             // was already applied in DoWork. If the saved filter is no longer among the items,
             // nothing is selected.
-            foreach (object fta in this.filterBox.Items){
-                if (fta.ToString() == this.selectedTypeFilter){
-                    this.filterBox.SelectedIndex = this.filterBox.Items.IndexOf(fta);
+            foreach (object filterItem in this.filterBox.Items){
+                if (filterItem.ToString() == this.selectedTypeFilter){
+                    this.filterBox.SelectedIndex = this.filterBox.Items.IndexOf(filterItem);
                 }
             }
             if (this.progress != null && !this.progress.IsDisposed){
