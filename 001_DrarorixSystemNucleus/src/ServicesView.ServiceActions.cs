@@ -421,9 +421,9 @@ namespace Drarorix.SystemNucleus
 		{
 			// Performs the action of stopping/starting/pausing/etc a service and reports an error if the operation could not be completed
 			var success = false;
-			// actioName stays empty when no action was attempted, so the log messages then have no
+			// actionName stays empty when no action was attempted, so the log messages then have no
 			// verb.
-			var actioName = "";
+			var actionName = "";
 			try
 			{
 				switch (status)
@@ -433,7 +433,7 @@ namespace Drarorix.SystemNucleus
 							// Check to see if the service is already stopped
 							if (serviceControl.CanStop && (serviceControl.Status != ServiceControllerStatus.Stopped && serviceControl.Status != ServiceControllerStatus.StopPending))
 							{
-								actioName = "stop";
+								actionName = "stop";
 								serviceControl.Stop();
 								// WaitForStatus throws the service TimeoutException after 30
 								// seconds, which is logged as a warning rather than an error.
@@ -447,7 +447,7 @@ namespace Drarorix.SystemNucleus
 							// Check that the service can be started and that it's not already running
 							if (serviceControl.StartupMode != ServiceStartup.Disabled && serviceControl.Status != ServiceControllerStatus.StartPending && serviceControl.Status != ServiceControllerStatus.Running)
 							{
-								actioName = "start";
+								actionName = "start";
 								if (serviceControl.Status == ServiceControllerStatus.Paused) serviceControl.Continue();
 								else serviceControl.Start();
 								serviceControl.WaitForStatus(ServiceControllerStatus.Running, TimeSpan.FromSeconds(30));
@@ -460,7 +460,7 @@ namespace Drarorix.SystemNucleus
 							// Check to see if the service is not already paused
 							if (serviceControl.CanPauseAndContinue && serviceControl.Status == ServiceControllerStatus.Running)
 							{
-								actioName = "pause";
+								actionName = "pause";
 								serviceControl.Pause();
 								serviceControl.WaitForStatus(ServiceControllerStatus.Paused, TimeSpan.FromSeconds(30));
 							}
@@ -472,7 +472,7 @@ namespace Drarorix.SystemNucleus
 							// Check to see if the service can be continued and was paused
 							if (serviceControl.CanPauseAndContinue && serviceControl.Status == ServiceControllerStatus.Paused)
 							{
-								actioName = "restart";
+								actionName = "restart";
 								serviceControl.Continue();
 								serviceControl.WaitForStatus(ServiceControllerStatus.Running, TimeSpan.FromSeconds(30));
 							}
@@ -485,21 +485,21 @@ namespace Drarorix.SystemNucleus
 			{
 				// A timeout is logged as a warning, and since success stays false a second "Unable
 				// to" error entry is logged as well.
-				this._logEntryList.Add(new SystemNucleusLogEntry(DateTime.Now, LogEntryCategory.Services, LogEntryType.Warning, string.Format("A timeout occurred attempting to {0} {1} ({2}): {3}; Source: {4}", actioName, serviceControl.DisplayName, serviceControl.ServiceName, tex.Message, tex.Source), SystemNucleusResource.Status));
+				this._logEntryList.Add(new SystemNucleusLogEntry(DateTime.Now, LogEntryCategory.Services, LogEntryType.Warning, string.Format("A timeout occurred attempting to {0} {1} ({2}): {3}; Source: {4}", actionName, serviceControl.DisplayName, serviceControl.ServiceName, tex.Message, tex.Source), SystemNucleusResource.Status));
 			}
 			catch (Exception ex)
 			{
-				this._logEntryList.Add(new SystemNucleusLogEntry(DateTime.Now, LogEntryCategory.Services, LogEntryType.Error, string.Format("An error occurred attempting to {0} {1} ({2}): {3}; Source: {4}", actioName, serviceControl.DisplayName, serviceControl.ServiceName, ex.Message, ex.Source), SystemNucleusResource.Status));
+				this._logEntryList.Add(new SystemNucleusLogEntry(DateTime.Now, LogEntryCategory.Services, LogEntryType.Error, string.Format("An error occurred attempting to {0} {1} ({2}): {3}; Source: {4}", actionName, serviceControl.DisplayName, serviceControl.ServiceName, ex.Message, ex.Source), SystemNucleusResource.Status));
 			}
 			// Every call adds exactly one success or failure entry, plus one more when an
 			// exception was caught.
 			if (success)
 			{
-				this._logEntryList.Add(new SystemNucleusLogEntry(DateTime.Now, LogEntryCategory.Services, LogEntryType.Information, string.Format("Successful {0} of {1} ({2})", actioName, serviceControl.DisplayName, serviceControl.ServiceName), SystemNucleusResource.Status));
+				this._logEntryList.Add(new SystemNucleusLogEntry(DateTime.Now, LogEntryCategory.Services, LogEntryType.Information, string.Format("Successful {0} of {1} ({2})", actionName, serviceControl.DisplayName, serviceControl.ServiceName), SystemNucleusResource.Status));
 			}
 			else
 			{
-				this._logEntryList.Add(new SystemNucleusLogEntry(DateTime.Now, LogEntryCategory.Services, LogEntryType.Error, string.Format("Unable to {0} {1} ({2})", actioName, serviceControl.DisplayName, serviceControl.ServiceName), SystemNucleusResource.Status));
+				this._logEntryList.Add(new SystemNucleusLogEntry(DateTime.Now, LogEntryCategory.Services, LogEntryType.Error, string.Format("Unable to {0} {1} ({2})", actionName, serviceControl.DisplayName, serviceControl.ServiceName), SystemNucleusResource.Status));
 			}
 			return success;
 		}
@@ -634,7 +634,7 @@ namespace Drarorix.SystemNucleus
 			// while the worker runs would change what is being iterated; CleanupServiceWorker only
 			// clears it when the worker is not busy.
 			var serviceList = (List<ServiceChange>)e.Argument;
-			int progress = 0;
+			int serviceIndex = 0;
 
 			if (this._logEntryList == null) this._logEntryList = new List<SystemNucleusLogEntry>();
 			else this._logEntryList.Clear();
@@ -643,7 +643,7 @@ namespace Drarorix.SystemNucleus
 			{
 				// Progress is reported before each service is handled, so the first report is 0
 				// and the last is one less than the list count.
-				this._svcWorker.ReportProgress(progress);
+				this._svcWorker.ReportProgress(serviceIndex);
 
 				// If the user chooses to abort we don't want to remove the pending items because they might be able to retry later on
 				if (this._svcWorker.CancellationPending) return;
@@ -697,7 +697,7 @@ namespace Drarorix.SystemNucleus
 
 				// checked makes an overflow of the counter throw instead of wrapping to a negative
 				// progress value.
-				progress = checked(progress + 1);
+				serviceIndex = checked(serviceIndex + 1);
 			}
 		}
 
