@@ -598,13 +598,13 @@ namespace Drarorix.SystemNucleus
 			if (_selectedItems != null && _selectedItems.Count > 0)
 			{
 				bool changeIdentity = svcChangeIdentityChk.Checked;
-				var userIdentityPrev = _selectedItems[0].ErrorControl;
-				var fromAccountPrev = _selectedItems[0].ObjectName;
+				var fromErrorControl = _selectedItems[0].ErrorControl;
+				var fromAccount = _selectedItems[0].ObjectName;
 				var fromDisplayName = _selectedItems[0].DisplayName;
 				var fromInteractPrev = _selectedItems[0].CanInteractWithDesktop;
 				var fromStartPrev = Enum.GetName(typeof(ServiceStartup), _selectedItems[0].StartupMode);
 
-				ServiceErrorControl userIdentity = selectedErrCtrl;
+				ServiceErrorControl toErrorControl = selectedErrCtrl;
 				ServiceStartup userStart;
 				bool userInteract = svcChangeDesktopInteractChk.Checked;
 
@@ -619,7 +619,7 @@ namespace Drarorix.SystemNucleus
 					userStart = _selectedItems[0].StartupMode;
 				}
 
-				string fromAccount = "";
+				string toAccount = "";
 
 				if (changeIdentity)
 				{
@@ -649,18 +649,18 @@ namespace Drarorix.SystemNucleus
 					// The "domain" placeholder or an empty domain gives a bare user name.
 					if (!String.IsNullOrEmpty(svcChangeDomainTxt.Text) && svcChangeDomainTxt.Text != "domain")
 					{
-						fromAccount = String.Format("{0}\\{1}", svcChangeDomainTxt.Text, svcChangeUserNameTxt.Text);
+						toAccount = String.Format("{0}\\{1}", svcChangeDomainTxt.Text, svcChangeUserNameTxt.Text);
 					}
 					else
 					{
-						fromAccount = svcChangeUserNameTxt.Text;
+						toAccount = svcChangeUserNameTxt.Text;
 					}
 
 					try
 					{
 						// On failure the error is shown and logged and no change entries are
 						// written.
-						_selectedItems[0].Change(null, null, null, userInteract, userStart, true, fromAccount, password1, svcChangeDisplayNameTxt.Text, userIdentity);
+						_selectedItems[0].Change(null, null, null, userInteract, userStart, true, toAccount, password1, svcChangeDisplayNameTxt.Text, toErrorControl);
 						LoadData(false);
 					}
 					catch (Exception ex)
@@ -675,7 +675,7 @@ namespace Drarorix.SystemNucleus
 					// Otherwise save what we can
 					try
 					{
-						_selectedItems[0].Change(null, null, null, userInteract, userStart, false, null, null, svcChangeDisplayNameTxt.Text, userIdentity);
+						_selectedItems[0].Change(null, null, null, userInteract, userStart, false, null, null, svcChangeDisplayNameTxt.Text, toErrorControl);
 						LoadData(false);
 					}
 					catch (Exception ex)
@@ -716,11 +716,11 @@ namespace Drarorix.SystemNucleus
 				}
 				if (errCtrlChanged)
 				{
-					MainForm.WriteLogEntry(DateTime.Now, LogEntryCategory.Services, LogEntryType.Information, string.Format("Error control changed from {0} to {1} for {2} ({3})", userIdentityPrev, userIdentity, _selectedItems[0].DisplayName, _selectedItems[0].ServiceName), _selectedItems[0].ServiceName);
+					MainForm.WriteLogEntry(DateTime.Now, LogEntryCategory.Services, LogEntryType.Information, string.Format("Error control changed from {0} to {1} for {2} ({3})", fromErrorControl, toErrorControl, _selectedItems[0].DisplayName, _selectedItems[0].ServiceName), _selectedItems[0].ServiceName);
 				}
 				if (changeIdentity)
 				{
-					MainForm.WriteLogEntry(DateTime.Now, LogEntryCategory.Services, LogEntryType.Information, string.Format("Identity changed from {0} to {1} for {2} ({3})", fromAccountPrev, fromAccount, _selectedItems[0].DisplayName, _selectedItems[0].ServiceName), _selectedItems[0].ServiceName);
+					MainForm.WriteLogEntry(DateTime.Now, LogEntryCategory.Services, LogEntryType.Information, string.Format("Identity changed from {0} to {1} for {2} ({3})", fromAccount, toAccount, _selectedItems[0].DisplayName, _selectedItems[0].ServiceName), _selectedItems[0].ServiceName);
 				}
 				if (displayNameChanged)
 				{
