@@ -219,7 +219,7 @@ namespace Drarorix.SystemNucleus
 
 			operator1 = FilterOperator.And;
 			operator2 = FilterOperator.And;
-			pendingChanges = new[]
+			pendingStatuses = new[]
 				{
 					ServiceControllerStatus.ContinuePending, ServiceControllerStatus.PausePending, ServiceControllerStatus.StartPending,
 					ServiceControllerStatus.StopPending
@@ -496,14 +496,14 @@ namespace Drarorix.SystemNucleus
 					// An item with no Tag stands for all four pending states at once.
 					if (menuItem.Checked)
 					{
-						foreach (var item in pendingChanges)
+						foreach (var item in pendingStatuses)
 						{
 							if (!statusFilter.Contains(item)) statusFilter.Add(item);
 						}
 					}
 					else
 					{
-						foreach (var item in pendingChanges)
+						foreach (var item in pendingStatuses)
 						{
 							if (statusFilter.Contains(item)) statusFilter.Remove(item);
 						}

@@ -57,7 +57,7 @@ namespace Drarorix.SystemNucleus
         private Control filterStripParent;
         private List<ServiceStartup> startupFilter;
         private List<ServiceControllerStatus> statusFilter;
-        private ServiceControllerStatus[] pendingChanges;
+        private ServiceControllerStatus[] pendingStatuses;
         private List<string> windowsServiceNames;
         private bool showWinServices;
         private bool showNonWinServices;
@@ -656,7 +656,7 @@ namespace Drarorix.SystemNucleus
                     mainDataGrid.FirstDisplayedScrollingColumnIndex = firstCol;
                 }
             }
-            bool updatedDetails = false;
+            bool detailsServiceStillListed = false;
             if (mainDataGrid.Rows.Count > 0 && selectedServiceNames != null)
             {
                 ServiceControllerEx sc;
@@ -678,7 +678,7 @@ namespace Drarorix.SystemNucleus
                     {
                         if (sc.ServiceName == _detailsServiceName)
                         {
-                            updatedDetails = true;
+                            detailsServiceStillListed = true;
                         }
                     }
                 }
@@ -686,7 +686,7 @@ namespace Drarorix.SystemNucleus
             // If the detailed service is still listed, its details and edit values are left as
             // they are. Otherwise the details switch to the first restored selection, or to the
             // first row when nothing matched, or are cleared when the grid is empty.
-            if (updatedDetails == false)
+            if (detailsServiceStillListed == false)
             {
                 if (_selectedItems != null && _selectedItems.Count > 0)
                 {
