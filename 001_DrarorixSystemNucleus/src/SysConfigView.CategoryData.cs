@@ -29,10 +29,10 @@ namespace Drarorix.SystemNucleus
             // name yet.
             if (!listGrpDictionary.ContainsKey(auditSectionName))
             {
-                ListViewGroup _group = new ListViewGroup();
-                _group.Name = auditSectionName;
-                _group.Header = auditSectionName;
-                groups.Add(_group);
+                ListViewGroup listGroup = new ListViewGroup();
+                listGroup.Name = auditSectionName;
+                listGroup.Header = auditSectionName;
+                groups.Add(listGroup);
             }
 
             if (systemConfig != null && categoryObject != null)
@@ -54,9 +54,9 @@ namespace Drarorix.SystemNucleus
                             // a property without it counts as browsable.
                             if (configProp.IsDefined(typeof(BrowsableAttribute), false))
                             {
-                                foreach (var attributeType in configProp.GetCustomAttributes(typeof(BrowsableAttribute), true))
+                                foreach (var attribute in configProp.GetCustomAttributes(typeof(BrowsableAttribute), true))
                                 {
-                                    browsable = (attributeType as BrowsableAttribute).Browsable;
+                                    browsable = (attribute as BrowsableAttribute).Browsable;
                                 }
                             }
                             if (browsable)
@@ -66,9 +66,9 @@ namespace Drarorix.SystemNucleus
                                 // attribute the property name is used as is.
                                 if (configProp.IsDefined(typeof(DisplayNameAttribute), false))
                                 {
-                                    foreach (var attributeType in configProp.GetCustomAttributes(typeof(DisplayNameAttribute), true))
+                                    foreach (var attribute in configProp.GetCustomAttributes(typeof(DisplayNameAttribute), true))
                                     {
-                                        propName = (attributeType as DisplayNameAttribute).DisplayName;
+                                        propName = (attribute as DisplayNameAttribute).DisplayName;
                                     }
                                 }
                                 else
@@ -203,14 +203,14 @@ namespace Drarorix.SystemNucleus
         /// </summary>
         private string GetEnabledDisplayValue(bool userValue, bool machineValue)
         {
-            string disabledDisplay = "Disabled";
+            string enabledDisplay = "Disabled";
 
             if (machineValue)
-                disabledDisplay = "Enabled for All Users";
+                enabledDisplay = "Enabled for All Users";
             else if (userValue)
-                disabledDisplay = "Enabled for Current User";
+                enabledDisplay = "Enabled for Current User";
 
-            return disabledDisplay;
+            return enabledDisplay;
         }
 
         /// <summary>
@@ -219,14 +219,14 @@ namespace Drarorix.SystemNucleus
         /// </summary>
         private string GetHiddenDisplayValue(bool userValue, bool machineValue)
         {
-            string disabledDisplay = "Shown";
+            string hiddenDisplay = "Shown";
 
             if (machineValue)
-                disabledDisplay = "Hidden for All Users";
+                hiddenDisplay = "Hidden for All Users";
             else if (userValue)
-                disabledDisplay = "Hidden for Current User";
+                hiddenDisplay = "Hidden for Current User";
 
-            return disabledDisplay;
+            return hiddenDisplay;
         }
 
         private void expandAllBtn_Click(object sender, EventArgs e)

@@ -17,7 +17,7 @@ namespace Drarorix.SystemNucleus
         private ColumnHeader[] defaultColumns;
         private ProgressPanel progress;
         private BackgroundWorker configWorker;
-        private BackgroundWorker auditBuilder;
+        private BackgroundWorker auditWorker;
 
         private AuditSection _auditData;
         private AuditSection _recoveryAuditData;

@@ -229,7 +229,7 @@ namespace Drarorix.SystemNucleus
 
       if (systemConfig != null)
       {
-        AuditSection volumeSection = new AuditSection("Memory");
+        AuditSection memorySection = new AuditSection("Memory");
         
         foreach (Configuration.Hardware.MemoryModule m in systemConfig.MemoryModules)
         {
@@ -269,7 +269,7 @@ namespace Drarorix.SystemNucleus
           tempEntries.Add(new ReportEntry("Part Number", m.PartNumber, m.Location));
           tempEntries.Add(new ReportEntry("Serial Number", m.SerialNumber, m.Location));
 
-          volumeSection.SubSections.Add(new AuditSection(m.Tag, tempEntries));
+          memorySection.SubSections.Add(new AuditSection(m.Tag, tempEntries));
           entries.AddRange(tempEntries);
         }
 
@@ -277,10 +277,10 @@ namespace Drarorix.SystemNucleus
         {
           ReportEntry reportEntry = new ReportEntry("","No physical memory information found.");
           entries.Add(reportEntry);
-          volumeSection.SectionEntries.Add(reportEntry);
+          memorySection.SectionEntries.Add(reportEntry);
         }
         auditTreeView.Nodes["hwNode"].Nodes["memNode"].Tag = entries;
-        _hwAuditData.SubSections.Add(volumeSection);
+        _hwAuditData.SubSections.Add(memorySection);
       }
     }
 
@@ -324,18 +324,18 @@ namespace Drarorix.SystemNucleus
           appEntries.Add(tempEntry);
         }
         
-        int count2 = 0;
-        foreach (Configuration.Software.ComApplication comApps in systemConfig.ComApplications)
+        int comAppCount = 0;
+        foreach (Configuration.Software.ComApplication comApp in systemConfig.ComApplications)
         {
           Dictionary<string, string> tempDictionary = new Dictionary<string, string>();
-          tempDictionary.Add("Name", comApps.Name);
-          tempDictionary.Add("Application Directory", comApps.ApplicationDirectory);
-          tempDictionary.Add("ID", comApps.ID);
-          tempDictionary.Add("Identity", comApps.Identity);
-          tempDictionary.Add("Service Name", comApps.ServiceName);
+          tempDictionary.Add("Name", comApp.Name);
+          tempDictionary.Add("Application Directory", comApp.ApplicationDirectory);
+          tempDictionary.Add("ID", comApp.ID);
+          tempDictionary.Add("Identity", comApp.Identity);
+          tempDictionary.Add("Service Name", comApp.ServiceName);
 
-          count2++;
-          ReportEntry tempEntry = new ReportEntry("COMApp" + count2.ToString(), tempDictionary, "COMApps");
+          comAppCount++;
+          ReportEntry tempEntry = new ReportEntry("COMApp" + comAppCount.ToString(), tempDictionary, "COMApps");
           comEntries.Add(tempEntry);
         }
         
@@ -410,7 +410,7 @@ namespace Drarorix.SystemNucleus
 
         // The COM count is the loop count, while the driver and service counts are read straight
         // from their collections.
-        entries.Add(new ReportEntry("COM Applications", count2.ToString(), "Components"));
+        entries.Add(new ReportEntry("COM Applications", comAppCount.ToString(), "Components"));
         entries.Add(new ReportEntry("Drivers", systemConfig.Drivers.Count.ToString(), "Components"));
         entries.Add(new ReportEntry("Services", systemConfig.Services.Count.ToString(), "Components"));
 

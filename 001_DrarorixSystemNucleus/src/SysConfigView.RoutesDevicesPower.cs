@@ -60,14 +60,14 @@ namespace Drarorix.SystemNucleus
                     d.Add("Protocol", route.Protocol.ToString());
                     d.Add("Route Type", route.RouteType.ToString());
                     // Routes whose table type is neither IP4Routes nor IP4PersistedRoutes keep an
-                    // empty tab name.
-                    string tabName = "";
+                    // empty group name.
+                    string groupName = "";
                     switch (route.RouteTableType)
                     {
                         case IPRouteTableType.IP4Routes:
-                            { tabName = "IP4Routes"; break; }
+                            { groupName = "IP4Routes"; break; }
                         case IPRouteTableType.IP4PersistedRoutes:
-                            { tabName = "IP4PersistedRoutes"; break; }
+                            { groupName = "IP4PersistedRoutes"; break; }
                         default:
                             { break; }
                     }
@@ -75,7 +75,7 @@ namespace Drarorix.SystemNucleus
                     // "Route1", not "Route0".
                     i++;
                     routeEntries.Add(new ReportEntry(
-                            "Route" + i.ToString(), d, tabName));
+                            "Route" + i.ToString(), d, groupName));
                 }
                 // The notice is added to the section's entries as well, because they come from the
                 // same list.
@@ -104,7 +104,7 @@ namespace Drarorix.SystemNucleus
         public void LoadPrinters()
         {
             List<ReportEntry> printerEntries = new List<ReportEntry>();
-            AuditSection defSection = new AuditSection("Printers");
+            AuditSection printerSection = new AuditSection("Printers");
             int i = 0;
             if (systemConfig != null)
             {
@@ -216,7 +216,7 @@ namespace Drarorix.SystemNucleus
                                 entryVal.Trim(','), itemGrpName));
                         }
                         //bind this to the report
-                        defSection.SubSections.Add(
+                        printerSection.SubSections.Add(
                             new AuditSection(itemGrpName, thisPrinterEntries));
                         // The flat list on the tree node gets the same entries as the subsection,
                         // so the tree view and the report show the same data.
@@ -232,11 +232,11 @@ namespace Drarorix.SystemNucleus
                 ReportEntry re =
                     new ReportEntry("", "No printers found.");
                 printerEntries.Add(re);
-                defSection.SectionEntries.Add(re);
+                printerSection.SectionEntries.Add(re);
             }
 
             auditTreeView.Nodes["hwNode"].Nodes["printerNode"].Tag = printerEntries;
-            _hwAuditData.SubSections.Add(defSection);
+            _hwAuditData.SubSections.Add(printerSection);
         }
 
         /// <summary>
@@ -319,7 +319,7 @@ namespace Drarorix.SystemNucleus
             if (systemConfig != null)
             {
                 //create the section
-                AuditSection mbSection = new AuditSection("Video Controllers");
+                AuditSection videoSection = new AuditSection("Video Controllers");
                 foreach (VideoController controller in systemConfig.VideoControllers)
                 {
                     string itemGrpName = controller.DeviceId;
@@ -390,7 +390,7 @@ namespace Drarorix.SystemNucleus
                            controller.CurrentRefreshRate, controller.MaxRefreshRate,
                            controller.MinRefreshRate), controller.DeviceId));
                     }
-                    mbSection.SubSections.Add(new AuditSection(
+                    videoSection.SubSections.Add(new AuditSection(
                         controller.DeviceId, vc));
                     videoEntries.AddRange(vc);
                 }
@@ -400,10 +400,10 @@ namespace Drarorix.SystemNucleus
                     ReportEntry re =
                         new ReportEntry("", "No video controllers found.");
                     videoEntries.Add(re);
-                    mbSection.SectionEntries.Add(re);
+                    videoSection.SectionEntries.Add(re);
                 }
                 auditTreeView.Nodes["hwNode"].Nodes["videoNode"].Tag = videoEntries;
-                _hwAuditData.SubSections.Add(mbSection);
+                _hwAuditData.SubSections.Add(videoSection);
             }
         }
 
@@ -419,7 +419,7 @@ namespace Drarorix.SystemNucleus
             if (systemConfig != null)
             {
                 //create the section
-                AuditSection mbSection = new AuditSection("Network Connections");
+                AuditSection connectionSection = new AuditSection("Network Connections");
                 foreach (NetworkAdapter adapter in systemConfig.NetworkAdapters)
                 {
                     string itemGrpName =  "Connection" + adapter.Index;
@@ -551,7 +551,7 @@ namespace Drarorix.SystemNucleus
                         na.Add(new ReportEntry("Power Management Supported",
                             adapter.PowerManagementSupported.ToString(), itemGrpName));
                     }
-                    mbSection.SubSections.Add(new AuditSection(
+                    connectionSection.SubSections.Add(new AuditSection(
                         itemGrpName, na));
                     netEntries.AddRange(na);
                 }
@@ -561,10 +561,10 @@ namespace Drarorix.SystemNucleus
                     ReportEntry re =
                         new ReportEntry("", "No network connections found.");
                     netEntries.Add(re);
-                    mbSection.SectionEntries.Add(re);
+                    connectionSection.SectionEntries.Add(re);
                 }
                 auditTreeView.Nodes["networkNode"].Nodes["netConnectNode"].Tag = netEntries;
-                _netAuditData.SubSections.Add(mbSection);
+                _netAuditData.SubSections.Add(connectionSection);
             }
         }
 

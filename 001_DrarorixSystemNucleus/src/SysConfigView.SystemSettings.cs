@@ -20,25 +20,25 @@ namespace Drarorix.SystemNucleus
         {
             // The list is created before the null check, so the Tag and section are left unset
             // when systemConfig is null.
-            List<ReportEntry> aReportEntryList = new List<ReportEntry>();
+            List<ReportEntry> variableEntries = new List<ReportEntry>();
 
             if (systemConfig != null)
             {
                 int entryCount = 0;
 
-                foreach (EnvironmentVariable pair in systemConfig.EnvironmentVariables)
+                foreach (EnvironmentVariable variable in systemConfig.EnvironmentVariables)
                 {
                     // Strips the angle brackets around names such as "<SYSTEM>", so "<SYSTEM>" and
                     // "SYSTEM" map to the same list group key "SYSTEM". The trimmed name is both
                     // the group key and the group each entry is filed under.
-                    string envVarName = pair.UserName.Trim(new char[] { '<', '>' });
+                    string envVarName = variable.UserName.Trim(new char[] { '<', '>' });
                     if (!listGrpDictionary.ContainsKey(envVarName))
                     {
                         // The group header shows "System Variables" for system entries, and
                         // otherwise the user name followed by "User Variables".
                         ListViewGroup grp = new ListViewGroup();
                         grp.Name = envVarName;
-                        if (pair.IsSystemVariable)
+                        if (variable.IsSystemVariable)
                         {
                             grp.Header = "System Variables";
                         }
@@ -50,15 +50,15 @@ namespace Drarorix.SystemNucleus
                     }
                     // The entry's group is the trimmed user name, matching the list group created
                     // above.
-                    aReportEntryList.Add(new ReportEntry(pair.Name, pair.Value, envVarName));
+                    variableEntries.Add(new ReportEntry(variable.Name, variable.Value, envVarName));
                     entryCount += 1;
                 }
 
                 // Save info in Tag so that it will be saved later
-                auditTreeView.Nodes["winNode"].Nodes["envVarNode"].Tag = aReportEntryList;
+                auditTreeView.Nodes["winNode"].Nodes["envVarNode"].Tag = variableEntries;
 
                 // The environment variables form one flat subsection of the Windows section.
-                _winAuditData.SubSections.Add(new AuditSection("Environment Variables", aReportEntryList));
+                _winAuditData.SubSections.Add(new AuditSection("Environment Variables", variableEntries));
             }
         }
 
@@ -67,8 +67,8 @@ namespace Drarorix.SystemNucleus
             List<ReportEntry> audioCodecEntries = new List<ReportEntry>();
             List<ReportEntry> videoCodecEntries = new List<ReportEntry>();     
             List<ReportEntry> mediaCategoryTotals = new List<ReportEntry>();
-            int aCount = 0;
-            int vCount = 0;
+            int audioCount = 0;
+            int videoCount = 0;
             int index = 0;
 
             if (systemConfig != null)
@@ -77,47 +77,47 @@ namespace Drarorix.SystemNucleus
                 AuditSection videoCodecGroup = new AuditSection("Video Codecs");
                 AuditSection audioCodecGroup = new AuditSection("Audio Codecs");
 
-                foreach (Drarorix.Configuration.Codec aCodec in systemConfig.Codecs)
+                foreach (Drarorix.Configuration.Codec codec in systemConfig.Codecs)
                 {
                     // List groups are keyed by position, not by codec name. Two codecs with the
                     // same name still get separate groups, "Codec0" and "Codec1". The index
                     // advances for every codec, including ones that are neither audio nor video,
                     // so the numbers can skip.
-                    string codecName = string.Format("Codec{0}", index);
-                    if (!listGrpDictionary.ContainsKey(codecName))
+                    string groupName = string.Format("Codec{0}", index);
+                    if (!listGrpDictionary.ContainsKey(groupName))
                     {
                         ListViewGroup grp = new ListViewGroup();
-                        grp.Name = codecName;
-                        grp.Header = aCodec.Name;
+                        grp.Name = groupName;
+                        grp.Header = codec.Name;
                         groups.Add(grp);
                     }
 
                     List<ReportEntry> entries = new List<ReportEntry>();
-                    entries.Add(new ReportEntry("Name", aCodec.Name, codecName));
-                    entries.Add(new ReportEntry("Availability", aCodec.Availability.ToString(), codecName));
+                    entries.Add(new ReportEntry("Name", codec.Name, groupName));
+                    entries.Add(new ReportEntry("Availability", codec.Availability.ToString(), groupName));
                     entries.Add(new ReportEntry("Codec File", string.Format(@"{0}\{1}.{2}",
-                        aCodec.Path, aCodec.FileName, aCodec.Extension), codecName));
+                        codec.Path, codec.FileName, codec.Extension), groupName));
 
                     // Build file settings string
                     string fileSettings = "";
-                    if (aCodec.Archive) fileSettings += "Archive, ";
-                    if (aCodec.Compressed) fileSettings += "Compressed, ";
-                    if (aCodec.Hidden) fileSettings += "Hidden, ";
+                    if (codec.Archive) fileSettings += "Archive, ";
+                    if (codec.Compressed) fileSettings += "Compressed, ";
+                    if (codec.Hidden) fileSettings += "Hidden, ";
                     // The read/write flags produce at most one of the three labels. A file that is
                     // neither readable nor writeable gets no access label.
-                    if (aCodec.Readable && aCodec.Writeable)
+                    if (codec.Readable && codec.Writeable)
                     {
                         fileSettings += "Read/Write, ";
                     }
-                    else if (aCodec.Readable)
+                    else if (codec.Readable)
                     {
                         fileSettings += "Read Only, ";
                     }
-                    else if (aCodec.Writeable)
+                    else if (codec.Writeable)
                     {
                         fileSettings += "Write Only, ";
                     }
-                    if (aCodec.System) fileSettings += "System File";
+                    if (codec.System) fileSettings += "System File";
                     if (!string.IsNullOrEmpty(fileSettings))
                     {
                         fileSettings = fileSettings.Trim();
@@ -126,51 +126,51 @@ namespace Drarorix.SystemNucleus
                         // trailing comma, so "Archive, Hidden, " becomes "Archive, Hidden". The
                         // entry is skipped entirely when no flag is set.
                         entries.Add(new ReportEntry("Codec File Properties", fileSettings.Trim(new char[] { ',' }),
-                            codecName));
+                            groupName));
                     }
 
-                    entries.Add(new ReportEntry("Device ID", aCodec.DeviceId, codecName));
-                    entries.Add(new ReportEntry("File Type", aCodec.FileType, codecName));
-                    entries.Add(new ReportEntry("Version", aCodec.Version, codecName));
+                    entries.Add(new ReportEntry("Device ID", codec.DeviceId, groupName));
+                    entries.Add(new ReportEntry("File Type", codec.FileType, groupName));
+                    entries.Add(new ReportEntry("Version", codec.Version, groupName));
                     // A default DateTime stands for a date that was not reported, so the row is
                     // left out rather than shown as 1/1/0001.
-                    if (aCodec.CreationDate != default(DateTime))
+                    if (codec.CreationDate != default(DateTime))
                     {
-                        entries.Add(new ReportEntry("Creation Date", aCodec.CreationDate.ToShortDateString(),
-                            codecName));
+                        entries.Add(new ReportEntry("Creation Date", codec.CreationDate.ToShortDateString(),
+                            groupName));
                     }
-                    if (aCodec.InstallDate != default(DateTime))
+                    if (codec.InstallDate != default(DateTime))
                     {
-                        entries.Add(new ReportEntry("Install Date", aCodec.InstallDate.ToShortDateString(),
-                            codecName));
+                        entries.Add(new ReportEntry("Install Date", codec.InstallDate.ToShortDateString(),
+                            groupName));
                     }
-                    if (aCodec.LastAccessDate != default(DateTime))
+                    if (codec.LastAccessDate != default(DateTime))
                     {
                         entries.Add(new ReportEntry("Last Accessed", string.Format("{0} {1}",
-                            aCodec.LastAccessDate.ToShortDateString(), aCodec.LastAccessDate.ToShortTimeString()),
-                            codecName));
+                            codec.LastAccessDate.ToShortDateString(), codec.LastAccessDate.ToShortTimeString()),
+                            groupName));
                     }
-                    if (aCodec.LastModifiedDate != default(DateTime))
+                    if (codec.LastModifiedDate != default(DateTime))
                     {
                         entries.Add(new ReportEntry("Last Modified", string.Format("{0} {1}",
-                            aCodec.LastModifiedDate.ToShortDateString(), aCodec.LastModifiedDate.ToShortTimeString()),
-                            codecName));
+                            codec.LastModifiedDate.ToShortDateString(), codec.LastModifiedDate.ToShortTimeString()),
+                            groupName));
                     }
 
                     // The group is upper-cased with the invariant culture, so "Audio", "audio" and
                     // "AUDIO" all match. A codec in any other group still gets a list group and
                     // its entries, but it is added to no section and counted in neither total.
-                    switch (aCodec.Group.ToUpperInvariant())
+                    switch (codec.Group.ToUpperInvariant())
                     {
                         case "AUDIO":
-                            audioCodecGroup.SubSections.Add(new AuditSection(aCodec.Name, entries));
+                            audioCodecGroup.SubSections.Add(new AuditSection(codec.Name, entries));
                             audioCodecEntries.AddRange(entries);
-                            aCount += 1;
+                            audioCount += 1;
                             break;
                         case "VIDEO":
-                            videoCodecGroup.SubSections.Add(new AuditSection(aCodec.Name, entries));
+                            videoCodecGroup.SubSections.Add(new AuditSection(codec.Name, entries));
                             videoCodecEntries.AddRange(entries);
-                            vCount += 1;
+                            videoCount += 1;
                             break;
                     }
                     index += 1;
@@ -178,8 +178,8 @@ namespace Drarorix.SystemNucleus
 
                 // The totals count only codecs whose group matched audio or video, and they are
                 // written even when both are zero.
-                mediaCategoryTotals.Add(new ReportEntry("Total Audio Codecs", aCount.ToString(), "Multimedia"));
-                mediaCategoryTotals.Add(new ReportEntry("Total Video Codecs", vCount.ToString(), "Multimedia"));
+                mediaCategoryTotals.Add(new ReportEntry("Total Audio Codecs", audioCount.ToString(), "Multimedia"));
+                mediaCategoryTotals.Add(new ReportEntry("Total Video Codecs", videoCount.ToString(), "Multimedia"));
                 // The totals are added as direct entries of the media section, ahead of its audio
                 // and video subsections.
                 _mediaAuditData.SectionEntries.AddRange(mediaCategoryTotals);
@@ -522,9 +522,9 @@ namespace Drarorix.SystemNucleus
                 // Every public readable property of the object becomes one report row. Adding a
                 // property to the settings type therefore adds a row here, unless it is excluded
                 // below or marked [Browsable(false)].
-                System.Reflection.PropertyInfo[] attrMap = categoryObject.GetType().GetProperties();
+                System.Reflection.PropertyInfo[] properties = categoryObject.GetType().GetProperties();
 
-                foreach (System.Reflection.PropertyInfo info in attrMap)
+                foreach (System.Reflection.PropertyInfo info in properties)
                 {
                     // These four names are skipped by name on every type passed in, so they never
                     // show in the report.

@@ -36,7 +36,7 @@ namespace Drarorix.SystemNucleus
                 int uLockedOut = 0;
                 int uNonExpirePW = 0;
                 int uDisabled = 0;
-                int session = 0;
+                int numSessions = 0;
                 int gLocalDomain = 0;
                 int gRemoteDomain = 0;
                 AuditSection usersAndGroups = new AuditSection("Users & Groups");
@@ -101,18 +101,18 @@ namespace Drarorix.SystemNucleus
                 }
                 usersSection.SectionEntries.AddRange(userEntry);
                 
-                foreach (UserSession user in this.systemConfig.UserSessions)
+                foreach (UserSession userSession in this.systemConfig.UserSessions)
                 {
                     Dictionary<string, string> entries = new Dictionary<string, string>();
-                    entries.Add("User Name", user.Name);
-                    entries.Add("Logon ID", user.LogonId);
-                    entries.Add("Logon Type", user.SessionLogonType.ToString());
+                    entries.Add("User Name", userSession.Name);
+                    entries.Add("Logon ID", userSession.LogonId);
+                    entries.Add("Logon Type", userSession.SessionLogonType.ToString());
                     // Date and time are formatted in the short form of the current culture.
-                    entries.Add("Start Time", string.Format("{0} {1}", user.StartTime.ToShortDateString(), user.StartTime.ToShortTimeString()));
-                    entries.Add(SystemNucleusResource.Status, user.Status);
-                    entries.Add("Authentication Package", user.AuthenticationPackage);
-                    session++;
-                    sessionEntry.Add(new ReportEntry("Session" + session, entries, "Sessions"));
+                    entries.Add("Start Time", string.Format("{0} {1}", userSession.StartTime.ToShortDateString(), userSession.StartTime.ToShortTimeString()));
+                    entries.Add(SystemNucleusResource.Status, userSession.Status);
+                    entries.Add("Authentication Package", userSession.AuthenticationPackage);
+                    numSessions++;
+                    sessionEntry.Add(new ReportEntry("Session" + numSessions, entries, "Sessions"));
                 }
                 sessionSection.SectionEntries.AddRange(sessionEntry);
                 // The separators left on the member string are trimmed here, for example "A, B, "
@@ -186,7 +186,7 @@ namespace Drarorix.SystemNucleus
         {
             var summaryEntries = new List<ReportEntry>();
             var recycleEntry = new List<ReportEntry>();
-            AuditSection recoverySection = new AuditSection("Recycle Bins");
+            AuditSection recycleBinSection = new AuditSection("Recycle Bins");
             
             if (this.systemConfig != null)
             {
@@ -327,13 +327,13 @@ namespace Drarorix.SystemNucleus
             
             if (this.systemConfig != null)
             {
-                foreach (RecycleBin recyleBin in this.systemConfig.RecycleBins)
+                foreach (RecycleBin recycleBin in this.systemConfig.RecycleBins)
                 {
                     Dictionary<string, string> entries = new Dictionary<string, string>();
-                    entries.Add("Volume GUID", recyleBin.VolumeGUID);
-                    entries.Add("Max. Capacity", recyleBin.MaxCapacity.ToString());
-                    entries.Add("Disabled", recyleBin.Bypass.ToString());
-                    entries.Add("Registry Path", recyleBin.RegistryPath);
+                    entries.Add("Volume GUID", recycleBin.VolumeGUID);
+                    entries.Add("Max. Capacity", recycleBin.MaxCapacity.ToString());
+                    entries.Add("Disabled", recycleBin.Bypass.ToString());
+                    entries.Add("Registry Path", recycleBin.RegistryPath);
                     i++;
                     recycleEntry.Add(new ReportEntry("RecycleBin" + i, entries, "Recycle"));
                 }
@@ -357,9 +357,9 @@ namespace Drarorix.SystemNucleus
             // without a configuration, so the tree always shows at least the placeholders.
             this.auditTreeView.Nodes["recoverNode"].Tag = summaryEntries;
             this.auditTreeView.Nodes["recoverNode"].Nodes["recycleNode"].Tag = recycleEntry;
-            recoverySection.SectionEntries.AddRange(recycleEntry);
+            recycleBinSection.SectionEntries.AddRange(recycleEntry);
             _recoveryAuditData.SectionEntries.AddRange(summaryEntries);
-            _recoveryAuditData.SubSections.Add(recoverySection);
+            _recoveryAuditData.SubSections.Add(recycleBinSection);
         }
         
         public void LoadHardwareControllers()
@@ -367,7 +367,7 @@ namespace Drarorix.SystemNucleus
             var floppyEntry = new List<ReportEntry>();
             var ieee1394Entry = new List<ReportEntry>();
             var ideEntry = new List<ReportEntry>();
-            var pcmcaEntry = new List<ReportEntry>();
+            var pcmciaEntry = new List<ReportEntry>();
             var storageEntry = new List<ReportEntry>();
             var usbEntry = new List<ReportEntry>();
             AuditSection floppySection = new AuditSection("Floppy Controllers");
@@ -431,7 +431,7 @@ namespace Drarorix.SystemNucleus
                     }
                     else if (hw.Protocol == ControllerProtocol.PCMCIA)
                     {
-                        pcmcaEntry.AddRange(entries);
+                        pcmciaEntry.AddRange(entries);
                         pcmciaSection.SubSections.Add(new AuditSection(hw.Name, entries));
                     }
                     else if (hw.Protocol == ControllerProtocol.SCSI || hw.Protocol == ControllerProtocol.Sata || hw.Protocol == ControllerProtocol.Raid || hw.Protocol == ControllerProtocol.SSA || hw.Protocol == ControllerProtocol.FibreChannel)
@@ -464,10 +464,10 @@ namespace Drarorix.SystemNucleus
                     storageSection.SectionEntries.Add(hwEntry);
                 }
                 
-                if (pcmcaEntry.Count == 0)
+                if (pcmciaEntry.Count == 0)
                 {
                     ReportEntry hwEntry = new ReportEntry(string.Empty, "No PCMCIA controllers found.");
-                    pcmcaEntry.Add(hwEntry);
+                    pcmciaEntry.Add(hwEntry);
                     pcmciaSection.SectionEntries.Add(hwEntry);
                 }
                 
@@ -494,7 +494,7 @@ namespace Drarorix.SystemNucleus
                 this.auditTreeView.Nodes["hwNode"].Nodes["floppyNode"].Tag = floppyEntry;
                 this.auditTreeView.Nodes["hwNode"].Nodes["firewireNode"].Tag = ieee1394Entry;
                 this.auditTreeView.Nodes["hwNode"].Nodes["ideNode"].Tag = ideEntry;
-                this.auditTreeView.Nodes["hwNode"].Nodes["pcmciaNode"].Tag = pcmcaEntry;
+                this.auditTreeView.Nodes["hwNode"].Nodes["pcmciaNode"].Tag = pcmciaEntry;
                 this.auditTreeView.Nodes["hwNode"].Nodes["storageNode"].Tag = storageEntry;
                 this.auditTreeView.Nodes["hwNode"].Nodes["usbNode"].Tag = usbEntry;
                 // The order of the subsections here sets the order of the categories in the

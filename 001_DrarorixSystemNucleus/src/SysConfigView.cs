@@ -62,9 +62,9 @@ namespace Drarorix.SystemNucleus
                         List<string> subItems = new List<string>();
                         // Sub-items are placed by the order of each entry's Values, not by key;
                         // the entries of a category carry the same keys in the same order.
-                        foreach (string subKey in entry.Values.Values)
+                        foreach (string cellText in entry.Values.Values)
                         {
-                            subItems.Add(subKey);
+                            subItems.Add(cellText);
                         }
                         ListViewItem item = new ListViewItem(subItems.ToArray());
 
@@ -121,8 +121,8 @@ namespace Drarorix.SystemNucleus
                 // An empty category shows a single placeholder row, under the Name/Value columns
                 // so that a details view can show it.
                 auditListView.Columns.AddRange(defaultColumns);
-                ListViewItem ie = new ListViewItem("No entries in the selected category.");
-                auditListView.Items.Add(ie);
+                ListViewItem placeholderItem = new ListViewItem("No entries in the selected category.");
+                auditListView.Items.Add(placeholderItem);
                 
             }
 
@@ -161,7 +161,7 @@ namespace Drarorix.SystemNucleus
                 if (configWorker.IsBusy == false)
                 {
                     // Cleared before the worker starts, so RefreshData and GenerateReport do
-                    // nothing until auditBuilder completes and sets it again.
+                    // nothing until auditWorker completes and sets it again.
                     DataLoaded = false;
                     MainForm.WriteLogEntry(DateTime.Now, LogEntryCategory.Inventory,
                         LogEntryType.Information, "Performing system inventory,",
@@ -243,7 +243,7 @@ namespace Drarorix.SystemNucleus
         }
 
         /// <summary>
-        /// Registers the per-item groups built during auditBuilder_DoWork, such as one per
+        /// Registers the per-item groups built during auditWorker_DoWork, such as one per
         /// processor. This runs on the UI thread after the work completes, because list view groups
         /// cannot be added from the worker thread. A name already present is skipped.
         /// </summary>
@@ -279,7 +279,7 @@ namespace Drarorix.SystemNucleus
                 return;
             }
             InitializeAuditWorker();
-            if (this != null && this.IsDisposed == false && !auditBuilder.IsBusy)
+            if (this != null && this.IsDisposed == false && !auditWorker.IsBusy)
             {
                 progress.ProgressMessage = "Preparing inventory results,";
                 progress.ProgressWaitMessage = "please wait...";
@@ -289,9 +289,9 @@ namespace Drarorix.SystemNucleus
                     LogEntryType.Information, "Finished collecting inventory data, preparing results...",
                     this.MachineName);
 
-                // If auditBuilder is already busy, this run is skipped and the earlier build
+                // If auditWorker is already busy, this run is skipped and the earlier build
                 // finishes with whatever data it read.
-                auditBuilder.RunWorkerAsync();
+                auditWorker.RunWorkerAsync();
             }
         }
 
@@ -307,13 +307,13 @@ namespace Drarorix.SystemNucleus
 
         private void InitializeAuditWorker()
         {
-            if (auditBuilder == null)
+            if (auditWorker == null)
             {
-                auditBuilder = new BackgroundWorker();
-                auditBuilder.WorkerReportsProgress = true;
-                auditBuilder.WorkerSupportsCancellation = true;
-                auditBuilder.DoWork += auditBuilder_DoWork;
-                auditBuilder.RunWorkerCompleted += auditBuilder_RunWorkerCompleted;
+                auditWorker = new BackgroundWorker();
+                auditWorker.WorkerReportsProgress = true;
+                auditWorker.WorkerSupportsCancellation = true;
+                auditWorker.DoWork += auditWorker_DoWork;
+                auditWorker.RunWorkerCompleted += auditWorker_RunWorkerCompleted;
             }
         }
 
@@ -321,7 +321,7 @@ namespace Drarorix.SystemNucleus
         /// Runs on the UI thread once the audit sections are built. This is where the data is shown
         /// and marked as loaded.
         /// </summary>
-        void auditBuilder_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
+        void auditWorker_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
         {
             if (e.Error != null)
             {
@@ -382,7 +382,7 @@ namespace Drarorix.SystemNucleus
         /// <summary>
         /// Runs on a worker thread. The Load methods assign Tag on tree nodes from this thread.
         /// </summary>
-        void auditBuilder_DoWork(object sender, DoWorkEventArgs e)
+        void auditWorker_DoWork(object sender, DoWorkEventArgs e)
         {
             if (this != null && this.IsDisposed == false)
             {
@@ -631,12 +631,12 @@ namespace Drarorix.SystemNucleus
                     // The header shows "Processor" plus the DeviceId. The check looks for the
                     // header text, but LoadListViewGroups registers groups by the bare DeviceId,
                     // so this check does not see groups already registered.
-                    String _groupName = String.Format("Processor {0}", proc.DeviceId);
-                    if (!listGrpDictionary.ContainsKey(_groupName))
+                    String groupName = String.Format("Processor {0}", proc.DeviceId);
+                    if (!listGrpDictionary.ContainsKey(groupName))
                     {
                         ListViewGroup procGroup = new ListViewGroup();
                         procGroup.Name = proc.DeviceId;
-                        procGroup.Header = _groupName;
+                        procGroup.Header = groupName;
                         groups.Add(procGroup);
                     }
 
@@ -686,7 +686,7 @@ namespace Drarorix.SystemNucleus
                     // The combined list shows every processor together under the Processors tree
                     // node, while each processor also gets its own report subsection.
                     cpuEntries.AddRange(procEntries);
-                    cpuAudit.SubSections.Add(new AuditSection(_groupName, procEntries));
+                    cpuAudit.SubSections.Add(new AuditSection(groupName, procEntries));
                 }
                 // A placeholder row is used when no processors are found, so both the list and the
                 // report still have content.
