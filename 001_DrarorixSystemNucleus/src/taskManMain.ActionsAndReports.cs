@@ -175,20 +175,20 @@ namespace Drarorix.SystemNucleus
                 // If the editor this form started is still running, only that process is ended.
                 // Otherwise every process with the editor's name is ended, including ones this
                 // form did not start.
-                if (reg != null && !reg.HasExited)
+                if (regeditProcess != null && !regeditProcess.HasExited)
                 {
                     // Only let one version of the application run at a time;
-                    reg.Kill();
-                    reg.Close();
+                    regeditProcess.Kill();
+                    regeditProcess.Close();
                 }
                 else
                 {
                     // GetProcessesByName takes the name without its extension: "regedit.exe"
                     // becomes "regedit".
-                    Process[] injects = Process.GetProcessesByName(regedit.Substring(0, regedit.IndexOf(".")));
-                    if (injects != null && injects.GetLength(0) > 0)
+                    Process[] runningEditors = Process.GetProcessesByName(regedit.Substring(0, regedit.IndexOf(".")));
+                    if (runningEditors != null && runningEditors.GetLength(0) > 0)
                     {
-                        foreach (Process p in injects)
+                        foreach (Process p in runningEditors)
                         {
                             p.Kill();
                             p.Close();
@@ -199,12 +199,12 @@ namespace Drarorix.SystemNucleus
                 // The key is recorded before the new editor process is created.
                 Drarorix.Configuration.RegistryAccess.SetLastRegistryKey(machineName, registryKey);
 
-                reg = new System.Diagnostics.Process();
+                regeditProcess = new System.Diagnostics.Process();
 
                 // Only the file name is given, not the directory where it was found, so the
                 // process start resolves it through the usual search path.
-                reg.StartInfo.FileName = regedit;
-                reg.Start();
+                regeditProcess.StartInfo.FileName = regedit;
+                regeditProcess.Start();
             }
             else // Didn't find a usable registry editor
             {
@@ -509,11 +509,11 @@ namespace Drarorix.SystemNucleus
         {
             if (this.systemPanel == null || this.systemPanel.IsDisposed)
             {
-                DialogResult a = MessageBox.Show(string.Format(Resource.SystemNucleusResource.errNoAuditMsg, this._machineName),
+                DialogResult answer = MessageBox.Show(string.Format(Resource.SystemNucleusResource.errNoAuditMsg, this._machineName),
                     Resource.SystemNucleusResource.errNoRptTitle,
                     MessageBoxButtons.OKCancel, MessageBoxIcon.Asterisk);
 
-                if (a == DialogResult.OK)
+                if (answer == DialogResult.OK)
                 {
                     this.InitializeSystemPanel(true);
                 }
@@ -593,7 +593,7 @@ namespace Drarorix.SystemNucleus
         /// </summary>
         private bool CheckPanelInitialization(DataCategory[] modePanels)
         {
-            List<MethodInvoker> uninitalizedPanels = new List<MethodInvoker>();
+            List<MethodInvoker> uninitializedPanels = new List<MethodInvoker>();
             string msg = "";
 
             foreach (DataCategory mode in modePanels)
@@ -603,63 +603,63 @@ namespace Drarorix.SystemNucleus
                     case DataCategory.Processes:
                         if (this.processPanel == null || this.processPanel.IsDisposed)
                         {
-                            uninitalizedPanels.Add(new MethodInvoker(this.InitializeProcessPanel));
+                            uninitializedPanels.Add(new MethodInvoker(this.InitializeProcessPanel));
                             msg += mode.ToString() + System.Environment.NewLine;
                         }
                         break;
                     case DataCategory.Disks:
                         if (this.diskPanel == null || this.diskPanel.IsDisposed)
                         {
-                            uninitalizedPanels.Add(new MethodInvoker(this.InitializeDiskPanel));
+                            uninitializedPanels.Add(new MethodInvoker(this.InitializeDiskPanel));
                             msg += mode.ToString() + System.Environment.NewLine;
                         }
                         break;
                     case DataCategory.Drivers:
                         if (this.driverPanel == null || this.driverPanel.IsDisposed)
                         {
-                            uninitalizedPanels.Add(new MethodInvoker(this.InitializeDriverPanel));
+                            uninitializedPanels.Add(new MethodInvoker(this.InitializeDriverPanel));
                             msg += mode.ToString() + System.Environment.NewLine;
                         }
                         break;
                     case DataCategory.Install:
                         if (this.installPanel == null || this.installPanel.IsDisposed)
                         {
-                            uninitalizedPanels.Add(new MethodInvoker(this.InitializeInstallPanel));
+                            uninitializedPanels.Add(new MethodInvoker(this.InitializeInstallPanel));
                             msg += mode.ToString() + System.Environment.NewLine;
                         }
                         break;
                     case DataCategory.Services:
                         if (this.servicePanel == null || this.servicePanel.IsDisposed)
                         {
-                            uninitalizedPanels.Add(new MethodInvoker(this.InitializeServicePanel));
+                            uninitializedPanels.Add(new MethodInvoker(this.InitializeServicePanel));
                             msg += mode.ToString() + System.Environment.NewLine;
                         }
                         break;
                     case DataCategory.Startups:
                         if (this.startupPanel == null || this.startupPanel.IsDisposed)
                         {
-                            uninitalizedPanels.Add(new MethodInvoker(this.InitializeStartupPanel));
+                            uninitializedPanels.Add(new MethodInvoker(this.InitializeStartupPanel));
                             msg += mode.ToString() + System.Environment.NewLine;
                         }
                         break;
                     case DataCategory.Logs:
                         if (this.logPanel == null || this.logPanel.IsDisposed)
                         {
-                            uninitalizedPanels.Add(new MethodInvoker(this.InitializeLogPanel));
+                            uninitializedPanels.Add(new MethodInvoker(this.InitializeLogPanel));
                             msg += mode.ToString() + System.Environment.NewLine;
                         }
                         break;
                     case DataCategory.Components:
                         if (this.comPanel == null || this.comPanel.IsDisposed)
                         {
-                            uninitalizedPanels.Add(new MethodInvoker(this.InitializeComPanel));
+                            uninitializedPanels.Add(new MethodInvoker(this.InitializeComPanel));
                             msg += mode.ToString() + System.Environment.NewLine;
                         }
                         break;
                     case DataCategory.Events:
                         if (this.eventPanel == null || this.eventPanel.IsDisposed)
                         {
-                            uninitalizedPanels.Add(new MethodInvoker(this.InitializeEventPanel));
+                            uninitializedPanels.Add(new MethodInvoker(this.InitializeEventPanel));
                             msg += mode.ToString() + System.Environment.NewLine;
                         }
                         break;
@@ -674,15 +674,15 @@ namespace Drarorix.SystemNucleus
             }
 
             // The message lists one missing category per line.
-            DialogResult g = MessageBox.Show(Resource.SystemNucleusResource.msgOpenViewRpt + ":" +
+            DialogResult answer = MessageBox.Show(Resource.SystemNucleusResource.msgOpenViewRpt + ":" +
                                     System.Environment.NewLine + System.Environment.NewLine +
                                     msg + System.Environment.NewLine + System.Environment.NewLine +
                                     Resource.SystemNucleusResource.confirmContinueMsg,
                                     Resource.SystemNucleusResource.confirmActionReqTitle,
                                     MessageBoxButtons.OKCancel, MessageBoxIcon.Hand);
-            if (g == DialogResult.OK)
+            if (answer == DialogResult.OK)
             {
-                foreach (MethodInvoker invoke in uninitalizedPanels)
+                foreach (MethodInvoker invoke in uninitializedPanels)
                 {
                     invoke.Invoke();
                 }

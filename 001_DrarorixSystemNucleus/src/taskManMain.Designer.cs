@@ -1454,7 +1454,7 @@ namespace Drarorix.SystemNucleus
             this.Name = "taskManMain";
             this.ShowInTaskbar = false;
             this.TopMost = Drarorix.SystemNucleus.Properties.Settings.Default.onTop;
-            this.Load += new System.EventHandler(this.Form1_Load);
+            this.Load += new System.EventHandler(this.taskManMain_Load);
             this.SizeChanged += new System.EventHandler(this.taskManMain_SizeChanged);
             this.Shown += new System.EventHandler(this.taskManMain_Shown);
             this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.taskManMain_FormClosing);

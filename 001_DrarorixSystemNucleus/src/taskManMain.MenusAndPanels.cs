@@ -304,8 +304,8 @@ namespace Drarorix.SystemNucleus
         private void LoadOnlineToolMenuItems()
         {
             // Online tools are read from the local data store and fill the Tools menu recursively.
-            ToolMenuItemCollection toolCat0 = _dataStore.GetOnlineTools();
-            this.LoadToolSubMenu(this.toolsToolStripMenuItem, toolCat0);
+            ToolMenuItemCollection onlineTools = _dataStore.GetOnlineTools();
+            this.LoadToolSubMenu(this.toolsToolStripMenuItem, onlineTools);
         }
         private void LoadToolSubMenu(ToolStripMenuItem parentMenuItem, ToolMenuItemCollection subTools)
         {
@@ -507,17 +507,17 @@ namespace Drarorix.SystemNucleus
             {
                 // The setting is a comma-separated list of DataCategory integer values. For
                 // example, "3,5,3" opens panels 3 and 5, each once, in that order.
-                var iPanels = Properties.Settings.Default.docPanels.Split(',');
+                var panelIds = Properties.Settings.Default.docPanels.Split(',');
                 List<DataCategory> panels = new List<DataCategory>();
                 try
                 {
-                    for (var i = 0; i < iPanels.Length; i++)
+                    for (var i = 0; i < panelIds.Length; i++)
                     {
-                        var pId = (DataCategory)Convert.ToInt32(iPanels[i].ToString());
-                        if (!panels.Contains(pId))
+                        var category = (DataCategory)Convert.ToInt32(panelIds[i].ToString());
+                        if (!panels.Contains(category))
                         {
-                            panels.Add(pId);
-                            this.ShowPanelById(pId);
+                            panels.Add(category);
+                            this.ShowPanelById(category);
                         }
                     }
                     // The saved tab is activated, or opened if it is not among the restored
@@ -528,7 +528,7 @@ namespace Drarorix.SystemNucleus
                 {
                     if (welcomePanel == null || welcomePanel.IsDisposed) { this.ShowPanelById(DataCategory.Welcome); }
                 }
-                iPanels = null;
+                panelIds = null;
             }
             // If nothing could be restored, including an empty setting, the welcome panel is shown
             // so the document area is never empty.

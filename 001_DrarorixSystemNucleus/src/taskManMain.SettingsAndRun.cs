@@ -109,28 +109,28 @@ namespace Drarorix.SystemNucleus
                 // cast blindly.
                 this.ValidSidePanelDockStates = new List<int>(new int[] { 1, 3, 5, 8, 10 });
                 this.ValidLogPanelDockStates = new List<int>(new int[] { 1, 2, 3, 4, 5, 7, 8, 9, 10 });
-                int Selection = Drarorix.SystemNucleus.Properties.Settings.Default.dockDetails;
-                if (this.ValidSidePanelDockStates.Contains(Selection))
+                int detailsDockValue = Drarorix.SystemNucleus.Properties.Settings.Default.dockDetails;
+                if (this.ValidSidePanelDockStates.Contains(detailsDockValue))
                 {
-                    this._detailsDockState = (DockState)Selection;
+                    this._detailsDockState = (DockState)detailsDockValue;
                 }
                 else
                 {
                     this._detailsDockState = DockState.DockLeftAutoHide;
                 }
-                int Selection2 = Drarorix.SystemNucleus.Properties.Settings.Default.dockColSelect;
-                if (this.ValidSidePanelDockStates.Contains(Selection2))
+                int columnsDockValue = Drarorix.SystemNucleus.Properties.Settings.Default.dockColSelect;
+                if (this.ValidSidePanelDockStates.Contains(columnsDockValue))
                 {
-                    this._columnsDockState = (DockState)Selection2;
+                    this._columnsDockState = (DockState)columnsDockValue;
                 }
                 else
                 {
                     this._columnsDockState = DockState.DockLeftAutoHide;
                 }
-                int Selection3 = Drarorix.SystemNucleus.Properties.Settings.Default.logDockPos;
-                if (this.ValidLogPanelDockStates.Contains(Selection3))
+                int logDockValue = Drarorix.SystemNucleus.Properties.Settings.Default.logDockPos;
+                if (this.ValidLogPanelDockStates.Contains(logDockValue))
                 {
-                    this._logDockState = (DockState)Selection3;
+                    this._logDockState = (DockState)logDockValue;
                 }
                 else
                 {
@@ -651,12 +651,12 @@ namespace Drarorix.SystemNucleus
         {
             this._saveRunCommands = true;
             this._runCommandDisplayMax = 16;
-            string globalSettings = Drarorix.SystemNucleus.Properties.Settings.Default.runSet;
-            if (!string.IsNullOrEmpty(globalSettings))
+            string runSettings = Drarorix.SystemNucleus.Properties.Settings.Default.runSet;
+            if (!string.IsNullOrEmpty(runSettings))
             {
                 try
                 {
-                    string[] settings = globalSettings.Split(new char[] { ',' });
+                    string[] settings = runSettings.Split(new char[] { ',' });
                     this._saveRunCommands = bool.Parse(settings[0]);
                     this._runCommandDisplayMax = int.Parse(settings[1]);
                 }

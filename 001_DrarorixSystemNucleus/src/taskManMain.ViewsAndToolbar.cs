@@ -513,17 +513,17 @@ namespace Drarorix.SystemNucleus
             // Items whose Tag is null, such as separators, are skipped. Every other item must be a
             // ToolStripMenuItem whose Tag converts to an interval, and the item whose Tag equals
             // the view's interval is checked.
-            foreach (ToolStripItem interval2 in refreshIntervalToolStripMenuItem.DropDownItems)
+            foreach (ToolStripItem menuItem in refreshIntervalToolStripMenuItem.DropDownItems)
             {
-                if (interval2.Tag != null)
+                if (menuItem.Tag != null)
                 {
-                    if (Convert.ToInt32(interval2.Tag) == interval)
+                    if (Convert.ToInt32(menuItem.Tag) == interval)
                     {
-                        ((ToolStripMenuItem)interval2).Checked = true;
+                        ((ToolStripMenuItem)menuItem).Checked = true;
                     }
                     else
                     {
-                        ((ToolStripMenuItem)interval2).Checked = false;
+                        ((ToolStripMenuItem)menuItem).Checked = false;
                     }
                 }
             }
@@ -533,9 +533,9 @@ namespace Drarorix.SystemNucleus
                     refreshIntervalToolStripMenuItem.Enabled = true;
                     // Processes make every interval choice visible, including refreshMenuItem1 to
                     // 3, which the other cases hide.
-                    foreach (ToolStripItem interval1 in refreshIntervalToolStripMenuItem.DropDownItems)
+                    foreach (ToolStripItem menuItem in refreshIntervalToolStripMenuItem.DropDownItems)
                     {
-                        interval1.Visible = true;
+                        menuItem.Visible = true;
                     }
                     return;
 

@@ -70,7 +70,7 @@ namespace Drarorix.SystemNucleus
 		private System.Collections.Specialized.StringCollection promptCollection;
 		private bool _isClosing;
 		private string regedit;
-		private System.Diagnostics.Process reg;
+		private System.Diagnostics.Process regeditProcess;
 		private bool IsRefreshIntervalUpdate;
 		private int refreshInterval;
 		private int confirmationCount;
@@ -475,7 +475,7 @@ namespace Drarorix.SystemNucleus
 		/// Panels are built on Load, after the constructor has created the dock panel and loaded
 		/// settings.
 		/// </summary>
-		private void Form1_Load(object sender, System.EventArgs e)
+		private void taskManMain_Load(object sender, System.EventArgs e)
 		{
 			try
 			{
