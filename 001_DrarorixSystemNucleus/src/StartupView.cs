@@ -1615,14 +1615,14 @@ namespace Drarorix.SystemNucleus
                                 Process p = new Process();
                                 p.StartInfo.FileName = "regedit.exe";
                                 //Check if Regedit.exe is already running and kill it
-                                Process[] p2 = Process.GetProcessesByName("regedit");
-                                if ((p2 != null && p2.GetUpperBound(0) >= 0)) {
-                                    foreach (Process tempProc in p2) {
-                                        tempProc.Kill();
+                                Process[] runningRegedits = Process.GetProcessesByName("regedit");
+                                if ((runningRegedits != null && runningRegedits.GetUpperBound(0) >= 0)) {
+                                    foreach (Process regeditProcess in runningRegedits) {
+                                        regeditProcess.Kill();
                                         // Kill returns before the process is gone, so this waits
                                         // in 500 ms steps until it exits.
-                                        while (!(tempProc.HasExited)) {
-                                            tempProc.WaitForExit(500);
+                                        while (!(regeditProcess.HasExited)) {
+                                            regeditProcess.WaitForExit(500);
                                         }
                                     }
                                 }
