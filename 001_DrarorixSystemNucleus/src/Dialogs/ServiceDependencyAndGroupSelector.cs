@@ -19,35 +19,35 @@ namespace Drarorix.SystemNucleus.Dialogs
         {
             InitializeComponent();
 
-            svcDepedencies = new List<string>();
+            svcDependencies = new List<string>();
             grpDependencies = new List<string>();
 
-            KryptonListItem lst;
+            KryptonListItem serviceItem;
             foreach (Drarorix.Configuration.Machine.ServiceControllerEx svc in services)
             {
                 // Only the display name is shown. The service name is kept in Tag, which
                 // okBtn_Click reads back.
-                lst = new KryptonListItem(svc.DisplayName, string.Format("{0}", svc.ServiceName));
-                lst.Tag = svc.ServiceName;
-                svcDependList.Items.Add(lst);
+                serviceItem = new KryptonListItem(svc.DisplayName, string.Format("{0}", svc.ServiceName));
+                serviceItem.Tag = svc.ServiceName;
+                svcDependList.Items.Add(serviceItem);
             }
 
             // The "none" entry sits at index 0. clearBtn_Click selects index 0, and the selection
             // handler turns "none" into null.
-            KryptonListItem nlst = new KryptonListItem("none");
-            loadOrderGrpList.Items.Add(nlst);
+            KryptonListItem noneItem = new KryptonListItem("none");
+            loadOrderGrpList.Items.Add(noneItem);
 
             // Reads the ServiceGroupOrder "List" multi-string value. If it is absent, null is
             // returned and only "none" is listed.
-            string[] lots = Drarorix.Configuration.RegistryAccess.GetRegMultiStringValue(Microsoft.Win32.Registry.LocalMachine, @"System\CurrentControlSet\Control\ServiceGroupOrder", "List", null);            
-            if (lots != null)
+            string[] loadOrderGroups = Drarorix.Configuration.RegistryAccess.GetRegMultiStringValue(Microsoft.Win32.Registry.LocalMachine, @"System\CurrentControlSet\Control\ServiceGroupOrder", "List", null);            
+            if (loadOrderGroups != null)
             {
-               foreach (string lot in lots)
+               foreach (string groupName in loadOrderGroups)
                {
-                  KryptonListItem alst = new KryptonListItem(lot);
-                  loadOrderGrpList.Items.Add(alst);
+                  KryptonListItem groupItem = new KryptonListItem(groupName);
+                  loadOrderGrpList.Items.Add(groupItem);
                   // The same item object goes into both lists.
-                  loadOrderGrpDependList.Items.Add(alst);                   
+                  loadOrderGrpDependList.Items.Add(groupItem);                   
                }
             }
         }
@@ -67,7 +67,7 @@ namespace Drarorix.SystemNucleus.Dialogs
         {
             get
             {
-                return svcDepedencies;
+                return svcDependencies;
             }
         }
 
@@ -103,7 +103,7 @@ namespace Drarorix.SystemNucleus.Dialogs
             }
         }
 
-        private List<string> svcDepedencies;
+        private List<string> svcDependencies;
         private List<string> grpDependencies;
 
         private void clearBtn_Click(object sender, System.EventArgs e)
@@ -120,7 +120,7 @@ namespace Drarorix.SystemNucleus.Dialogs
             // Selecting "none" raises SelectedValueChanged, which also sets loadOrderGrp to null.
             loadOrderGrpList.SelectedIndex = 0;
 
-            svcDepedencies.Clear();
+            svcDependencies.Clear();
             grpDependencies.Clear();
             loadOrderGrp = null;
         }
@@ -136,10 +136,10 @@ namespace Drarorix.SystemNucleus.Dialogs
         /// </summary>
         private void okBtn_Click(object sender, System.EventArgs e)
         {
-            svcDepedencies.Clear();
+            svcDependencies.Clear();
             foreach (KryptonListItem item in svcDependList.CheckedItems)
             {
-                svcDepedencies.Add(item.Tag.ToString());
+                svcDependencies.Add(item.Tag.ToString());
             }
 
             grpDependencies.Clear();
