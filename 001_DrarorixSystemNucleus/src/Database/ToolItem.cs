@@ -16,9 +16,7 @@ namespace Drarorix.SystemNucleus.Database {
         /// <param name="typeId">The type id of the tool</param>
         public ToolItem(string name, int typeId) {
             _name = name;
-            // The type id is stored in _parent; TypeId is its only reader, so renaming the field
-            // changes nothing outside this class.
-            _parent = typeId;
+            _typeId = typeId;
             _subMenu = new ToolMenuItemCollection();
         }
 
@@ -29,7 +27,7 @@ namespace Drarorix.SystemNucleus.Database {
         private ToolMenuItemCollection _subMenu;
         private string _name;
         private Uri _webLink;
-        private int _parent;
+        private int _typeId;
 
         #endregion
 
@@ -51,7 +49,7 @@ namespace Drarorix.SystemNucleus.Database {
             set { _subMenu = value; }
         }
         public int TypeId {
-            get { return _parent; }
+            get { return _typeId; }
         }
 
         #endregion
