@@ -793,7 +793,7 @@ namespace Drarorix.SystemNucleus
 
         #region Form Events
 
-        private void dataView_FormClosing(object sender, FormClosingEventArgs e)
+        private void OptionsView_FormClosing(object sender, FormClosingEventArgs e)
             {
             if (UnsavedChanges)
                 {
@@ -809,7 +809,7 @@ namespace Drarorix.SystemNucleus
         /// Runs before Shown, so the requested category is visible while settings load. A category
         /// with no case here leaves the selection as designed.
         /// </summary>
-        private void dataView_Load(object sender, EventArgs e)
+        private void OptionsView_Load(object sender, EventArgs e)
             {
             switch (initialCategory)
                 {
@@ -2573,9 +2573,9 @@ namespace Drarorix.SystemNucleus
             this.Name = "OptionsView";
             this.ShowIcon = false;
             this.ShowInTaskbar = false;
-            this.Load += new System.EventHandler(this.dataView_Load);
+            this.Load += new System.EventHandler(this.OptionsView_Load);
             this.Shown += new System.EventHandler(this.OptionsView_Shown);
-            this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.dataView_FormClosing);
+            this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.OptionsView_FormClosing);
             this.optionsSplitContainer.Panel1.ResumeLayout(false);
             this.optionsSplitContainer.Panel2.ResumeLayout(false);
             this.optionsSplitContainer.ResumeLayout(false);

@@ -289,8 +289,8 @@ namespace Drarorix.SystemNucleus.Views
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
             this.Controls.Add(this.mainToolStripContainer);
             this.Name = "ContextMenuView";
-            this.Shown += new System.EventHandler(this.SystemNucleusViewTemplate_Shown);
-            this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.SystemNucleusViewTemplate_FormClosing);
+            this.Shown += new System.EventHandler(this.ContextMenuView_Shown);
+            this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.ContextMenuView_FormClosing);
             this.mainToolStripContainer.ContentPanel.ResumeLayout(false);
             this.mainToolStripContainer.TopToolStripPanel.ResumeLayout(false);
             this.mainToolStripContainer.TopToolStripPanel.PerformLayout();

@@ -309,11 +309,11 @@ namespace Drarorix.SystemNucleus.Views
         #endregion
 
         #region Form Events
-        private void SystemNucleusViewTemplate_Load(object sender, EventArgs e)
+        private void ContextMenuView_Load(object sender, EventArgs e)
         {
             this.RowHeight = Properties.Settings.Default.rowHeight;
         }
-        private void SystemNucleusViewTemplate_FormClosing(object sender, FormClosingEventArgs e)
+        private void ContextMenuView_FormClosing(object sender, FormClosingEventArgs e)
         {
             // Settings are written only when something changed.
             if (this.UnsavedChanges)
@@ -321,7 +321,7 @@ namespace Drarorix.SystemNucleus.Views
                 this.SaveSettings();
             }
         }
-        private void SystemNucleusViewTemplate_Shown(object sender, EventArgs e)
+        private void ContextMenuView_Shown(object sender, EventArgs e)
         {
             this.DataShown = true;
         }

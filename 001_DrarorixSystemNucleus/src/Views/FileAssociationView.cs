@@ -379,24 +379,24 @@ namespace Drarorix.SystemNucleus.Views {
 
         #region " Events "
 
-        #region " SystemNucleusViewTemplate Events "
-        private void SystemNucleusViewTemplate_Load(object sender, EventArgs e) {
+        #region " FileAssociationView Events "
+        private void FileAssociationView_Load(object sender, EventArgs e) {
             this.RowHeight = Properties.Settings.Default.rowHeight;
-        }   // SystemNucleusViewTemplate_Load
+        }   // FileAssociationView_Load
 
         /// <summary>
         /// Settings are written only when a tracked layout change occurred.
         /// </summary>
-        private void SystemNucleusViewTemplate_FormClosing(object sender, FormClosingEventArgs e){
+        private void FileAssociationView_FormClosing(object sender, FormClosingEventArgs e){
             if (UnsavedChanges){
                 this.SaveSettings();
             }
-        }   // SystemNucleusViewTemplate_FormClosing
+        }   // FileAssociationView_FormClosing
 
-        private void SystemNucleusViewTemplate_Shown(object sender, EventArgs e) {
+        private void FileAssociationView_Shown(object sender, EventArgs e) {
             this.DataShown = true;
-        }   // SystemNucleusViewTemplate_Shown
-        #endregion  // SystemNucleusViewTemplate Events
+        }   // FileAssociationView_Shown
+        #endregion  // FileAssociationView Events
 
         #region " Controls Events "
         private void mainDataGrid_ColumnStateChanged(object sender, System.Windows.Forms.DataGridViewColumnStateChangedEventArgs e){
@@ -1188,8 +1188,8 @@ namespace Drarorix.SystemNucleus.Views {
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
             this.Controls.Add(this.mainSplitContainer);
             this.Name = "FileAssociationView";
-            this.Shown += new System.EventHandler(this.SystemNucleusViewTemplate_Shown);
-            this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.SystemNucleusViewTemplate_FormClosing);
+            this.Shown += new System.EventHandler(this.FileAssociationView_Shown);
+            this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.FileAssociationView_FormClosing);
             this.mainToolStripContainer.ContentPanel.ResumeLayout(false);
             this.mainToolStripContainer.TopToolStripPanel.ResumeLayout(false);
             this.mainToolStripContainer.TopToolStripPanel.PerformLayout();
