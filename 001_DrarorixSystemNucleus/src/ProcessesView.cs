@@ -265,7 +265,7 @@ namespace Drarorix.SystemNucleus {
         /// needs the rebound rows to exist.
         /// </summary>
         private void loadWorker_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e) {
-            // While this is false, processDataGrid_SelectionChanged ignores the selection events
+            // While this is false, mainDataGrid_SelectionChanged ignores the selection events
             // raised by rebinding. Otherwise those events would overwrite _selectedProcesses
             // before RestoreViewState can reselect the saved PIDs.
             _bindingComplete = false;
@@ -999,9 +999,9 @@ namespace Drarorix.SystemNucleus {
         /// Having any handler stops the grid from showing its default error dialog. Data errors are
         /// discarded here.
         /// </summary>
-        private void processDataGrid_DataError(object sender, DataGridViewDataErrorEventArgs e) { }
+        private void mainDataGrid_DataError(object sender, DataGridViewDataErrorEventArgs e) { }
 
-        public void processDataGrid_SelectionChanged(object sender, EventArgs e) {
+        public void mainDataGrid_SelectionChanged(object sender, EventArgs e) {
             // Ignored during rebinding and during programmatic selection, which manage
             // _selectedProcesses themselves.
             if (DataLoaded && _bindingComplete && !_selectingProcess) {
@@ -1021,13 +1021,13 @@ namespace Drarorix.SystemNucleus {
         }
 
 
-        private void processDataGrid_ColumnSettingChanged(object sender, DataGridViewColumnEventArgs e) {
+        private void mainDataGrid_ColumnSettingChanged(object sender, DataGridViewColumnEventArgs e) {
             if (DataShown) {
                 UnsavedChanges = true;
             }
         }
 
-        private void processDataGrid_ColumnStateChanged(object sender, DataGridViewColumnStateChangedEventArgs e) {
+        private void mainDataGrid_ColumnStateChanged(object sender, DataGridViewColumnStateChangedEventArgs e) {
             // Only visibility changes count as a layout edit. Other column state changes are not
             // saved.
             if (DataShown && e.StateChanged == DataGridViewElementStates.Visible) {
@@ -1039,7 +1039,7 @@ namespace Drarorix.SystemNucleus {
         /// With a right click on a data row, the main form's setting decides whether the clicked
         /// row replaces or joins the selection.
         /// </summary>
-        private void processDataGrid_CellMouseUp(object sender, DataGridViewCellMouseEventArgs e) {
+        private void mainDataGrid_CellMouseUp(object sender, DataGridViewCellMouseEventArgs e) {
             if (_bindingComplete && e.Button == MouseButtons.Right && e.RowIndex >= 0) {
                 switch (MainForm.RightClick) {
                     case RightClickAction.Nothing:
@@ -1636,18 +1636,18 @@ namespace Drarorix.SystemNucleus {
             this.mainDataGrid.StateCommon.HeaderColumn.Content.Font = new System.Drawing.Font("Tahoma", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.mainDataGrid.StateDisabled.HeaderRow.Content.MultiLine = ComponentFactory.Krypton.Toolkit.InheritBool.False;
             this.mainDataGrid.StateNormal.HeaderRow.Content.MultiLine = ComponentFactory.Krypton.Toolkit.InheritBool.False;
-            this.mainDataGrid.CellMouseUp += new System.Windows.Forms.DataGridViewCellMouseEventHandler(this.processDataGrid_CellMouseUp);
+            this.mainDataGrid.CellMouseUp += new System.Windows.Forms.DataGridViewCellMouseEventHandler(this.mainDataGrid_CellMouseUp);
             this.mainDataGrid.CellDoubleClick += new System.Windows.Forms.DataGridViewCellEventHandler(this.mainDataGrid_CellDoubleClick);
             this.mainDataGrid.ColumnHeaderMouseClick += new System.Windows.Forms.DataGridViewCellMouseEventHandler(this.mainDataGrid_ColumnHeaderMouseClick);
             this.mainDataGrid.CellValueNeeded += new System.Windows.Forms.DataGridViewCellValueEventHandler(this.mainDataGrid_CellValueNeeded);
-            this.mainDataGrid.ColumnDisplayIndexChanged += new System.Windows.Forms.DataGridViewColumnEventHandler(this.processDataGrid_ColumnSettingChanged);
-            this.mainDataGrid.ColumnStateChanged += new System.Windows.Forms.DataGridViewColumnStateChangedEventHandler(this.processDataGrid_ColumnStateChanged);
-            this.mainDataGrid.DataError += new System.Windows.Forms.DataGridViewDataErrorEventHandler(this.processDataGrid_DataError);
+            this.mainDataGrid.ColumnDisplayIndexChanged += new System.Windows.Forms.DataGridViewColumnEventHandler(this.mainDataGrid_ColumnSettingChanged);
+            this.mainDataGrid.ColumnStateChanged += new System.Windows.Forms.DataGridViewColumnStateChangedEventHandler(this.mainDataGrid_ColumnStateChanged);
+            this.mainDataGrid.DataError += new System.Windows.Forms.DataGridViewDataErrorEventHandler(this.mainDataGrid_DataError);
             this.mainDataGrid.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.mainDataGrid_KeyPress);
-            this.mainDataGrid.ColumnWidthChanged += new System.Windows.Forms.DataGridViewColumnEventHandler(this.processDataGrid_ColumnSettingChanged);
-            this.mainDataGrid.SelectionChanged += new System.EventHandler(this.processDataGrid_SelectionChanged);
-            this.mainDataGrid.ColumnAdded += new System.Windows.Forms.DataGridViewColumnEventHandler(this.processDataGrid_ColumnSettingChanged);
-            this.mainDataGrid.ColumnRemoved += new System.Windows.Forms.DataGridViewColumnEventHandler(this.processDataGrid_ColumnSettingChanged);
+            this.mainDataGrid.ColumnWidthChanged += new System.Windows.Forms.DataGridViewColumnEventHandler(this.mainDataGrid_ColumnSettingChanged);
+            this.mainDataGrid.SelectionChanged += new System.EventHandler(this.mainDataGrid_SelectionChanged);
+            this.mainDataGrid.ColumnAdded += new System.Windows.Forms.DataGridViewColumnEventHandler(this.mainDataGrid_ColumnSettingChanged);
+            this.mainDataGrid.ColumnRemoved += new System.Windows.Forms.DataGridViewColumnEventHandler(this.mainDataGrid_ColumnSettingChanged);
             // 
             // gridContextMenu
             // 

@@ -752,9 +752,9 @@ namespace Drarorix.SystemNucleus
 		#region UI Events
 
 		/// <summary>
-		/// Handles the KeyPress event of the serviceDataGrid control and searches for services by name when typing letters.
+		/// Handles the KeyPress event of the mainDataGrid control and searches for services by name when typing letters.
 		/// </summary>
-		private void serviceDataGrid_KeyPress(object sender, KeyPressEventArgs e)
+		private void mainDataGrid_KeyPress(object sender, KeyPressEventArgs e)
 		{
 			if (char.IsLetterOrDigit(e.KeyChar))
 			{
@@ -785,9 +785,9 @@ namespace Drarorix.SystemNucleus
 		}
 
 		/// <summary>
-		/// Handles the SelectionChanged event of the serviceDataGrid control. This doesn't get fired when the row gets de-selected.
+		/// Handles the SelectionChanged event of the mainDataGrid control. This doesn't get fired when the row gets de-selected.
 		/// </summary>
-		private void serviceDataGrid_SelectionChanged(object sender, EventArgs e)
+		private void mainDataGrid_SelectionChanged(object sender, EventArgs e)
 		{
 			if (this.DataLoaded)
 			{
@@ -860,16 +860,16 @@ namespace Drarorix.SystemNucleus
 		/// <summary>
 		/// Handles the ColumnSettingChanged event of the mainDataGrid control.
 		/// </summary>
-		private void serviceDataGrid_ColumnSettingChanged(object sender, DataGridViewColumnEventArgs e)
+		private void mainDataGrid_ColumnSettingChanged(object sender, DataGridViewColumnEventArgs e)
 		{
 			if (this.DataShown) this.UnsavedChanges = true;
 		}
 
 		/// <summary>
-		/// Handles the ColumnStateChanged event of the serviceDataGrid control.
+		/// Handles the ColumnStateChanged event of the mainDataGrid control.
 		/// When the columns change state to visible, changes need to be saved
 		/// </summary>
-		private void serviceDataGrid_ColumnStateChanged(object sender, DataGridViewColumnStateChangedEventArgs e)
+		private void mainDataGrid_ColumnStateChanged(object sender, DataGridViewColumnStateChangedEventArgs e)
 		{
 			// Only a change in visibility marks the columns as unsaved; other state changes such
 			// as selection do not.

@@ -222,7 +222,7 @@ namespace Drarorix.SystemNucleus
             if (progress != null && !progress.IsDisposed) {
                 progress.Dispose();
             }
-            // DataLoaded is still false here, so startupDataGrid_SelectionChanged ignores the
+            // DataLoaded is still false here, so mainDataGrid_SelectionChanged ignores the
             // selection changes made during the restore. RestoreViewState builds _selectedItems
             // itself.
             this.RestoreViewState();
@@ -1321,7 +1321,7 @@ namespace Drarorix.SystemNucleus
         /// <summary>
         /// Updates user changed settings to be saved.
         /// </summary>
-        private void startupDataGrid_ColumnStateChanged(object sender, DataGridViewColumnStateChangedEventArgs e)
+        private void mainDataGrid_ColumnStateChanged(object sender, DataGridViewColumnStateChangedEventArgs e)
         {
             // Only visibility changes count. The DataShown gate keeps setup from marking settings
             // dirty.
@@ -1330,7 +1330,7 @@ namespace Drarorix.SystemNucleus
             }
         }
 
-        private void startupDataGrid_SelectionChanged(object sender, EventArgs e)
+        private void mainDataGrid_SelectionChanged(object sender, EventArgs e)
         {
             // Skipped while loading. RestoreViewState fills _selectedItems itself then.
             if (this.DataLoaded) {
@@ -1377,14 +1377,14 @@ namespace Drarorix.SystemNucleus
             }
         }
 
-        private void startupDataGrid_ColumnSettingChanged(object sender, DataGridViewColumnEventArgs e)
+        private void mainDataGrid_ColumnSettingChanged(object sender, DataGridViewColumnEventArgs e)
         {
             if (base.DataShown) {
                 this.UnsavedChanges = true;
             }
         }
 
-        private void startupDataGrid_KeyPress(object sender, KeyPressEventArgs e)
+        private void mainDataGrid_KeyPress(object sender, KeyPressEventArgs e)
         {
             if (char.IsLetterOrDigit(e.KeyChar)) {
                 //Select first row starting with the key pressed
