@@ -1205,7 +1205,7 @@ namespace Drarorix.SystemNucleus {
         /// Wired to Click, not CheckedChanged. These items are not CheckOnClick, so Checked still
         /// reflects the current style, and choosing the style already in use does nothing.
         /// </summary>
-        private void toolbarDisplayToolStripMenuItem_CheckedChanged(object sender, EventArgs e) {
+        private void toolbarDisplayToolStripMenuItem_Click(object sender, EventArgs e) {
             if (DataLoaded && sender.GetType() == typeof(ToolStripMenuItem) && !((ToolStripMenuItem)sender).Checked) { //Handles case when item is being checked while toolstrip is being created
                 ToolStripItemDisplayStyle displayStyle = (ToolStripItemDisplayStyle)Convert.ToInt32(((ToolStripMenuItem)sender).Tag);
                 MainForm.SetToolStripButtonDisplayStyle(filterToolStrip, displayStyle);
@@ -1870,21 +1870,21 @@ namespace Drarorix.SystemNucleus {
             this.textImagesToolStripMenuItem.Name = "textImagesToolStripMenuItem";
             resources.ApplyResources(this.textImagesToolStripMenuItem, "textImagesToolStripMenuItem");
             this.textImagesToolStripMenuItem.Tag = "3";
-            this.textImagesToolStripMenuItem.Click += new System.EventHandler(this.toolbarDisplayToolStripMenuItem_CheckedChanged);
+            this.textImagesToolStripMenuItem.Click += new System.EventHandler(this.toolbarDisplayToolStripMenuItem_Click);
             // 
             // textOnlyToolStripMenuItem
             // 
             this.textOnlyToolStripMenuItem.Name = "textOnlyToolStripMenuItem";
             resources.ApplyResources(this.textOnlyToolStripMenuItem, "textOnlyToolStripMenuItem");
             this.textOnlyToolStripMenuItem.Tag = "1";
-            this.textOnlyToolStripMenuItem.Click += new System.EventHandler(this.toolbarDisplayToolStripMenuItem_CheckedChanged);
+            this.textOnlyToolStripMenuItem.Click += new System.EventHandler(this.toolbarDisplayToolStripMenuItem_Click);
             // 
             // imagesOnlyToolStripMenuItem
             // 
             this.imagesOnlyToolStripMenuItem.Name = "imagesOnlyToolStripMenuItem";
             resources.ApplyResources(this.imagesOnlyToolStripMenuItem, "imagesOnlyToolStripMenuItem");
             this.imagesOnlyToolStripMenuItem.Tag = "2";
-            this.imagesOnlyToolStripMenuItem.Click += new System.EventHandler(this.toolbarDisplayToolStripMenuItem_CheckedChanged);
+            this.imagesOnlyToolStripMenuItem.Click += new System.EventHandler(this.toolbarDisplayToolStripMenuItem_Click);
             // 
             // toolStripSeparator4
             // 

@@ -1275,21 +1275,21 @@ namespace Drarorix.SystemNucleus
             this.textImagesToolStripMenuItem.Name = "textImagesToolStripMenuItem";
             resources.ApplyResources(this.textImagesToolStripMenuItem, "textImagesToolStripMenuItem");
             this.textImagesToolStripMenuItem.Tag = "3";
-            this.textImagesToolStripMenuItem.Click += new System.EventHandler(this.toolbarDisplayToolStripMenuItem_CheckedChanged);
+            this.textImagesToolStripMenuItem.Click += new System.EventHandler(this.toolbarDisplayToolStripMenuItem_Click);
             // 
             // textOnlyToolStripMenuItem
             // 
             this.textOnlyToolStripMenuItem.Name = "textOnlyToolStripMenuItem";
             resources.ApplyResources(this.textOnlyToolStripMenuItem, "textOnlyToolStripMenuItem");
             this.textOnlyToolStripMenuItem.Tag = "1";
-            this.textOnlyToolStripMenuItem.Click += new System.EventHandler(this.toolbarDisplayToolStripMenuItem_CheckedChanged);
+            this.textOnlyToolStripMenuItem.Click += new System.EventHandler(this.toolbarDisplayToolStripMenuItem_Click);
             // 
             // imagesOnlyToolStripMenuItem
             // 
             this.imagesOnlyToolStripMenuItem.Name = "imagesOnlyToolStripMenuItem";
             resources.ApplyResources(this.imagesOnlyToolStripMenuItem, "imagesOnlyToolStripMenuItem");
             this.imagesOnlyToolStripMenuItem.Tag = "2";
-            this.imagesOnlyToolStripMenuItem.Click += new System.EventHandler(this.toolbarDisplayToolStripMenuItem_CheckedChanged);
+            this.imagesOnlyToolStripMenuItem.Click += new System.EventHandler(this.toolbarDisplayToolStripMenuItem_Click);
             // 
             // toolStripSeparator4
             // 

@@ -531,7 +531,7 @@ namespace Drarorix.SystemNucleus
 			}
 		}
 
-		private void toolbarDisplayToolStripMenuItem_CheckedChanged(object sender, EventArgs e)
+		private void toolbarDisplayToolStripMenuItem_Click(object sender, EventArgs e)
 		{
 			if (sender.GetType() == typeof(ToolStripMenuItem) && !((ToolStripMenuItem)sender).Checked)
 			{
