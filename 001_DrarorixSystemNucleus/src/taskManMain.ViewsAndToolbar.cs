@@ -18,9 +18,6 @@ namespace Drarorix.SystemNucleus
     using Drarorix.SystemNucleus.Properties;
     using Drarorix.SystemNucleus.Controls;
     using Drarorix.SystemNucleus.Resource;
-    using NucleusXP = Drarorix.SystemNucleus.Resource.SystemNucleusResource;
-    using ProcessEx = Drarorix.Configuration.Machine.ProcessEx;
-    using Install = Drarorix.Configuration.Software.InstallInfo;
     using System.Security.Principal;
 
 
@@ -298,7 +295,7 @@ namespace Drarorix.SystemNucleus
                     // With no document open, DataCategory.None matches no case in the button
                     // updaters, so every context button is hidden.
                     UpdateAllMainToolStripButtons(DataCategory.None);
-                    this.StatusLbl1.Text = NucleusXP.StatusSelectItem;
+                    this.StatusLbl1.Text = SystemNucleusResource.StatusSelectItem;
                 }
                 if (detailPanel != null && !detailPanel.IsDisposed)
                 {
@@ -336,23 +333,23 @@ namespace Drarorix.SystemNucleus
             {
                 case DataCategory.Software:
                     this.mainToolStripButton2.Image = Resources.application_edit;
-                    mainToolStripButton2.Text = NucleusXP.Modify;
-                    mainToolStripButton2.ToolTipText = NucleusXP.Modify;
+                    mainToolStripButton2.Text = SystemNucleusResource.Modify;
+                    mainToolStripButton2.ToolTipText = SystemNucleusResource.Modify;
                     mainToolStripButton2.Visible = true;
                     return;
 
                 case DataCategory.Reports:
                     this.mainToolStripButton2.Image = Resources.report_start;
-                    mainToolStripButton2.Text = NucleusXP.GenerateReport;
-                    mainToolStripButton2.ToolTipText = NucleusXP.GenerateReport;
+                    mainToolStripButton2.Text = SystemNucleusResource.GenerateReport;
+                    mainToolStripButton2.ToolTipText = SystemNucleusResource.GenerateReport;
                     mainToolStripButton2.Visible = true;
                     return;
 
                 case DataCategory.Storage:
                 case DataCategory.LogicalDrives:
                     this.mainToolStripButton2.Image = Resources.drive_magnify;
-                    mainToolStripButton2.Text = NucleusXP.CheckDisk;
-                    mainToolStripButton2.ToolTipText = NucleusXP.CheckDisk;
+                    mainToolStripButton2.Text = SystemNucleusResource.CheckDisk;
+                    mainToolStripButton2.ToolTipText = SystemNucleusResource.CheckDisk;
                     mainToolStripButton2.Visible = true;
                     return;
 
@@ -360,8 +357,8 @@ namespace Drarorix.SystemNucleus
                 case DataCategory.Drivers:
                 case DataCategory.ComApplications:
                     this.mainToolStripButton2.Image = Resources.control_play;
-                    mainToolStripButton2.Text = NucleusXP.Start;
-                    mainToolStripButton2.ToolTipText = NucleusXP.Start;
+                    mainToolStripButton2.Text = SystemNucleusResource.Start;
+                    mainToolStripButton2.ToolTipText = SystemNucleusResource.Start;
                     mainToolStripButton2.Visible = true;
                     return;
             }
@@ -376,8 +373,8 @@ namespace Drarorix.SystemNucleus
             {
                 case DataCategory.Software:
                     this.mainToolStripButton3.Image = Resources.application_delete;
-                    mainToolStripButton3.Text = NucleusXP.Uninstall;
-                    mainToolStripButton3.ToolTipText = NucleusXP.Uninstall;
+                    mainToolStripButton3.Text = SystemNucleusResource.Uninstall;
+                    mainToolStripButton3.ToolTipText = SystemNucleusResource.Uninstall;
                     mainToolStripButton3.Visible = true;
                     return;
 
@@ -386,8 +383,8 @@ namespace Drarorix.SystemNucleus
                 case DataCategory.Drivers:
                 case DataCategory.ComApplications:
                     this.mainToolStripButton3.Image = Resources.control_stop;
-                    mainToolStripButton3.Text = NucleusXP.Stop;
-                    mainToolStripButton3.ToolTipText = NucleusXP.Stop;
+                    mainToolStripButton3.Text = SystemNucleusResource.Stop;
+                    mainToolStripButton3.ToolTipText = SystemNucleusResource.Stop;
                     mainToolStripButton3.Visible = true;
                     return;
             }
@@ -402,23 +399,23 @@ namespace Drarorix.SystemNucleus
                 // branch, so pressing it in that view does nothing.
                 case DataCategory.Software:
                     this.mainToolStripButton4.Image = Resources.control_pause;
-                    mainToolStripButton4.Text = NucleusXP.Pause;
-                    mainToolStripButton4.ToolTipText = NucleusXP.Pause;
+                    mainToolStripButton4.Text = SystemNucleusResource.Pause;
+                    mainToolStripButton4.ToolTipText = SystemNucleusResource.Pause;
                     mainToolStripButton4.Visible = true;
                     return;
 
                 case DataCategory.Services:
                     this.mainToolStripButton4.Image = Resources.control_pause;
-                    mainToolStripButton4.Text = NucleusXP.Pause;
-                    mainToolStripButton4.ToolTipText = NucleusXP.Pause;
+                    mainToolStripButton4.Text = SystemNucleusResource.Pause;
+                    mainToolStripButton4.ToolTipText = SystemNucleusResource.Pause;
                     mainToolStripButton4.Visible = true;
                     return;
 
                 case DataCategory.Drivers:
                 case DataCategory.Startup:
                     this.mainToolStripButton4.Image = Resources.accept;
-                    mainToolStripButton4.Text = NucleusXP.Enable;
-                    mainToolStripButton4.ToolTipText = NucleusXP.Enable;
+                    mainToolStripButton4.Text = SystemNucleusResource.Enable;
+                    mainToolStripButton4.ToolTipText = SystemNucleusResource.Enable;
                     mainToolStripButton4.Visible = true;
                     return;
             }
@@ -432,16 +429,16 @@ namespace Drarorix.SystemNucleus
                 case DataCategory.Drivers:
                 case DataCategory.Startup:
                     this.mainToolStripButton5.Image = Resources.slash;
-                    mainToolStripButton5.Text = NucleusXP.Disable;
-                    mainToolStripButton5.ToolTipText = NucleusXP.Disable;
+                    mainToolStripButton5.Text = SystemNucleusResource.Disable;
+                    mainToolStripButton5.ToolTipText = SystemNucleusResource.Disable;
                     mainToolStripButton5.Visible = true;
                     return;
 
                 case DataCategory.Services:
                 case DataCategory.ComApplications:
                     this.mainToolStripButton5.Image = Resources.control_repeat;
-                    mainToolStripButton5.Text = NucleusXP.Restart;
-                    mainToolStripButton5.ToolTipText = NucleusXP.Restart;
+                    mainToolStripButton5.Text = SystemNucleusResource.Restart;
+                    mainToolStripButton5.ToolTipText = SystemNucleusResource.Restart;
                     mainToolStripButton5.Visible = true;
                     return;
 

@@ -19,8 +19,6 @@ namespace Drarorix.SystemNucleus
 	using System.Runtime.CompilerServices;
 	using Microsoft.Win32;
 
-	using Win32Exception = System.ComponentModel.Win32Exception;
-	using Structures = Drarorix.SystemNucleus.Classes;
 	using Drarorix;
     using Drarorix.Toolkit;
 	using Drarorix.SystemNucleus.Database;
