@@ -11,7 +11,6 @@ using Drarorix.SystemNucleus;
 using Drarorix.SystemNucleus.Controls;
 using Drarorix.SystemNucleus.Properties;
 using Drarorix.SystemNucleus.Resource;
-using Actions = Drarorix.SystemNucleus.Controls.CommandDialogButtons;
 using Drarorix.Toolkit;
 
 namespace Drarorix.SystemNucleus
@@ -674,7 +673,7 @@ namespace Drarorix.SystemNucleus
 			{
 				PromptPending = true;
 				_cmdDialog = CommandDialog.Create("All registered service executables were found.", "No Missing Services",
-				                                  Actions.OkOnly, CommandDialogIcon.Information, false, this, true);
+				                                  CommandDialogButtons.OkOnly, CommandDialogIcon.Information, false, this, true);
 				_cmdDialog.OkButton.Click += OkButton_Click;
 				_cmdDialog.ShowOptimized();
 			}
@@ -859,7 +858,7 @@ namespace Drarorix.SystemNucleus
 			MainForm.WriteLogEntry(errorTime, LogEntryCategory.Services, LogEntryType.Error, message, source);
 			// The error is logged before the dialog is shown, so it is recorded however the dialog
 			// is dismissed.
-			_cmdDialog = CommandDialog.Create(message, title, Actions.OkOnly, CommandDialogIcon.Error, this, true);
+			_cmdDialog = CommandDialog.Create(message, title, CommandDialogButtons.OkOnly, CommandDialogIcon.Error, this, true);
 			_cmdDialog.OkButton.Click += OkButton_Click;
 			_cmdDialog.ShowOptimized();
 		}

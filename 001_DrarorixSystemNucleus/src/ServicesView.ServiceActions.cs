@@ -16,7 +16,6 @@ using Drarorix.Configuration.Machine;
 using Drarorix.SystemNucleus.Classes;
 using Drarorix.SystemNucleus.Controls;
 using Drarorix.SystemNucleus.Resource;
-using ServiceController=Drarorix.Configuration.Machine.ServiceControllerEx;
 
 #endregion
 
@@ -224,7 +223,7 @@ namespace Drarorix.SystemNucleus
 			// Build the list of services that need to be changed
 			foreach (DataGridViewRow serviceRow in serviceRows)
 			{
-				var service = (ServiceController)serviceRow.DataBoundItem;
+				var service = (ServiceControllerEx)serviceRow.DataBoundItem;
 
 				// Disabled services are skipped for every action, including stop and restart.
 				if (service.StartupMode != ServiceStartup.Disabled)
@@ -417,7 +416,7 @@ namespace Drarorix.SystemNucleus
 		/// </summary>
 		/// <param name="serviceControl">The service control.</param>
 		/// <param name="status">The status.</param>
-		private bool ServiceStatusChange(ServiceController serviceControl, ServiceControllerStatus status)
+		private bool ServiceStatusChange(ServiceControllerEx serviceControl, ServiceControllerStatus status)
 		{
 			// Performs the action of stopping/starting/pausing/etc a service and reports an error if the operation could not be completed
 			var success = false;
@@ -514,7 +513,7 @@ namespace Drarorix.SystemNucleus
 			this.PromptPending = true;
 
 			// Clear out any pending services to be deleted
-			if (this._delServices == null) this._delServices = new List<ServiceController>();
+			if (this._delServices == null) this._delServices = new List<ServiceControllerEx>();
 			else this._delServices.Clear();
 
 			string promptServices = "";
@@ -522,7 +521,7 @@ namespace Drarorix.SystemNucleus
 			// Build a list of services to be deleted
 			foreach (DataGridViewRow row in this.mainDataGrid.SelectedRows)
 			{
-				var service = (ServiceController)row.DataBoundItem;
+				var service = (ServiceControllerEx)row.DataBoundItem;
 				this._delServices.Add(service);
 				// Service names, not display names, are listed, since those are the names the
 				// delete acts on.
@@ -653,7 +652,7 @@ namespace Drarorix.SystemNucleus
 				if (sc.DesiredStatus == ServiceControllerStatus.ContinuePending)
 				{
 					// Check to see if the service has dependent (running) services, if so, stop them
-					var dependentList = new List<ServiceController>();
+					var dependentList = new List<ServiceControllerEx>();
 					// Only dependents that are running or paused are stopped and remembered, so
 					// dependents that were already stopped are not started again afterwards.
 					foreach (var dependService in sc.Service.DependentServices)
@@ -663,7 +662,7 @@ namespace Drarorix.SystemNucleus
 							// A fresh controller is built from the name so the status change works
 							// on its own instance rather than on the one returned by
 							// DependentServices.
-							var depService = new ServiceController(dependService.ServiceName);
+							var depService = new ServiceControllerEx(dependService.ServiceName);
 							dependentList.Add(depService);
 							this.ServiceStatusChange(depService, ServiceControllerStatus.Stopped);
 						}
@@ -800,7 +799,7 @@ namespace Drarorix.SystemNucleus
 		/// </summary>
 		private void UpdateSelectedServices()
 		{
-			if (this._selectedItems == null) this._selectedItems = new List<ServiceController>();
+			if (this._selectedItems == null) this._selectedItems = new List<ServiceControllerEx>();
 			else this._selectedItems.Clear();
 
 			if (this.mainDataGrid.SelectedRows.Count > 0)
@@ -808,7 +807,7 @@ namespace Drarorix.SystemNucleus
 				foreach (DataGridViewRow row in this.mainDataGrid.SelectedRows)
 				{
 					// Update the list of selected items when the selection changes
-					this._selectedItems.Add((ServiceController)row.DataBoundItem);
+					this._selectedItems.Add((ServiceControllerEx)row.DataBoundItem);
 				}
 
 				// Update the details window, but only if one or more services are selected
@@ -823,7 +822,7 @@ namespace Drarorix.SystemNucleus
 		/// <summary>
 		/// Updates the selected service details.
 		/// </summary>
-		private void UpdateSelectedServiceDetails(ServiceController selectedService)
+		private void UpdateSelectedServiceDetails(ServiceControllerEx selectedService)
 		{
 			var updateDetails = false;
 			if (selectedService != null)

@@ -8,7 +8,6 @@ using System.Windows.Forms;
 using ComponentFactory.Krypton.Toolkit;
 using Drarorix.Configuration.Machine;
 using Drarorix.SystemNucleus.Controls;
-using TaskService = Microsoft.Win32.TaskScheduler.TaskService;
 
 #endregion
 
