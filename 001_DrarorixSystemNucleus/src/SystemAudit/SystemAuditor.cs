@@ -10,9 +10,6 @@ using System.Diagnostics;
 using System.ServiceProcess;
 using System.Security.Principal;
 using System.Collections;
-using sio = System.IO;
-using sos = System.OperatingSystem;
-using sp = System.Diagnostics.Process;
 
 
 

@@ -14,8 +14,6 @@ using Drarorix;
 using Drarorix.SystemNucleus.Controls;
 using Drarorix.SystemNucleus.Resource;
 using Drarorix.Configuration.Explorer;
-using VBA = Microsoft.VisualBasic;
-using SN = Drarorix.SystemNucleus;
 
 namespace Drarorix.SystemNucleus.Views {
     /// <summary>
@@ -23,7 +21,7 @@ namespace Drarorix.SystemNucleus.Views {
     /// keeps selection, sort and filter across reloads.
     /// </summary>
     public class FileAssociationView : SystemNucleusViewBase {
-        private SN.Controls.ProgressPanel progress;
+        private ProgressPanel progress;
         private BackgroundWorker loadWorker;
         private Drarorix.Toolkit.BindingListView3<FileTypeAssociation> dataItemList;
         private List<FileTypeAssociation> _selectedItems;
