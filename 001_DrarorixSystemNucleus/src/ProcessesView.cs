@@ -670,16 +670,16 @@ namespace Drarorix.SystemNucleus {
                     // These codes must match the ones written by SaveSettings. An unknown code
                     // leaves the strip at the top.
                     switch (int.Parse(settingArray[1])) {
-                        case 0:
+                        case (int)MenuPosition.Top:
                             filterStripParent = mainToolStripContainer.TopToolStripPanel;
                             break;
-                        case 1:
+                        case (int)MenuPosition.Right:
                             filterStripParent = mainToolStripContainer.RightToolStripPanel;
                             break;
-                        case 2:
+                        case (int)MenuPosition.Bottom:
                             filterStripParent = mainToolStripContainer.BottomToolStripPanel;
                             break;
-                        case 3:
+                        case (int)MenuPosition.Left:
                             filterStripParent = mainToolStripContainer.LeftToolStripPanel;
                             break;
                         default:
@@ -708,13 +708,13 @@ namespace Drarorix.SystemNucleus {
         public override void SaveSettings() {
             Drarorix.SystemNucleus.Properties.Settings.Default.procCols = GetCurrentColumnSettings();
 
-            short toolbarLocation = 0;
+            short toolbarLocation = (short)MenuPosition.Top;
             if (filterToolStrip.Parent == mainToolStripContainer.RightToolStripPanel) {
-                toolbarLocation = 1;
+                toolbarLocation = (short)MenuPosition.Right;
             } else if (filterToolStrip.Parent == mainToolStripContainer.BottomToolStripPanel) {
-                toolbarLocation = 2;
+                toolbarLocation = (short)MenuPosition.Bottom;
             } else if (filterToolStrip.Parent == mainToolStripContainer.LeftToolStripPanel) {
-                toolbarLocation = 3;
+                toolbarLocation = (short)MenuPosition.Left;
             }
             // The field order must stay in step with the parsing in LoadSettings. sysFilterBtn
             // stands in for the whole strip's display style.

@@ -305,19 +305,19 @@ namespace Drarorix.SystemNucleus
                     // Position values other than 0 to 3 leave the toolbar and filterStripParent
                     // untouched.
                     switch (int.Parse(splitSettings[1])) {
-                        case 0:
+                        case (int)MenuPosition.Top:
                             mainToolStripContainer.TopToolStripPanel.Controls.Add(this.MainToolStrip);
                             filterStripParent = mainToolStripContainer.TopToolStripPanel;
                             break;
-                        case 1:
+                        case (int)MenuPosition.Right:
                             mainToolStripContainer.RightToolStripPanel.Controls.Add(this.MainToolStrip);
                             filterStripParent = mainToolStripContainer.RightToolStripPanel;
                             break;
-                        case 2:
+                        case (int)MenuPosition.Bottom:
                             mainToolStripContainer.BottomToolStripPanel.Controls.Add(this.MainToolStrip);
                             filterStripParent = mainToolStripContainer.BottomToolStripPanel;
                             break;
-                        case 3:
+                        case (int)MenuPosition.Left:
                             mainToolStripContainer.LeftToolStripPanel.Controls.Add(this.MainToolStrip);
                             filterStripParent = mainToolStripContainer.LeftToolStripPanel;
                             break;
@@ -350,13 +350,13 @@ namespace Drarorix.SystemNucleus
             Drarorix.SystemNucleus.Properties.Settings.Default.startupCols = this.GetCurrentColumnSettings();
             // Position codes mirror LoadSettings: 0 is top, and also any unlisted parent; 1 is
             // right, 2 is bottom, 3 is left.
-            int filterStripPos = 0;
+            int filterStripPos = (int)MenuPosition.Top;
             if (this.MainToolStrip.Parent == mainToolStripContainer.RightToolStripPanel)
-                filterStripPos = 1;
+                filterStripPos = (int)MenuPosition.Right;
             else if (this.MainToolStrip.Parent == mainToolStripContainer.BottomToolStripPanel)
-                filterStripPos = 2;
+                filterStripPos = (int)MenuPosition.Bottom;
             else if (this.MainToolStrip.Parent == mainToolStripContainer.LeftToolStripPanel)
-                filterStripPos = 3;
+                filterStripPos = (int)MenuPosition.Left;
             // bool formats as "True" or "False", which bool.Parse in LoadSettings reads back.
             Drarorix.SystemNucleus.Properties.Settings.Default.startupSet = string.Format("{0},{1},{2},{3}", this.ShowMainToolStrip, filterStripPos, Convert.ToInt16(this.MainToolStripDisplayStyle), _filterIndex);
             Drarorix.SystemNucleus.Properties.Settings.Default.Save();

@@ -245,19 +245,19 @@ namespace Drarorix.SystemNucleus.Views
                     switch (int.Parse(ts[1]))
                     {
                         //top toolstrip - 0
-                        case 0: this.mainToolStripContainer.TopToolStripPanel.Controls.Add(this.MainToolStrip);
+                        case (int)MenuPosition.Top: this.mainToolStripContainer.TopToolStripPanel.Controls.Add(this.MainToolStrip);
                             this.filterStripParent = this.mainToolStripContainer.TopToolStripPanel;
                             break;
                         //right toolstrip - 1
-                        case 1: this.mainToolStripContainer.RightToolStripPanel.Controls.Add(this.MainToolStrip);
+                        case (int)MenuPosition.Right: this.mainToolStripContainer.RightToolStripPanel.Controls.Add(this.MainToolStrip);
                             this.filterStripParent = this.mainToolStripContainer.RightToolStripPanel;
                             break;
                         //bottom toolstrip - 2
-                        case 2: this.mainToolStripContainer.BottomToolStripPanel.Controls.Add(this.MainToolStrip);
+                        case (int)MenuPosition.Bottom: this.mainToolStripContainer.BottomToolStripPanel.Controls.Add(this.MainToolStrip);
                             this.filterStripParent = this.mainToolStripContainer.BottomToolStripPanel;
                             break;
                         //left toolstrip - 3
-                        case 3: this.mainToolStripContainer.LeftToolStripPanel.Controls.Add(this.MainToolStrip);
+                        case (int)MenuPosition.Left: this.mainToolStripContainer.LeftToolStripPanel.Controls.Add(this.MainToolStrip);
                             this.filterStripParent = this.mainToolStripContainer.LeftToolStripPanel;
                             break;
                     }
@@ -285,18 +285,18 @@ namespace Drarorix.SystemNucleus.Views
             Properties.Settings.Default.menuCols = pc;
 
             //Toolbar properties
-            int toolbarParentPanel = 0;
+            int toolbarParentPanel = (int)MenuPosition.Top;
             if (this.MainToolStrip.Parent == this.mainToolStripContainer.RightToolStripPanel)
             {
-                toolbarParentPanel = 1;
+                toolbarParentPanel = (int)MenuPosition.Right;
             }
             else if (this.MainToolStrip.Parent == this.mainToolStripContainer.BottomToolStripPanel)
             {
-                toolbarParentPanel = 2;
+                toolbarParentPanel = (int)MenuPosition.Bottom;
             }
             else if (this.MainToolStrip.Parent == this.mainToolStripContainer.LeftToolStripPanel)
             {
-                toolbarParentPanel = 3;
+                toolbarParentPanel = (int)MenuPosition.Left;
             }
             // The enum's numeric value is written so that short.Parse in LoadSettings can read it
             // back.

@@ -322,19 +322,19 @@ namespace Drarorix.SystemNucleus.Views {
                     // Panel ids are 0 top, 1 right, 2 bottom and 3 left. Any other id leaves the
                     // strip in its designer position in the top panel.
                     switch(int.Parse(s[1])){
-                        case 0:
+                        case (int)MenuPosition.Top:
                             this.mainToolStripContainer.TopToolStripPanel.Controls.Add(this.MainToolStrip);
                             this.filterStripParent = this.mainToolStripContainer.TopToolStripPanel;
                             break;
-                        case 1:
+                        case (int)MenuPosition.Right:
                             this.mainToolStripContainer.RightToolStripPanel.Controls.Add(this.MainToolStrip);
                             this.filterStripParent = this.mainToolStripContainer.RightToolStripPanel;
                             break;
-                        case 2:
+                        case (int)MenuPosition.Bottom:
                             this.mainToolStripContainer.BottomToolStripPanel.Controls.Add(this.MainToolStrip);
                             this.filterStripParent = this.mainToolStripContainer.BottomToolStripPanel;
                             break;
-                        case 3:
+                        case (int)MenuPosition.Left:
                             this.mainToolStripContainer.LeftToolStripPanel.Controls.Add(this.MainToolStrip);
                             this.filterStripParent = this.mainToolStripContainer.LeftToolStripPanel;
                             break;
@@ -360,13 +360,13 @@ namespace Drarorix.SystemNucleus.Views {
             }
             Properties.Settings.Default.assocCols = colSettings;
             // Stays 0 for the top panel and for any parent other than the three checked below.
-            int tsPanelId = 0;
+            int tsPanelId = (int)MenuPosition.Top;
             if (this.MainToolStrip.Parent == this.mainToolStripContainer.RightToolStripPanel) {
-                tsPanelId = 1;
+                tsPanelId = (int)MenuPosition.Right;
             }   else if (this.MainToolStrip.Parent == this.mainToolStripContainer.BottomToolStripPanel) {
-                tsPanelId = 2;
+                tsPanelId = (int)MenuPosition.Bottom;
             }   else if (this.MainToolStrip.Parent == this.mainToolStripContainer.LeftToolStripPanel) {
-                tsPanelId = 3;
+                tsPanelId = (int)MenuPosition.Left;
             }
             // Fields are comma-separated, so a filter containing a comma would be cut off when
             // LoadSettings reads s[3].

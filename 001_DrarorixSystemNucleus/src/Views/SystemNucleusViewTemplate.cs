@@ -313,20 +313,20 @@ namespace Drarorix.SystemNucleus.Views
                     // panel) and leaves filterStripParent unchanged.
                     switch (barIndex)
                     {
-                        case 0:
+                        case (int)MenuPosition.Top:
                             // Adding the strip to a panel moves it there and raises ParentChanged.
                             mainToolStripContainer.TopToolStripPanel.Controls.Add(MainToolStrip);
                             this.filterStripParent = mainToolStripContainer.TopToolStripPanel;
                             break;
-                        case 1:
+                        case (int)MenuPosition.Right:
                             mainToolStripContainer.RightToolStripPanel.Controls.Add(MainToolStrip);
                             this.filterStripParent = mainToolStripContainer.RightToolStripPanel;
                             break;
-                        case 2:
+                        case (int)MenuPosition.Bottom:
                             mainToolStripContainer.BottomToolStripPanel.Controls.Add(MainToolStrip);
                             this.filterStripParent = mainToolStripContainer.BottomToolStripPanel;
                             break;
-                        case 3:
+                        case (int)MenuPosition.Left:
                             mainToolStripContainer.LeftToolStripPanel.Controls.Add(MainToolStrip);
                             this.filterStripParent = mainToolStripContainer.LeftToolStripPanel;
                             break;
@@ -379,21 +379,21 @@ namespace Drarorix.SystemNucleus.Views
             Settings.Default.startupCols = colSettings;
 
             // Save the filter bar settings
-            int mainLoc = 0;
+            int mainLoc = (int)MenuPosition.Top;
 
             // These codes must match the switch in LoadSettings. Any parent other than right,
             // bottom or left is saved as 0 (top).
             if (MainToolStrip.Parent == mainToolStripContainer.RightToolStripPanel)
             {
-                mainLoc = 1;
+                mainLoc = (int)MenuPosition.Right;
             }
             else if (MainToolStrip.Parent == mainToolStripContainer.BottomToolStripPanel)
             {
-                mainLoc = 2;
+                mainLoc = (int)MenuPosition.Bottom;
             }
             else if (MainToolStrip.Parent == mainToolStripContainer.LeftToolStripPanel)
             {
-                mainLoc = 3;
+                mainLoc = (int)MenuPosition.Left;
             }
 
             // The style is saved as its enum number and read back with Int16.Parse.
