@@ -104,11 +104,16 @@ namespace Drarorix.SystemNucleus
                 }
                 this.IsRefreshIntervalUpdate = false;
                 this.ShowGrid(Drarorix.SystemNucleus.Properties.Settings.Default.showGrid);
-                // These numbers are DockState values cast directly at lines 112, 121 and 130. A
-                // stored value outside the list falls back to an auto-hide state instead of being
-                // cast blindly.
-                this.ValidSidePanelDockStates = new List<int>(new int[] { 1, 3, 5, 8, 10 });
-                this.ValidLogPanelDockStates = new List<int>(new int[] { 1, 2, 3, 4, 5, 7, 8, 9, 10 });
+                // The stored dock settings are cast directly to DockState for the details,
+                // columns and log panels below. A stored value outside these lists falls back to an
+                // auto-hide state instead of being cast blindly.
+                this.ValidSidePanelDockStates = new List<int>(new int[] {
+                    (int)DockState.Float, (int)DockState.DockLeftAutoHide, (int)DockState.DockRightAutoHide,
+                    (int)DockState.DockLeft, (int)DockState.DockRight });
+                this.ValidLogPanelDockStates = new List<int>(new int[] {
+                    (int)DockState.Float, (int)DockState.DockTopAutoHide, (int)DockState.DockLeftAutoHide,
+                    (int)DockState.DockBottomAutoHide, (int)DockState.DockRightAutoHide, (int)DockState.DockTop,
+                    (int)DockState.DockLeft, (int)DockState.DockBottom, (int)DockState.DockRight });
                 int detailsDockValue = Drarorix.SystemNucleus.Properties.Settings.Default.dockDetails;
                 if (this.ValidSidePanelDockStates.Contains(detailsDockValue))
                 {
