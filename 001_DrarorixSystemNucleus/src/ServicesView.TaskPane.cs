@@ -145,11 +145,11 @@ namespace Drarorix.SystemNucleus
 				{
 					if (((KryptonHeaderGroup)item).Collapsed == true)
 					{
-						((ButtonSpecHeaderGroup)((KryptonHeaderGroup)item).ButtonSpecs[0]).Type = PaletteButtonSpecStyle.ArrowDown;
+						((KryptonHeaderGroup)item).ButtonSpecs[0].Type = PaletteButtonSpecStyle.ArrowDown;
 					}
 					else
 					{
-						((ButtonSpecHeaderGroup)((KryptonHeaderGroup)item).ButtonSpecs[0]).Type = PaletteButtonSpecStyle.ArrowUp;
+						((KryptonHeaderGroup)item).ButtonSpecs[0].Type = PaletteButtonSpecStyle.ArrowUp;
 					}
 				}
 			}
@@ -167,13 +167,13 @@ namespace Drarorix.SystemNucleus
 				if (item.GetType() == typeof(KryptonHeaderGroup))
 				{
 					((KryptonHeaderGroup)item).Collapsed = true;
-					((ButtonSpecHeaderGroup)((KryptonHeaderGroup)item).ButtonSpecs[0]).Type = PaletteButtonSpecStyle.ArrowDown;
+					((KryptonHeaderGroup)item).ButtonSpecs[0].Type = PaletteButtonSpecStyle.ArrowDown;
 				}
 			}
 			if (activeGroup != null)
 			{
 				activeGroup.Collapsed = false;
-				((ButtonSpecHeaderGroup)activeGroup.ButtonSpecs[0]).Type = PaletteButtonSpecStyle.ArrowUp;
+				activeGroup.ButtonSpecs[0].Type = PaletteButtonSpecStyle.ArrowUp;
 			}
 			AdjustTaskGroupHeight();
 		}
@@ -294,7 +294,7 @@ namespace Drarorix.SystemNucleus
 			if (sender.GetType() == typeof(ButtonSpecHeaderGroup) && ((ButtonSpec)sender).Owner.GetType() == typeof(KryptonHeaderGroup))
 			{
 				var senderBtn = (ButtonSpecHeaderGroup)sender;
-				if (((ButtonSpecAny)senderBtn).Type == PaletteButtonSpecStyle.ArrowUp)
+				if (senderBtn.Type == PaletteButtonSpecStyle.ArrowUp)
 				{
 					ActivateTaskGroup((KryptonHeaderGroup)((ButtonSpec)sender).Owner);
 				}
@@ -690,7 +690,7 @@ namespace Drarorix.SystemNucleus
 				{
 					string interactFrom;
 					string interactTo;
-					if ((bool)fromInteractPrev)
+					if (fromInteractPrev)
 					{
 						interactFrom = "enabled";
 					}
@@ -699,7 +699,7 @@ namespace Drarorix.SystemNucleus
 						interactFrom = "disabled";
 					}
 
-					if ((bool)userInteract)
+					if (userInteract)
 					{
 						interactTo = "enabled";
 					}

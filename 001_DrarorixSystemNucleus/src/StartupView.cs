@@ -885,7 +885,7 @@ namespace Drarorix.SystemNucleus
             if (dataItemList != null) {
                 //Apply Filter to BindingListView
                 dataItemList.ApplyAdvancedFilter(entry => this.IncludeInFilter(entry));
-                ((BindingList<StartupItem>)dataItemList).ResetBindings();
+                dataItemList.ResetBindings();
                 dataBindingSource.ResetBindings(false);
 
                 //Set Advanced Filter Message

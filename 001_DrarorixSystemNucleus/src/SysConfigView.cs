@@ -70,7 +70,7 @@ namespace Drarorix.SystemNucleus
 
                         if (!String.IsNullOrEmpty(entry.Category))
                         {
-                            ListViewGroup grp = new ListViewGroup();
+                            ListViewGroup grp;
                             // A category with no registered group leaves the item ungrouped, and
                             // it is still added to the list.
                             bool foundGrp = listGrpDictionary.TryGetValue(entry.Category, out grp);
@@ -99,7 +99,7 @@ namespace Drarorix.SystemNucleus
 
                             if (!String.IsNullOrEmpty(entry.Category))
                             {
-                                ListViewGroup grp = new ListViewGroup();
+                                ListViewGroup grp;
                                 bool foundGrp = listGrpDictionary.TryGetValue(entry.Category, out grp);
                                 if (foundGrp)
                                 {

@@ -513,7 +513,7 @@ namespace Drarorix.SystemNucleus
                 {
                     for (var i = 0; i < panelIds.Length; i++)
                     {
-                        var category = (DataCategory)Convert.ToInt32(panelIds[i].ToString());
+                        var category = (DataCategory)Convert.ToInt32(panelIds[i]);
                         if (!panels.Contains(category))
                         {
                             panels.Add(category);

@@ -192,7 +192,6 @@ namespace Drarorix.SystemNucleus
                     this.showTextLabelsMenuItem.Checked = true;
                     this.ToolbarDisplayStyle(ToolStripItemDisplayStyle.ImageAndText);
                 }
-                Size defaultSize = Drarorix.SystemNucleus.Properties.Settings.Default.winSize;
                 this.Size = Drarorix.SystemNucleus.Properties.Settings.Default.winSize;
 
                 this.activityLbl.Text = "";
@@ -339,7 +338,7 @@ namespace Drarorix.SystemNucleus
                 setString += string.Format("{0},", (int)panel.ViewType);
                 this.SaveConfirmationSettings(panel.ViewType);
 
-                if (this.dockPanel1.ActiveDocument == (IDockContent)panel)
+                if (this.dockPanel1.ActiveDocument == panel)
                 {
                     this._activePanel = (int)panel.ViewType;
                 }
@@ -614,19 +613,18 @@ namespace Drarorix.SystemNucleus
         {
             if (!this.IsRefreshIntervalUpdate)
             {
-                Type menuItemType = typeof(ToolStripMenuItem);
                 // The exact type is compared, so a subclass of ToolStripMenuItem sending the event
                 // is ignored.
-                if (sender.GetType() == menuItemType) 
+                if (sender.GetType() == typeof(ToolStripMenuItem)) 
                 {
                     this.IsRefreshIntervalUpdate = true;
                     int refreshValue = Convert.ToInt32(((ToolStripItem)sender).Tag);
                     Drarorix.SystemNucleus.Properties.Settings.Default.refreshInterval = refreshValue;
-                    if (this.processPanel != null && this.dockPanel1.ActiveDocument == (IDockContent)this.processPanel)
+                    if (this.processPanel != null && this.dockPanel1.ActiveDocument == this.processPanel)
                     {
                         this.processPanel.RefreshInterval = refreshValue;
                     }
-                    else if (this.servicePanel != null && this.dockPanel1.ActiveDocument == (IDockContent)this.servicePanel)
+                    else if (this.servicePanel != null && this.dockPanel1.ActiveDocument == this.servicePanel)
                     {
                         this.servicePanel.RefreshInterval = refreshValue;
                     }
@@ -860,7 +858,6 @@ namespace Drarorix.SystemNucleus
             fileBrowser.Multiselect = false;
             fileBrowser.Title = Resource.SystemNucleusResource.RunFileSelect;
             DialogResult result = fileBrowser.ShowDialog();
-            ToolStripMenuItem sendMenuItem = (ToolStripMenuItem)sender;
             if (result == DialogResult.OK)
             {
                 runComboBox.ForeColor = _style.DataFontColor;

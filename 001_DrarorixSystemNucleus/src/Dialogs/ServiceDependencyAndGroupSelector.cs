@@ -27,7 +27,7 @@ namespace Drarorix.SystemNucleus.Dialogs
             {
                 // Only the display name is shown. The service name is kept in Tag, which
                 // okBtn_Click reads back.
-                serviceItem = new KryptonListItem(svc.DisplayName, string.Format("{0}", svc.ServiceName));
+                serviceItem = new KryptonListItem(svc.DisplayName, svc.ServiceName);
                 serviceItem.Tag = svc.ServiceName;
                 svcDependList.Items.Add(serviceItem);
             }

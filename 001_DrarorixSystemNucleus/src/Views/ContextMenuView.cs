@@ -492,7 +492,7 @@ namespace Drarorix.SystemNucleus.Views
         #region Misc 
         private void UpdateStatusLabel()
         {
-            this.StatusText = String.Format("");
+            this.StatusText = string.Empty;
             // Only the active view writes to the shared status label.
             if (this.IsActivated)
             {

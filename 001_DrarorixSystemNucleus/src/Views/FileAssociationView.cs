@@ -467,7 +467,7 @@ namespace Drarorix.SystemNucleus.Views {
         private void mainDataGrid_CellDoubleClick(object sender, DataGridViewCellEventArgs e) {
             // A negative RowIndex means the header row, so double-clicking a header does not open
             // details.
-            if (e.RowIndex >= 0 && e.RowIndex != ((DataGridView)mainDataGrid).Columns[e.ColumnIndex].HeaderCell.RowIndex) {
+            if (e.RowIndex >= 0 && e.RowIndex != mainDataGrid.Columns[e.ColumnIndex].HeaderCell.RowIndex) {
                 MainForm.ShowDetails();
             }
         }   // mainDataGrid_CellDoubleClick
@@ -678,11 +678,6 @@ namespace Drarorix.SystemNucleus.Views {
                 this._cmdDialog.OkButton.Click += new EventHandler(this.OkButton_Click);
                 this._cmdDialog.ShowOptimized();
                 return;
-            }   else {
-                string command = this.appSelectBrowseTxt.Text;
-                if (this.addItemArgChk.Checked){
-                    command = command + " \"%1\"";
-                }
             }
         }   // appSelectApplyBtn_Click
 

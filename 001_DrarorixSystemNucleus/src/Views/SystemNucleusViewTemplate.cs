@@ -659,7 +659,7 @@ namespace Drarorix.SystemNucleus.Views
 
         private void UpdateStatusLabel()
         {
-            StatusText = string.Format("", "");
+            StatusText = string.Empty;
 
             if (IsActivated)
             {
