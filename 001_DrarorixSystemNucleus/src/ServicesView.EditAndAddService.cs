@@ -432,7 +432,7 @@ namespace Drarorix.SystemNucleus
 			service.Password = addSvcPwd.Text;
 			service.Path = addSvcPathTxt.Text;
 			service.ServiceDependencies = serviceDeps;
-			// The start-up list must hold ServiceStartMode items and the type list must have
+			// The start-up list must hold ServiceStartup items and the type list must have
 			// ServiceType values, or these casts throw.
 			service.StartMode = (ServiceStartMode)(ServiceStartup)addSvcStartup.SelectedItem;
 			service.UserName = actualUser;

@@ -814,7 +814,7 @@ namespace Drarorix.SystemNucleus
                         }
                         process.StartInfo.Password = password;
                         // ProcessStartInfo credentials work only with UseShellExecute off. The
-                        // plain branch at 735 keeps the shell execute default.
+                        // branch without run-as credentials keeps the shell execute default.
                         process.StartInfo.UseShellExecute = false;
                         process.Start();
                         // The user name is added to the list only after Start succeeds, so a

@@ -349,7 +349,7 @@ namespace Drarorix.SystemNucleus.SystemAudit
         {
             string reportContent = "";
 
-            // set up the numeric field style. if alignRightNumerics is true,
+            // set up the numeric field style. if _rightAlignNumericValues is true,
             // then format the numeric field to right-align the number.
             NumericField = "<td>";
             if (_rightAlignNumericValues)
