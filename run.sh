@@ -3,7 +3,7 @@
 # Windows programs the program starts by name are found in stubs/bin; event logs are kept in
 # the user's data folder. It needs an X display: without one, start it as `xvfb-run -a ./run.sh`.
 here=$(cd "$(dirname "$0")" && pwd)
-program="$here/001_DrarorixSystemNucleus/bin/Debug/SystemNucleus.exe"
+program="$here/Drarorix.SystemNucleus/bin/Debug/SystemNucleus.exe"
 eventlog="${XDG_DATA_HOME:-$HOME/.local/share}/SystemNucleus/eventlog"
 
 if [ ! -f "$program" ]; then
