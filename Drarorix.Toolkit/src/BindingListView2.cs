@@ -377,13 +377,6 @@ namespace Drarorix.Toolkit
 			return base.AddNewCore();	
 		}
 		
-		protected override void OnAddingNew(AddingNewEventArgs e)
-		{
-			base.OnAddingNew(e);
-			
-			// While filtered, additions reach the full source list through InsertItem.
-		}
-		
 		protected override void RemoveItem(int index)
 		{
 			T removedItem = base.Items[index];

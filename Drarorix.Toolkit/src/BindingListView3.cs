@@ -436,13 +436,6 @@ namespace Drarorix.Toolkit
             return base.AddNewCore();
         }
 
-        protected override void OnAddingNew(AddingNewEventArgs e)
-        {
-            base.OnAddingNew(e);
-
-            // The new item reaches the source list through InsertItem when it is added.
-        }
-
         protected override void InsertItem(int index, T item)
         {
             base.InsertItem(index, item);
