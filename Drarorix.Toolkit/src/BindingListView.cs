@@ -376,14 +376,14 @@ namespace Drarorix.Toolkit
                 // string does not re-filter.
                 if (this.filterValue == value)
                     return;
-                // Checks only the shape: an optional bracketed name, an operator, then the value.
-                // IsMatch is unanchored, so a match anywhere in the string passes; "[LastName] =
-                // 'Smith'" and "Age>30" both pass.
-                Regex regex = new Regex("\\[?[\\w\\s]+\\]?\\s?[=<>]\\s?'?.+'?");
+                // Checks only the shape: an optional bracketed name, '=', then the value, the only
+                // operator GetFilterParts reads. IsMatch is unanchored, so a match anywhere in the
+                // string passes; "[LastName] = 'Smith'" passes and "Age>30" does not.
+                Regex regex = new Regex("\\[?[\\w\\s]+\\]?\\s?=\\s?'?.+'?");
                 // Null and empty skip the check. An empty string then changes neither the items
                 // nor filterValue.
                 if (!string.IsNullOrEmpty(value) && !regex.IsMatch(value, 0))
-                    throw new ArgumentException("Filter is not in proper format (PropertyName[=<>]'value').");
+                    throw new ArgumentException("Filter is not in proper format (PropertyName='value').");
                 RaiseListChangedEvents = false;
                 this.isFiltering = true;
                 // Null restores the snapshot taken by ApplyFilter.

@@ -180,12 +180,12 @@ namespace Drarorix.Toolkit
             {
                 if (filterValue != value)
                 {
-                    // Accepts forms such as "[Name] = 'Smith'" or "Age>5"; the comparison is
+                    // Accepts forms such as "[Name] = 'Smith'" or "Age=5"; the comparison is
                     // always an equality test, because GetFilterParts splits only on '='.
-                    Regex r = new Regex(@"\[?[\w\s]+\]?\s?[=<>]\s?'?.+'?");
+                    Regex r = new Regex(@"\[?[\w\s]+\]?\s?=\s?'?.+'?");
                     if (!string.IsNullOrEmpty(value) && !r.IsMatch(value))
                     {
-                        throw new ArgumentException("Filter is not in proper format (PropertyName[=<>]'value').");
+                        throw new ArgumentException("Filter is not in proper format (PropertyName='value').");
                     }
 
                     this.RaiseListChangedEvents = false;
@@ -290,8 +290,7 @@ namespace Drarorix.Toolkit
 
         public void GetFilterParts()
         {
-            // Splits on '=' only, so "Age<5" leaves one part and the read of filters[1] throws
-            // IndexOutOfRangeException.
+            // Splits on '=', the only operator the Filter setter lets through.
             string[] filters = this.Filter.Split(new char[] { '=' }, StringSplitOptions.RemoveEmptyEntries);
             filterPropertyNameValue = filters[0].Replace("[", "").Replace("]", "").Trim();
             PropertyDescriptor pd = TypeDescriptor.GetProperties(typeof(T))[filterPropertyNameValue];
@@ -338,14 +337,14 @@ namespace Drarorix.Toolkit
 
             if (prop != null)
             {
+                // A new filter starts again from the source list under the rule filter and sort.
+                this.ApplyAdvancedFiltering();
                 // Iterate thru items
                 int index = -1;
                 // Walks forward one match at a time, starting each search just past the previous
                 // hit, until FindCore returns -1.
                 do
                 {
-                    // Searches the rows currently shown rather than the source list, so a new
-                    // filter narrows whatever is already visible.
                     index = FindCore(++index, prop, this.FilterCompare);
                     if (index != -1)
                     {
@@ -396,6 +395,12 @@ namespace Drarorix.Toolkit
 
         protected override void RemoveItem(int index)
         {
+            // A row removed by index, as a grid deletes it, leaves the source list too, unless
+            // Remove(T) has taken it out already.
+            if (!isFiltering && !isSorting && sourceListValue.Contains(base[index]))
+            {
+                sourceListValue.Remove(base[index]);
+            }
             base.RemoveItem(index);
         }
 

@@ -21,9 +21,14 @@ namespace Drarorix.Toolkit
         {
             // Build Filestream
             StreamWriter f;
-            // If the file exists and mode is neither CreateNew nor Append, nothing is written.
+            // If the file exists and mode is neither CreateNew nor Append, nothing is written and
+            // the caller is told so.
             if (File.Exists(fileName) && mode != FileMode.CreateNew && mode != FileMode.Append)
-            { return; }
+            {
+                throw new UnauthorizedAccessException(
+                    "File already exists and cannot be overwritten.  " +
+                    "Set FileMode to CreateNew or Append, or choose a different file name.");
+            }
 
             // CreateNew with an existing file overwrites it here, because StreamWriter(path)
             // truncates the file.
@@ -116,7 +121,11 @@ namespace Drarorix.Toolkit
             // Build Filestream
             StreamWriter f;
             if (File.Exists(fileName) && mode != FileMode.CreateNew && mode != FileMode.Append)
-            { return; }
+            {
+                throw new UnauthorizedAccessException(
+                    "File already exists and cannot be overwritten.  " +
+                    "Set FileMode to CreateNew or Append, or choose a different file name.");
+            }
 
             // Create blank file
             string delimiter = fieldDelimiter == '\0' ? "" : fieldDelimiter.ToString();
@@ -201,8 +210,7 @@ namespace Drarorix.Toolkit
         public static void EventLogToCsv(EventLog log, bool includeHeaderRecord,
               string fileName, FileMode mode)
         {
-            // Unlike the grid export, a blocked overwrite throws here instead of returning
-            // quietly.
+            // As in the grid export, a blocked overwrite throws.
             if ((File.Exists(fileName) && mode != FileMode.CreateNew && mode != FileMode.Append))
             {
                 throw new UnauthorizedAccessException(

@@ -1,3 +1,4 @@
+using System;
 using System.Collections.Generic;
 using System.ComponentModel;
 using System.Linq;
@@ -37,6 +38,26 @@ namespace Drarorix.Tests.Toolkit
             view.Remove(added);
             Assert.DoesNotContain(added, source);
             Assert.Equal(3, view.Count);
+
+            // A row deleted by index, as a grid deletes it, stays gone when a filter is removed.
+            view.RemoveAt(0);
+            view.ApplyAdvancedFilter(i => i.Size >= 1);
+            view.RemoveAdvancedFilter();
+            Assert.Equal(new[] { "b", "c" }, view.Select(i => i.Name));
+        }
+
+        [Fact]
+        public void TextFilterStartsFromTheWholeListAndTakesOnlyEquality()
+        {
+            var view = new BindingListView3<Item>(new[] { new Item { Name = "a", Size = 1 }, new Item { Name = "b", Size = 2 }, new Item { Name = "c", Size = 2 } });
+            view.Filter = "Size=1";
+            Assert.Equal(new[] { "a" }, view.Select(i => i.Name));
+            view.Filter = "[Size] = '2'";
+            Assert.Equal(new[] { "b", "c" }, view.Select(i => i.Name));
+
+            // Only '=' can be read, so another operator is refused as a badly formed filter.
+            Assert.Throws<ArgumentException>(() => view.Filter = "Size<2");
+            Assert.Throws<ArgumentException>(() => new BindingListView<Item>(new List<Item>()).Filter = "Size>1");
         }
 
         [Fact]

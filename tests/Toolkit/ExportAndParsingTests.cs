@@ -1,6 +1,7 @@
 using System;
 using System.Diagnostics;
 using System.IO;
+using System.Windows.Forms;
 using Drarorix.Toolkit;
 using Xunit;
 
@@ -36,6 +37,20 @@ namespace Drarorix.Tests.Toolkit
             file = Path.Combine(TestEnvironment.NewFolder("csv"), "log.csv");
             ExportData.EventLogToCsv(new EventLog(logName), true, file, FileMode.CreateNew);
             Assert.EndsWith(",\"disk checked, 2 errors\"", File.ReadAllLines(file)[2]);
+        }
+
+        [Fact]
+        public void GridToCsvRefusesToOverwriteInAnyModeButCreateNewAndAppend()
+        {
+            var grid = new DataGridView();
+            grid.Columns.Add("nameColumn", "Name");
+            grid.Rows.Add("disk");
+            string file = Path.Combine(TestEnvironment.NewFolder("csv"), "grid.csv");
+            File.WriteAllText(file, "kept");
+
+            Assert.Throws<UnauthorizedAccessException>(() => ExportData.DataGridToCsv(grid, true, file, FileMode.Create));
+            Assert.Throws<UnauthorizedAccessException>(() => ExportData.DataGridToCsv(grid, new[] { 0 }, true, file, FileMode.Truncate));
+            Assert.Equal("kept", File.ReadAllText(file));
         }
 
         [Fact]
