@@ -39,6 +39,36 @@ namespace Drarorix.Tests
             Directory.CreateDirectory(path);
             return path;
         }
+
+        /// <summary>
+        /// Creates the main form as SingleInstanceApplication.OnCreateMainForm does, runs check on
+        /// it and closes it. The database and settings go to folders of this test run instead of
+        /// the user's own (Mono takes ApplicationData and the settings folder from these variables).
+        /// </summary>
+        public static void WithMainForm(Action<Drarorix.SystemNucleus.taskManMain> check)
+        {
+            string folder = NewFolder("start");
+            string config = Environment.GetEnvironmentVariable("XDG_CONFIG_HOME");
+            string data = Environment.GetEnvironmentVariable("XDG_DATA_HOME");
+            Environment.SetEnvironmentVariable("XDG_CONFIG_HOME", Path.Combine(folder, "config"));
+            Environment.SetEnvironmentVariable("XDG_DATA_HOME", Path.Combine(folder, "data"));
+            Drarorix.SystemNucleus.taskManMain form = null;
+            try
+            {
+                form = new Drarorix.SystemNucleus.taskManMain();
+                check(form);
+            }
+            finally
+            {
+                if (form != null)
+                {
+                    form.Close();
+                    form.Dispose();
+                }
+                Environment.SetEnvironmentVariable("XDG_CONFIG_HOME", config);
+                Environment.SetEnvironmentVariable("XDG_DATA_HOME", data);
+            }
+        }
     }
 }
 

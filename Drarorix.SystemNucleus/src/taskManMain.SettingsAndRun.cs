@@ -168,18 +168,18 @@ namespace Drarorix.SystemNucleus
                 this.dockPanel1.DockBottomPortion = 160.0;
                 this.dockPanel1.DockTopPortion = 160.0;
                 // globalSet holds left, right, bottom and top dock portions, then the active
-                // panel, in the order SaveSettings writes them. double.Parse uses the current
-                // culture, so the saved text must be read under the culture it was written in.
+                // panel, in the order SaveSettings writes them, in the invariant culture, so a
+                // decimal comma never splits a portion.
                 string globalSettings = Drarorix.SystemNucleus.Properties.Settings.Default.globalSet;
                 if (!string.IsNullOrEmpty(globalSettings))
                 {
                     try
                     {
                         string[] settings = globalSettings.Split(new char[] { ',' });
-                        this.dockPanel1.DockLeftPortion = double.Parse(settings[0]);
-                        this.dockPanel1.DockRightPortion = double.Parse(settings[1]);
-                        this.dockPanel1.DockBottomPortion = double.Parse(settings[2]);
-                        this.dockPanel1.DockTopPortion = double.Parse(settings[3]);
+                        this.dockPanel1.DockLeftPortion = double.Parse(settings[0], CultureInfo.InvariantCulture);
+                        this.dockPanel1.DockRightPortion = double.Parse(settings[1], CultureInfo.InvariantCulture);
+                        this.dockPanel1.DockBottomPortion = double.Parse(settings[2], CultureInfo.InvariantCulture);
+                        this.dockPanel1.DockTopPortion = double.Parse(settings[3], CultureInfo.InvariantCulture);
                         this._activePanel = int.Parse(settings[4]);
                     }
                     catch (Exception)
@@ -351,7 +351,7 @@ namespace Drarorix.SystemNucleus
             // The fifth field is the culture. LoadSettings reads only the first four, so it has no
             // effect on loading.
             Drarorix.SystemNucleus.Properties.Settings.Default.mainSet = string.Format("{0},{1},{2},{3},{4}", new object[] { Convert.ToInt16(this._rightClick), Convert.ToInt16(this._logWriteAction), Convert.ToInt16(this._writeActionEntryTypes), this._initialView, this.cultureInfoValue });
-            Drarorix.SystemNucleus.Properties.Settings.Default.globalSet = string.Format("{0},{1},{2},{3},{4}", new object[] { this.dockPanel1.DockLeftPortion, this.dockPanel1.DockRightPortion, this.dockPanel1.DockBottomPortion, this.dockPanel1.DockTopPortion, this._activePanel });
+            Drarorix.SystemNucleus.Properties.Settings.Default.globalSet = string.Format(CultureInfo.InvariantCulture, "{0},{1},{2},{3},{4}", new object[] { this.dockPanel1.DockLeftPortion, this.dockPanel1.DockRightPortion, this.dockPanel1.DockBottomPortion, this.dockPanel1.DockTopPortion, this._activePanel });
             Drarorix.SystemNucleus.Properties.Settings.Default.selectedTab = this._activePanel;
             
             
