@@ -237,6 +237,18 @@ namespace Drarorix.SystemNucleus
         /// </summary>
         private void loadWorker_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
         {
+            // A failed load is logged and leaves the grid as it was.
+            if (e.Error != null)
+            {
+                if (progress != null && !progress.IsDisposed)
+                {
+                    progress.Dispose();
+                }
+                MainForm.WriteLogEntry(DateTime.Now, Drarorix.SystemNucleus.LogEntryCategory.Com, Drarorix.SystemNucleus.LogEntryType.Error, e.Error.Message, SystemNucleusResource.Status);
+                comSplitContainer.Panel2.Enabled = true;
+                DataLoaded = true;
+                return;
+            }
             SaveCurrentViewState(_machineChange);
             // Mono's grid goes back to the old position when the list is swapped and fails past
             // the end of a shorter list (after a delete), so the position is brought within it.
@@ -473,8 +485,13 @@ namespace Drarorix.SystemNucleus
         private void UpdateDetails()
         {
             componentListView.Items.Clear();
-            // Typed credentials are cleared whenever the shown application changes.
-            ResetIdentityFields();
+            // Typed credentials and the identity choice are reset only when the shown application
+            // changes, so a refresh keeps what the user is typing.
+            bool applicationChanged = _selectedItems == null || _selectedItems.Count == 0 || componentGrp.ValuesPrimary.Description != _selectedItems[0].Name;
+            if (applicationChanged)
+            {
+                ResetIdentityFields();
+            }
             componentGrp.ValuesPrimary.Description = "";
             if (_selectedItems != null && _selectedItems.Count > 0)
             {
@@ -493,41 +510,44 @@ namespace Drarorix.SystemNucleus
                 // The combo indexes here must match the switch in ContinueIdentityChange: 0
                 // Interactive User, 1 LocalService, 2 NetworkService, 3 LocalSystem. Upper-casing
                 // makes the match case-insensitive. Any other account selects the user option.
-                switch (_selectedItems[0].Identity.ToUpperInvariant())
+                if (applicationChanged)
                 {
-                    case "INTERACTIVE USER":
-                        {
-                            identityBuiltinBox.SelectedIndex = 0;
-                            identityBuiltinRadioBtn.Checked = true;
-                            break;
-                        }
+                    switch (_selectedItems[0].Identity.ToUpperInvariant())
+                    {
+                        case "INTERACTIVE USER":
+                            {
+                                identityBuiltinBox.SelectedIndex = 0;
+                                identityBuiltinRadioBtn.Checked = true;
+                                break;
+                            }
 
-                    case "LOCALSYSTEM":
-                        {
-                            identityBuiltinBox.SelectedIndex = 3;
-                            identityBuiltinRadioBtn.Checked = true;
-                            break;
-                        }
+                        case "LOCALSYSTEM":
+                            {
+                                identityBuiltinBox.SelectedIndex = 3;
+                                identityBuiltinRadioBtn.Checked = true;
+                                break;
+                            }
 
-                    case "NT AUTHORITY\\NETWORKSERVICE":
-                        {
-                            identityBuiltinBox.SelectedIndex = 2;
-                            identityBuiltinRadioBtn.Checked = true;
-                            break;
-                        }
+                        case "NT AUTHORITY\\NETWORKSERVICE":
+                            {
+                                identityBuiltinBox.SelectedIndex = 2;
+                                identityBuiltinRadioBtn.Checked = true;
+                                break;
+                            }
 
-                    case "NT AUTHORITY\\LOCALSERVICE":
-                        {
-                            identityBuiltinBox.SelectedIndex = 1;
-                            identityBuiltinRadioBtn.Checked = true;
-                            break;
-                        }
+                        case "NT AUTHORITY\\LOCALSERVICE":
+                            {
+                                identityBuiltinBox.SelectedIndex = 1;
+                                identityBuiltinRadioBtn.Checked = true;
+                                break;
+                            }
 
-                    default:
-                        {
-                            identityUserRadioBtn.Checked = true;
-                            break;
-                        }
+                        default:
+                            {
+                                identityUserRadioBtn.Checked = true;
+                                break;
+                            }
+                    }
                 }
             }
             else
@@ -1134,10 +1154,10 @@ namespace Drarorix.SystemNucleus
                 string selectionList = "";
                 string selectedActionString = "";
                 string confirmMessage = "";
-                // For Delete this is the same list instance as _selectedItems, not a copy.
-                // mainDataGrid_SelectionChanged and RestoreViewState clear and refill that list,
-                // so the items acted on are whatever is selected when ContinueStateChange runs.
-                _changeItems = _selectedItems;
+                // A copy, because mainDataGrid_SelectionChanged and RestoreViewState clear and
+                // refill _selectedItems while the prompt is open; the items acted on are the ones
+                // the prompt lists.
+                _changeItems = new List<ComApplication>(_selectedItems);
                 switch (action)
                 {
                     case ItemAction.Start:

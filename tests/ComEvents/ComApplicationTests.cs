@@ -1,10 +1,15 @@
 using System;
+using System.ComponentModel;
 using System.Diagnostics;
 using System.IO;
 using System.Linq;
+using System.Reflection;
 using System.Runtime.InteropServices;
+using System.Windows.Forms;
 using COMAdmin;
 using Drarorix.Configuration.Software;
+using Drarorix.SystemNucleus;
+using Drarorix.SystemNucleus.Controls;
 using Xunit;
 
 namespace Drarorix.Tests.ComEvents
@@ -78,6 +83,54 @@ namespace Drarorix.Tests.ComEvents
 
             Assert.Equal("NT AUTHORITY\\LocalService", Find("Order Service").Identity);
             Assert.Equal("Interactive User", Find("System Application").Identity);
+        }
+
+        [Fact]
+        public void ViewKeepsTypedCredentialsOverARefreshDeletesWhatThePromptListedAndLogsAFailedLoad()
+        {
+            DateTime start = DateTime.Now.AddSeconds(-1);
+            TestEnvironment.WithMainForm(form =>
+            {
+                form.Show();
+                form.InitializeComPanel();
+                var view = form.MainDockPanel.Documents.OfType<COMView>().Single();
+                BindingFlags field = BindingFlags.Instance | BindingFlags.NonPublic;
+                Action waitForLoad = () =>
+                {
+                    for (var wait = Stopwatch.StartNew(); wait.Elapsed < TimeSpan.FromSeconds(30)
+                        && (!view.DataLoaded || ((BackgroundWorker)typeof(COMView).GetField("loadWorker", field).GetValue(view)).IsBusy);)
+                    {
+                        Application.DoEvents();
+                    }
+                };
+                Func<string, DataGridViewRow> row = name => view.Grid.Rows.Cast<DataGridViewRow>().Single(r => ((ComApplication)r.DataBoundItem).Name == name);
+                waitForLoad();
+
+                // A user name typed for the shown application stays over a refresh.
+                view.Grid.ClearSelection();
+                row("Order Service").Selected = true;
+                Control userName = view.Controls.Find("userNameBox", true)[0];
+                userName.Text = "bob";
+                view.LoadData(false);
+                waitForLoad();
+                Assert.Equal("bob", userName.Text);
+
+                // Delete acts on the application the prompt listed, though the selection moves on.
+                view.ConfirmDelete = true;
+                view.DeleteSelectedItems();
+                view.Grid.ClearSelection();
+                row("System Application").Selected = true;
+                ((CommandDialog)typeof(COMView).GetField("_cmdDialog", field).GetValue(view)).OkButton.PerformClick();
+                waitForLoad();
+                Assert.Equal(new[] { "System Application" }, ComApplication.GetComApplications(".").Select(a => a.Name));
+
+                // A load that fails leaves the list as it was and says why.
+                view.MachineName = "othermachine";
+                view.LoadData(true);
+                waitForLoad();
+                Assert.Equal(1, view.Grid.RowCount);
+                Assert.Contains(form.DataAccess.GetLogEntriesSince(start), e => e.Category == LogEntryCategory.Com && e.EntryType == LogEntryType.Error);
+            });
         }
     }
 }
