@@ -467,7 +467,7 @@ namespace Drarorix.SystemNucleus
                 }
                 try
                 {
-                    if (firstRow <= mainDataGrid.Rows.Count && mainDataGrid.Rows.Count > 0 && mainDataGrid.Rows[firstRow].Visible)
+                    if (firstRow < mainDataGrid.Rows.Count && mainDataGrid.Rows.Count > 0 && mainDataGrid.Rows[firstRow].Visible)
                     {
                         mainDataGrid.FirstDisplayedScrollingRowIndex = firstRow;
                     }
@@ -857,7 +857,8 @@ namespace Drarorix.SystemNucleus
 
         private void InitializeAddWorker()
         {
-            if (_addEntriesWorker == null)
+            // A batch that comes while the last one is still being added gets a worker of its own.
+            if (_addEntriesWorker == null || _addEntriesWorker.IsBusy)
             {
                 _addEntriesWorker = new BackgroundWorker();
                 _addEntriesWorker.DoWork += new DoWorkEventHandler(_addEntriesWorker_DoWork);

@@ -434,6 +434,16 @@ namespace Drarorix.SystemNucleus {
 
         #region Stop Process
         public override void StopSelectedItems() {
+            // Only one stop batch runs at a time. While it runs, the user just gets a notice,
+            // closed as the priority prompt's Cancel closes it.
+            if (killWorker != null && killWorker.IsBusy) {
+                PromptPending = true;
+                _cmdDialog = CommandDialog.Create(SystemNucleusResource.changesMsg, SystemNucleusResource.changesTitle,
+                    CommandDialogButtons.OK, CommandDialogIcon.Question_Blue, this, true);
+                _cmdDialog.OkButton.Click += new EventHandler(PriorityCancelButton_Click);
+                _cmdDialog.ShowOptimized();
+                return;
+            }
             if (mainDataGrid.SelectedRows.Count >= 1) {
                 // PIDs are captured now, when the prompt opens. The processes stopped are the ones
                 // selected at this moment, even if a refresh rebinds the grid before OK.
@@ -478,7 +488,7 @@ namespace Drarorix.SystemNucleus {
             if (killWorker == null) {
                 InitializeKillWorker();
             }
-            // RunWorkerAsync throws if the previous stop batch is still running.
+            // StopSelectedItems lets no second batch start while this one runs.
             killWorker.RunWorkerAsync(terminatingProcess);
             if (_saveCmdDialogResponse) {
                 MainForm.SaveConfirmationSettings(DataCategory.ProcessManagement);
@@ -565,9 +575,12 @@ namespace Drarorix.SystemNucleus {
         /// Runs on the UI thread and writes at most one queued entry per report.
         /// </summary>
         private void killWorker_ProgressChanged(object sender, ProgressChangedEventArgs e) {
-            if (logQueue != null && logQueue.Count > 0) {
-                MainForm.WriteLogEntry(logQueue[0]);
-                logQueue.RemoveAt(0);
+            // The worker adds to logQueue meanwhile, so both sides take its lock.
+            lock (logQueue) {
+                if (logQueue != null && logQueue.Count > 0) {
+                    MainForm.WriteLogEntry(logQueue[0]);
+                    logQueue.RemoveAt(0);
+                }
             }
         }
 
@@ -613,13 +626,13 @@ namespace Drarorix.SystemNucleus {
                 // EndProcess leaves its message in endProcessErrorMessage. A false result with no
                 // message therefore means a timeout rather than an exception.
                 if (EndProcess(item)) {
-                    logQueue.Add(new SystemNucleusLogEntry(DateTime.Now,
+                    lock (logQueue) logQueue.Add(new SystemNucleusLogEntry(DateTime.Now,
                     LogEntryCategory.Processes,
                     LogEntryType.Information,
                     string.Format(SystemNucleusResource.logStop, name),
                     SystemNucleusResource.logSrcStopProcess));
                 } else if (!string.IsNullOrEmpty(endProcessErrorMessage)) {
-                    logQueue.Add(new SystemNucleusLogEntry(DateTime.Now,
+                    lock (logQueue) logQueue.Add(new SystemNucleusLogEntry(DateTime.Now,
                     LogEntryCategory.Processes,
                     LogEntryType.Error,
                     string.Format(SystemNucleusResource.errStop, String.Format("{0}: {1}", name, endProcessErrorMessage)),
@@ -628,7 +641,7 @@ namespace Drarorix.SystemNucleus {
                     endProcessErrorMessage = null;
                 }
                 else {
-                    logQueue.Add(new SystemNucleusLogEntry(DateTime.Now,
+                    lock (logQueue) logQueue.Add(new SystemNucleusLogEntry(DateTime.Now,
                     LogEntryCategory.Processes,
                     LogEntryType.Warning,
                     string.Format(SystemNucleusResource.errStopTimeout30, name),

@@ -1,8 +1,11 @@
 using System;
+using System.Collections.Generic;
 using System.Collections.ObjectModel;
 using System.Data.SQLite;
+using System.Diagnostics;
 using System.IO;
 using System.Linq;
+using System.Windows.Forms;
 using Drarorix.SystemNucleus;
 using Drarorix.SystemNucleus.Classes;
 using Drarorix.SystemNucleus.Database;
@@ -144,5 +147,32 @@ namespace Drarorix.Tests.Database
             store.WriteLogEntry(Entry(Day, "after reset"));
             Assert.Equal(new[] { "after reset" }, Messages(store.GetLogEntriesByDay(Day)));
         }
+
+        [Fact]
+        public void MessageLogViewShowsTwoBatchesWrittenOneRightAfterTheOther()
+        {
+            TestEnvironment.WithMainForm(form =>
+            {
+                form.Show();
+                form.InitializeLogPanel();
+                var view = form.MainDockPanel.Contents.OfType<NucleusLogView>().Single();
+                view.Activate();
+                Func<string[]> shown = () => view.Grid.Rows.Cast<DataGridViewRow>().Select(row => ((SystemNucleusLogEntry)row.DataBoundItem).Message).ToArray();
+                for (var wait = Stopwatch.StartNew(); wait.Elapsed < TimeSpan.FromSeconds(3) || (wait.Elapsed < TimeSpan.FromSeconds(30) && !(view.DataShown && view.DataLoaded));)
+                {
+                    Application.DoEvents();
+                }
+
+                form.WriteLogEntries(new List<SystemNucleusLogEntry> { Entry(DateTime.Now, "first batch") });
+                form.WriteLogEntries(new List<SystemNucleusLogEntry> { Entry(DateTime.Now, "second batch") });
+                for (var wait = Stopwatch.StartNew(); wait.Elapsed < TimeSpan.FromSeconds(20) && !shown().Contains("second batch");)
+                {
+                    Application.DoEvents();
+                }
+                Assert.Contains("first batch", shown());
+                Assert.Contains("second batch", shown());
+            });
+        }
+
     }
 }

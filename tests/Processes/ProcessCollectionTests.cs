@@ -102,6 +102,41 @@ namespace Drarorix.Tests.Processes
         }
 
         [Fact]
+        public void AStopAskedForWhileABatchRunsGetsANoticeAndTheBatchStopsItsProcess()
+        {
+            var child = StartSleep();
+            try
+            {
+                TestEnvironment.WithMainForm(form =>
+                {
+                    form.Show();
+                    form.InitializeProcessPanel(child.Id);
+                    var view = form.MainDockPanel.Documents.OfType<ProcessesView>().Single();
+                    Func<DataGridViewRow> row = () => view.Grid.Rows.Cast<DataGridViewRow>().SingleOrDefault(r => ((ProcessEx)r.DataBoundItem).Id == child.Id);
+                    for (var wait = Stopwatch.StartNew(); wait.Elapsed < TimeSpan.FromSeconds(30) && !(view.DataLoaded && row() != null);)
+                    {
+                        Application.DoEvents();
+                    }
+                    view.Grid.ClearSelection();
+                    row().Selected = true;
+                    view.ConfirmStop = false;
+
+                    view.StopSelectedItems();
+                    view.StopSelectedItems();
+                    Assert.True(view.PromptPending);
+                    Assert.True(child.WaitForExit(10000));
+                });
+            }
+            finally
+            {
+                if (!child.HasExited)
+                {
+                    child.Kill();
+                }
+            }
+        }
+
+        [Fact]
         public void PriorityMenuItemsGiveProcessPriorityClasses()
         {
             using (var view = new ProcessesView(null, Environment.MachineName))
