@@ -217,7 +217,7 @@ namespace Drarorix.SystemNucleus
 			}
 
 			// return to top row
-			if (firstRow <= mainDataGrid.Rows.Count && mainDataGrid.Rows.Count > 0 && mainDataGrid.Rows[firstRow].Visible)
+			if (firstRow < mainDataGrid.Rows.Count && mainDataGrid.Rows.Count > 0 && mainDataGrid.Rows[firstRow].Visible)
 			{
 				mainDataGrid.FirstDisplayedScrollingRowIndex = firstRow;
 			}
@@ -254,7 +254,7 @@ namespace Drarorix.SystemNucleus
 			}
 
 			// return to top row
-			if (firstPhysicalRow <= physicalDriveDataGrid.Rows.Count && physicalDriveDataGrid.Rows.Count > 0 && physicalDriveDataGrid.Rows[firstPhysicalRow].Visible)
+			if (firstPhysicalRow < physicalDriveDataGrid.Rows.Count && physicalDriveDataGrid.Rows.Count > 0 && physicalDriveDataGrid.Rows[firstPhysicalRow].Visible)
 			{
 				physicalDriveDataGrid.FirstDisplayedScrollingRowIndex = firstPhysicalRow;
 			}
@@ -277,7 +277,7 @@ namespace Drarorix.SystemNucleus
 			}
 			else
 			{
-				volumeToolStripContainer.Enabled = true;
+				volumeToolStrip.Enabled = true;
 				foreach (DataGridViewRow row in volumeDataGrid.Rows)
 				{
 					if (selectedVolumeNames.Contains(((StorageVolume)row.DataBoundItem).Name))
@@ -298,7 +298,7 @@ namespace Drarorix.SystemNucleus
 				}
 
 				// return to top row
-				if (firstVolRow <= volumeDataGrid.Rows.Count && volumeDataGrid.Rows.Count > 0 && volumeDataGrid.Rows[firstVolRow].Visible)
+				if (firstVolRow < volumeDataGrid.Rows.Count && volumeDataGrid.Rows.Count > 0 && volumeDataGrid.Rows[firstVolRow].Visible)
 				{
 					volumeDataGrid.FirstDisplayedScrollingRowIndex = firstVolRow;
 				}

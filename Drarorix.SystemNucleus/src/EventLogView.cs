@@ -2071,13 +2071,13 @@ namespace Drarorix.SystemNucleus
                 // FilterIndex is 1-based: 2 is the CSV filter and 1 is the native filter.
                 if (saveData.Key == 2)
                 {
-                    // CreateNew fails if the chosen file already exists. The exception reaches the
-                    // catch below and is logged as an error.
+                    // CreateNew writes the file afresh; the save dialog has asked before replacing
+                    // an existing one.
                     ExportData.EventLogToCsv(this.selectedLogValue, true, saveData.Value, System.IO.FileMode.CreateNew);
                 }
                 else
                 {
-                    EventLogEx eventlog = new EventLogEx(this.selectedLogValue.Log);
+                    EventLogEx eventlog = new EventLogEx(this.selectedLogValue.Log, this.selectedLogValue.MachineName);
                     eventlog.BackupEventLogFile(saveData.Value, null, null, null);
                     eventlog.Dispose();
                 }

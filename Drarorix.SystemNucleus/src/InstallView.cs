@@ -523,7 +523,7 @@ namespace Drarorix.SystemNucleus
             try
             {
                 // Restore the vertical scroll position.
-                if (_firstRow <= Grid.Rows.Count && Grid.Rows.Count > 0 && Grid.Rows[_firstRow].Visible)
+                if (_firstRow < Grid.Rows.Count && Grid.Rows.Count > 0 && Grid.Rows[_firstRow].Visible)
                 {
                     Grid.FirstDisplayedScrollingRowIndex = _firstRow;
                 }

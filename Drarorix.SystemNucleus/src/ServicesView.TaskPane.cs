@@ -371,7 +371,7 @@ namespace Drarorix.SystemNucleus
 		{
 			string username = svcUsernameTxt.Text;
 
-			if (!String.IsNullOrEmpty(svcDomainText.Text))
+			if (!String.IsNullOrEmpty(svcDomainText.Text) && svcDomainText.Text != svcDomainText.Tag.ToString())
 			{
 				username = String.Format("{0}\\{1}", svcDomainText.Text, svcUsernameTxt.Text);
 			}

@@ -159,7 +159,7 @@ namespace Drarorix.Tests.Services
         }
 
         [Fact]
-        public void AutomaticStartupFilterTakesDelayedAutomaticServicesAndDeleteWithoutASelectionAsksNothing()
+        public void AutomaticStartupFilterTakesDelayedAutomaticServicesDeleteWithoutASelectionAsksNothingAndABlankDomainIsLeftOut()
         {
             string manual = CreateService("svcqman");
             string delayed = CreateService("svcqdel", startMode: ServiceStartMode.Automatic);
@@ -195,6 +195,16 @@ namespace Drarorix.Tests.Services
                 view.Grid.ClearSelection();
                 view.DeleteSelectedItems();
                 Assert.False(view.PromptPending);
+
+                // A log-on account typed with the domain box left blank is the user name alone.
+                quickFilter.SelectedIndex = 5;
+                view.Grid.Rows.Cast<DataGridViewRow>().Single(row => ((ServiceControllerEx)row.DataBoundItem).ServiceName == manual).Selected = true;
+                view.Controls.Find("svcUsernameTxt", true)[0].Text = Environment.UserName;
+                view.Controls.Find("svcPasswordTxt1", true)[0].Text = "secret";
+                view.Controls.Find("svcPasswordTxt2", true)[0].Text = "secret";
+                typeof(ServicesView).GetMethod("servicePwdChangeBtn_Click", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic)
+                    .Invoke(view, new object[] { null, EventArgs.Empty });
+                Assert.Equal(Environment.UserName, new ServiceControllerEx(manual).ObjectName);
             }
             finally
             {

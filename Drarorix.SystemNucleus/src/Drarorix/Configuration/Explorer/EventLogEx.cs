@@ -8,8 +8,9 @@ using System.Text;
 namespace Drarorix.Configuration.Explorer
 {
     /// <summary>
-    /// An event log opened by name, which can be backed up to a file in the native event-log
-    /// file format (.evt: a header, one record per entry, an end-of-file record).
+    /// An event log opened by name on a machine (this one unless another is named), which can be
+    /// backed up to a file in the native event-log file format (.evt: a header, one record per
+    /// entry, an end-of-file record).
     /// </summary>
     public class EventLogEx : IDisposable
     {
@@ -21,9 +22,9 @@ namespace Drarorix.Configuration.Explorer
 
         private readonly EventLog _log;
 
-        public EventLogEx(string logName)
+        public EventLogEx(string logName, string machineName = ".")
         {
-            _log = new EventLog(logName);
+            _log = new EventLog(logName, machineName);
         }
 
         /// <summary>
