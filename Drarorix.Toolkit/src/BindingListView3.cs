@@ -397,7 +397,7 @@ namespace Drarorix.Toolkit
         {
             // A row removed by index, as a grid deletes it, leaves the source list too, unless
             // Remove(T) has taken it out already.
-            if (!isFiltering && !isSorting && sourceListValue.Contains(base[index]))
+            if (!isFiltering && !isSorting)
             {
                 sourceListValue.Remove(base[index]);
             }
