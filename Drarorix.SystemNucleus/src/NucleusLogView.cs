@@ -891,8 +891,9 @@ namespace Drarorix.SystemNucleus
         {
             List<SystemNucleusLogEntry> entries = (List<SystemNucleusLogEntry>)e.Argument;
             // The grid reads the bound list while it paints, so the list is changed on the UI
-            // thread.
-            Invoke(new MethodInvoker(delegate
+            // thread. The main form marshals the call, as this view has no window of its own
+            // while it stays auto-hidden.
+            MainForm.Invoke(new MethodInvoker(delegate
             {
                 foreach (SystemNucleusLogEntry entry in entries)
                 {
