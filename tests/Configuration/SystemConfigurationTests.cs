@@ -170,14 +170,8 @@ namespace Drarorix.Tests.Configuration
         [Fact]
         public void SystemAuditPlacesEachValueUnderItsColumnInTheViewAndTheReports()
         {
-            // Two services, the second without a description. The database and settings go to
-            // folders of this test run, as in StartTests.
+            // Two services, the second without a description.
             string service = "audit" + Guid.NewGuid().ToString("N").Substring(0, 8);
-            string root = TestEnvironment.NewFolder("audit");
-            string config = Environment.GetEnvironmentVariable("XDG_CONFIG_HOME");
-            string data = Environment.GetEnvironmentVariable("XDG_DATA_HOME");
-            Environment.SetEnvironmentVariable("XDG_CONFIG_HOME", Path.Combine(root, "config"));
-            Environment.SetEnvironmentVariable("XDG_DATA_HOME", Path.Combine(root, "data"));
             foreach (string name in new[] { service + "a", service + "b" })
             {
                 using (var key = Registry.LocalMachine.CreateSubKey(@"SYSTEM\CurrentControlSet\Services\" + name))
@@ -192,7 +186,7 @@ namespace Drarorix.Tests.Configuration
             }
             try
             {
-                using (taskManMain form = new taskManMain())
+                TestEnvironment.WithMainForm(form =>
                 {
                     form.Show();
                     // As the System Audit button opens it.
@@ -224,12 +218,10 @@ namespace Drarorix.Tests.Configuration
                     Assert.Contains("<td>Control Panel Access</td>", html);
                     Assert.Contains("\"Control Panel Access\",", csv);
                     Assert.Single(Regex.Matches(html, "<h3>Multimedia</h3>").Cast<Match>());
-                }
+                });
             }
             finally
             {
-                Environment.SetEnvironmentVariable("XDG_CONFIG_HOME", config);
-                Environment.SetEnvironmentVariable("XDG_DATA_HOME", data);
                 Registry.LocalMachine.DeleteSubKeyTree(@"SYSTEM\CurrentControlSet\Services\" + service + "a");
                 Registry.LocalMachine.DeleteSubKeyTree(@"SYSTEM\CurrentControlSet\Services\" + service + "b");
             }

@@ -87,6 +87,11 @@ namespace Drarorix.Tests.Processes
             try
             {
                 var orphan = Process.GetProcessById(int.Parse(parent.StandardOutput.ReadLine()));
+                // Killed before the shell has become sleep, the orphan would be reaped by the shell.
+                for (int i = 0; i < 100 && !File.ReadAllText("/proc/" + parent.Id + "/cmdline").StartsWith("sleep"); i++)
+                {
+                    System.Threading.Thread.Sleep(20);
+                }
                 orphan.Kill();
                 for (int i = 0; i < 100 && !File.ReadAllText("/proc/" + orphan.Id + "/stat").Contains(") Z "); i++)
                 {

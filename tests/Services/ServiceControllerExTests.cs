@@ -51,7 +51,7 @@ namespace Drarorix.Tests.Services
             service.WaitForStatus(ServiceControllerStatus.Running, TimeSpan.FromSeconds(30));
             var process = Process.GetProcessById(service.ProcessId);
             // The service's process has its own name once its exec has finished.
-            for (int i = 0; i < 100 && process.ProcessName != "sleep"; i++)
+            for (int i = 0; i < 500 && process.ProcessName != "sleep"; i++)
             {
                 System.Threading.Thread.Sleep(20);
                 process.Refresh();
@@ -164,14 +164,7 @@ namespace Drarorix.Tests.Services
             string manual = CreateService("svcqman");
             string delayed = CreateService("svcqdel", startMode: ServiceStartMode.Automatic);
             new ServiceControllerEx(delayed).StartupMode = ServiceStartup.AutomaticDelayed;
-            // The program's database and settings go to folders of this test run.
-            string root = TestEnvironment.NewFolder("services");
-            string config = Environment.GetEnvironmentVariable("XDG_CONFIG_HOME");
-            string data = Environment.GetEnvironmentVariable("XDG_DATA_HOME");
-            Environment.SetEnvironmentVariable("XDG_CONFIG_HOME", System.IO.Path.Combine(root, "config"));
-            Environment.SetEnvironmentVariable("XDG_DATA_HOME", System.IO.Path.Combine(root, "data"));
-            var form = new taskManMain();
-            try
+            TestEnvironment.WithMainForm(form =>
             {
                 form.Show();
                 form.InitializeServicePanel();
@@ -198,21 +191,19 @@ namespace Drarorix.Tests.Services
 
                 // A log-on account typed with the domain box left blank is the user name alone.
                 quickFilter.SelectedIndex = 5;
+                view.Grid.ClearSelection();
                 view.Grid.Rows.Cast<DataGridViewRow>().Single(row => ((ServiceControllerEx)row.DataBoundItem).ServiceName == manual).Selected = true;
                 view.Controls.Find("svcUsernameTxt", true)[0].Text = Environment.UserName;
                 view.Controls.Find("svcPasswordTxt1", true)[0].Text = "secret";
                 view.Controls.Find("svcPasswordTxt2", true)[0].Text = "secret";
                 typeof(ServicesView).GetMethod("servicePwdChangeBtn_Click", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic)
                     .Invoke(view, new object[] { null, EventArgs.Empty });
+                for (var wait = Stopwatch.StartNew(); wait.Elapsed < TimeSpan.FromSeconds(30) && !view.DataLoaded;)
+                {
+                    Application.DoEvents();
+                }
                 Assert.Equal(Environment.UserName, new ServiceControllerEx(manual).ObjectName);
-            }
-            finally
-            {
-                form.Close();
-                form.Dispose();
-                Environment.SetEnvironmentVariable("XDG_CONFIG_HOME", config);
-                Environment.SetEnvironmentVariable("XDG_DATA_HOME", data);
-            }
+            });
         }
 
         [Fact]
