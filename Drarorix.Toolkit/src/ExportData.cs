@@ -23,7 +23,12 @@ namespace Drarorix.Toolkit
             StreamWriter f;
             // If the file exists and mode is neither CreateNew nor Append, nothing is written and
             // the caller is told so.
-            RefuseBlockedOverwrite(fileName, mode);
+            if (File.Exists(fileName) && mode != FileMode.CreateNew && mode != FileMode.Append)
+            {
+                throw new UnauthorizedAccessException(
+                    "File already exists and cannot be overwritten.  " +
+                    "Set FileMode to CreateNew or Append, or choose a different file name.");
+            }
 
             // CreateNew with an existing file overwrites it here, because StreamWriter(path)
             // truncates the file.
@@ -115,7 +120,12 @@ namespace Drarorix.Toolkit
         {
             // Build Filestream
             StreamWriter f;
-            RefuseBlockedOverwrite(fileName, mode);
+            if (File.Exists(fileName) && mode != FileMode.CreateNew && mode != FileMode.Append)
+            {
+                throw new UnauthorizedAccessException(
+                    "File already exists and cannot be overwritten.  " +
+                    "Set FileMode to CreateNew or Append, or choose a different file name.");
+            }
 
             // Create blank file
             string delimiter = fieldDelimiter == '\0' ? "" : fieldDelimiter.ToString();
@@ -201,7 +211,12 @@ namespace Drarorix.Toolkit
               string fileName, FileMode mode)
         {
             // As in the grid export, a blocked overwrite throws.
-            RefuseBlockedOverwrite(fileName, mode);
+            if ((File.Exists(fileName) && mode != FileMode.CreateNew && mode != FileMode.Append))
+            {
+                throw new UnauthorizedAccessException(
+                    "File already exists and cannot be overwritten.  " +
+                    "Set FileMode to CreateNew or Append, or choose a different file name.");
+            }
 
             // Build Filestream
             StreamWriter f;
@@ -240,20 +255,6 @@ namespace Drarorix.Toolkit
 
             f.Flush();
             f.Close();
-        }
-
-        /// <summary>
-        /// Throws when the file exists and the mode is neither CreateNew nor Append, the only
-        /// modes the exports write an existing file with.
-        /// </summary>
-        private static void RefuseBlockedOverwrite(string fileName, FileMode mode)
-        {
-            if (File.Exists(fileName) && mode != FileMode.CreateNew && mode != FileMode.Append)
-            {
-                throw new UnauthorizedAccessException(
-                    "File already exists and cannot be overwritten.  " +
-                    "Set FileMode to CreateNew or Append, or choose a different file name.");
-            }
         }
 
         private static string RemoveTrailingSeparator(string line)
